@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class PlayerLandmark : MonoBehaviour
+{
+    public void Prepare()
+    {
+        useGUILayout    = false;
+    }
+}

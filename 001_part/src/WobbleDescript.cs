@@ -1,0 +1,17 @@
+using UnityEngine;
+
+public class WobbleDescript : MonoBehaviour {
+    public WobbleType wobble;
+    public Vector3 rotate = Vector3.zero;
+    public float upper = 1.000f;
+    public float under = 0;
+    public float speed = 0;
+    public float tense = 0;
+    public void Prepare() {
+        upper = Mathf.Clamp(upper, 0, Mathf.Infinity);
+        under = Mathf.Clamp(under, 0, Mathf.Infinity);
+        speed = Mathf.Clamp(speed, 0, Mathf.Infinity);
+        tense = Mathf.Clamp(tense, 0, Mathf.Infinity);
+		useGUILayout = false;
+    }
+}
