@@ -17,7 +17,7 @@ public partial class GameInterface : MonoBehaviour {
 		defaultGUISkin.button.active.background = playPauseButtonTextureA;
 		
 		// If button is pressed...
-		if(GUI.Button(playPauseButtonRect, string.Empty) && (currModalWindow == ModalWindow.NoModal))
+		if(GUI.Button(playPauseButtonRect, string.Empty) && (currModalWindow == ModalWindow.NONE))
 		{
 		}
 		

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using VKService;
 
 
 public partial class GameInterface : MonoBehaviour {

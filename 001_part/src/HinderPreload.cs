@@ -35,7 +35,7 @@ public class HinderPreload : MonoBehaviour
         
         for(int i = 0; i < memberDescripts[0].Length; i++)
         {
-            if(memberDescripts[0][i].member == MemberType.BODY_MEMBER)
+            if(memberDescripts[0][i].member == MemberType.MAIN_NEUTER)
             {
                 hindersDescript.binders[0] = memberDescripts[0][i].matrix;
                 
@@ -45,7 +45,7 @@ public class HinderPreload : MonoBehaviour
 
         for(int i = 0; i < memberDescripts[1].Length; i++)
         {
-            if(memberDescripts[1][i].member == MemberType.BODY_MEMBER)
+            if(memberDescripts[1][i].member == MemberType.MAIN_NEUTER)
             {
                 hindersDescript.binders[1] = memberDescripts[1][i].matrix;
 

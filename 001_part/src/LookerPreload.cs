@@ -1,6 +1,5 @@
 /*****************************************************************************/
 using UnityEngine;
-using Global;
 
 /*****************************************************************************/
 public class LookerPreload:MonoBehaviour
@@ -114,7 +113,7 @@ public class LookerPreload:MonoBehaviour
 
 		for(int order=0;order<memberDescripts[0].Length;order++)
 		{
-			if(memberDescripts[0][order].member==MemberType.TORSO_MEMBER)
+			if(memberDescripts[0][order].member==MemberType.SPIN_NEUTER)
 			{
 				lookersDescript.binders[0]=memberDescripts[0][order].matrix;
 
@@ -123,7 +122,7 @@ public class LookerPreload:MonoBehaviour
 		}
 		for(int order=0;order<memberDescripts[1].Length;order++)
 		{
-			if(memberDescripts[1][order].member==MemberType.TORSO_MEMBER)
+			if(memberDescripts[1][order].member==MemberType.SPIN_NEUTER)
 			{
 				lookersDescript.binders[1]=memberDescripts[1][order].matrix;
 
@@ -169,7 +168,7 @@ public class LookerPreload:MonoBehaviour
 
 		for(int order=0;order<memberDescripts[0].Length;order++)
 		{
-			if(memberDescripts[0][order].member==MemberType.TORSO_MEMBER)
+			if(memberDescripts[0][order].member==MemberType.SPIN_NEUTER)
 			{
 				lookersDescript.binders[0]=memberDescripts[0][order].matrix;
 
@@ -178,7 +177,7 @@ public class LookerPreload:MonoBehaviour
 		}
 		for(int order=0;order<memberDescripts[1].Length;order++)
 		{
-			if(memberDescripts[1][order].member==MemberType.TORSO_MEMBER)
+			if(memberDescripts[1][order].member==MemberType.SPIN_NEUTER)
 			{
 				lookersDescript.binders[1]=memberDescripts[1][order].matrix;
 
@@ -224,7 +223,7 @@ public class LookerPreload:MonoBehaviour
 
 		for(int order=0;order<memberDescripts[0].Length;order++)
 		{
-			if(memberDescripts[0][order].member==MemberType.TORSO_MEMBER)
+			if(memberDescripts[0][order].member==MemberType.SPIN_NEUTER)
 			{
 				lookersDescript.binders[0]=memberDescripts[0][order].matrix;
 
@@ -233,7 +232,7 @@ public class LookerPreload:MonoBehaviour
 		}
 		for(int order=0;order<memberDescripts[1].Length;order++)
 		{
-			if(memberDescripts[1][order].member==MemberType.TORSO_MEMBER)
+			if(memberDescripts[1][order].member==MemberType.SPIN_NEUTER)
 			{
 				lookersDescript.binders[1]=memberDescripts[1][order].matrix;
 
@@ -280,7 +279,7 @@ public class LookerPreload:MonoBehaviour
 
 		for(int order=0;order<memberDescripts[0].Length;order++)
 		{
-			if(memberDescripts[0][order].member==MemberType.TORSO_MEMBER)
+			if(memberDescripts[0][order].member==MemberType.SPIN_NEUTER)
 			{
 				lookersDescript.binders[0]=memberDescripts[0][order].matrix;
 
@@ -289,7 +288,7 @@ public class LookerPreload:MonoBehaviour
 		}
 		for(int order=0;order<memberDescripts[1].Length;order++)
 		{
-			if(memberDescripts[1][order].member==MemberType.TORSO_MEMBER)
+			if(memberDescripts[1][order].member==MemberType.SPIN_NEUTER)
 			{
 				lookersDescript.binders[1]=memberDescripts[1][order].matrix;
 
@@ -334,7 +333,7 @@ public class LookerPreload:MonoBehaviour
 
 		for(int order=0;order<memberDescripts[1].Length;order++)
 		{
-			if(memberDescripts[1][order].member==MemberType.TORSO_MEMBER)
+			if(memberDescripts[1][order].member==MemberType.SPIN_NEUTER)
 			{
 				lookersDescript.binders[0]=memberDescripts[1][order].matrix;
 
@@ -379,7 +378,7 @@ public class LookerPreload:MonoBehaviour
 
 		for(int order=0;order<memberDescripts[0].Length;order++)
 		{
-			if(memberDescripts[0][order].member==MemberType.TORSO_MEMBER)
+			if(memberDescripts[0][order].member==MemberType.SPIN_NEUTER)
 			{
 				lookersDescript.binders[0]=memberDescripts[0][order].matrix;
 
@@ -424,7 +423,7 @@ public class LookerPreload:MonoBehaviour
 
 		for(int order=0;order<memberDescripts[0].Length;order++)
 		{
-			if(memberDescripts[0][order].member==MemberType.TORSO_MEMBER)
+			if(memberDescripts[0][order].member==MemberType.SPIN_NEUTER)
 			{
 				lookersDescript.binders[0]=memberDescripts[0][order].matrix;
 
@@ -469,7 +468,7 @@ public class LookerPreload:MonoBehaviour
 
 		for(int order=0;order<memberDescripts[1].Length;order++)
 		{
-			if(memberDescripts[1][order].member==MemberType.TORSO_MEMBER)
+			if(memberDescripts[1][order].member==MemberType.SPIN_NEUTER)
 			{
 				lookersDescript.binders[0]=memberDescripts[1][order].matrix;
 

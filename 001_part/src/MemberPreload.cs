@@ -1811,7 +1811,7 @@ public class MemberPreload : MonoBehaviour
 			membersDescript.parent = null;
 			for (var i = 0; i < playerTransforms.Length; i++)
 			{
-				if (playerTransforms[i].gameObject.name == "Archi_rig_rt_index_b_jnt") {membersDescript.target = playerTransforms[i]; break;}
+				if (playerTransforms[i].gameObject.name == "Archi_rig_hip_jnt") {membersDescript.target = playerTransforms[i]; break;}
 			}
 			membersDescript.burst = null;
 			membersDescript.trail = null;

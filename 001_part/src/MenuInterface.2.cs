@@ -2,20 +2,6 @@ using UnityEngine;
 
 public partial class MenuInterface : MonoBehaviour
 {
-  public enum MainMenu
-  {
-    HOME_MENU = 0, PLAYER_MENU, EXTRAS_MENU, PANDA_MENU
-  }
-
-  public enum ModalWindow
-  {
-    NONE = 0, CONTINUE_NEWGAME, NEWGAME, CLOSE, GAME_LEVEL, PROFILE, PROFILE_RESET, STORE, CONNECT_NO, AUTHORIZATION_STORE, TRAINING_OR_TUTORIAL
-  }
-
-  public enum PlayerMenu
-  {
-    FIRST_MENU = 0, SECOND_MENU, THIRD_MENU
-  }
 
   public enum ImageIndex
   {
@@ -44,17 +30,6 @@ public partial class MenuInterface : MonoBehaviour
     MW_AUTH_STORE_GROUP, MW_AUTH_STORE_BACKGROUND, MW_AUTH_STORE_YES, MW_AUTH_STORE_NO,
     MW_TRT_OR_TUT_GROUP, MW_TRT_OR_TUT_BACKGROUND, MW_TRT_OR_TUT_BUTTON_CLOSE, MW_TRT_OR_TUT_TUTORIAL, MW_TRT_OR_TUT_TRAINING,
     MODALWINDOW_MAX = 255
-  };
-
-  public enum GameLanguage
-  {
-    eng = 0, cnt, rus, rue, ita, fra, deu, spa, srp, bgr, lng2, lng3, lng4, lng5, count
-  };
-
-  public enum MenuPage
-  {
-    MAIN_MENU = 0, PLAYER_MENU, LOADING_MENU_PAGE,
-    PAGE_MAX = 255
   };
 
   public enum CommonPictures

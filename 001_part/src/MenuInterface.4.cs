@@ -16,7 +16,7 @@ public partial class MenuInterface : MonoBehaviour
         GUI.Label(commonTextHeaderRect, langDescript.textSelectGameMode);
        
         
-        if (buttonShow && currModalWindow==ModalWindow.NOTHING) {
+        if (buttonShow && currModalWindow==ModalWindow.NONE) {
         
         defaultGUISkin.font = guiFontText;       
         defaultGUISkin.button.alignment= TextAnchor.MiddleLeft;
@@ -175,7 +175,7 @@ public partial class MenuInterface : MonoBehaviour
         defaultGUISkin.label.normal.textColor = guiColor_GREY;
         GUI.Label(commonTextHeaderRect, langDescript.textOptions);
         // lower the button layer
-        if (!buttonShow || currModalWindow!=ModalWindow.NOTHING) {
+        if (!buttonShow || currModalWindow!=ModalWindow.NONE) {
         defaultGUISkin.font = guiFontText;       
         defaultGUISkin.box.alignment= TextAnchor.MiddleLeft;
         defaultGUISkin.box.padding.left = 76; // add z +76
@@ -435,7 +435,7 @@ public partial class MenuInterface : MonoBehaviour
         defaultGUISkin.label.normal.textColor = guiColor_GREY;
         GUI.Label(commonTextHeaderRect, langDescript.textExtras);
         // lower the button layer
-        if (buttonShow && currModalWindow==ModalWindow.NOTHING) {
+        if (buttonShow && currModalWindow==ModalWindow.NONE) {
         defaultGUISkin.font = guiFontText;       
         defaultGUISkin.button.alignment= TextAnchor.MiddleLeft;
         defaultGUISkin.button.padding.left = 76; // add z +76

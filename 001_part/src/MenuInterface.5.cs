@@ -11,7 +11,7 @@ public partial class MenuInterface : MonoBehaviour
 		
 		GUI.Label (commonTextHeaderRect, langDescript.textSelectPlayer1);
 		
-		if(!buttonShow || currModalWindow != ModalType.NONE_MODAL)
+		if(!buttonShow || currModalWindow != ModalWindow.NONE)
 		{
 			//BACK BUTTON INITIALIZE
 			defaultGUISkin.font = guiFontText;
@@ -234,7 +234,7 @@ public partial class MenuInterface : MonoBehaviour
 		
 		GUI.Label (commonTextHeaderRect, langDescript.textSelectPlayer2);
 		
-		if(!buttonShow || currModalWindow != ModalType.NONE_MODAL)
+		if(!buttonShow || currModalWindow != ModalWindow.NONE)
 		{
 			//BACK BUTTON INITIALIZE
 			defaultGUISkin.font = guiFontText;
@@ -455,7 +455,7 @@ public partial class MenuInterface : MonoBehaviour
 		
 		GUI.Label (commonTextHeaderRect, langDescript.textSelectArena);
 		
-		if(!buttonShow || currModalWindow != ModalType.NONE_MODAL)
+		if(!buttonShow || currModalWindow != ModalWindow.NONE)
 		{
 			//BACK BUTTON INITIALIZE
 			defaultGUISkin.font = guiFontText;

@@ -1,0 +1,60 @@
+// The test helper: a player on its own PlayerPrefs file, driven by touches and frames, with the
+// draw log, the output and the scene to read.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using ConsolePlayer;
+using UnityEngine;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+public class Game : IDisposable
+{
+	public readonly StringWriter Output = new StringWriter();
+	public readonly Runner Runner;
+	private readonly string prefs = Path.Combine(Path.GetTempPath(), "prefs-" + Guid.NewGuid().ToString("N") + ".txt");
+
+	public Game(int level = 0, int width = 1024, int height = 768, Action before = null)
+	{
+		Runner = new Runner(Output, width, height, prefs);
+		if (before != null) before();
+		Runner.LoadLevel(level);
+		Runner.Frame();
+	}
+
+	public void Dispose()
+	{
+		File.Delete(prefs);
+	}
+
+	public void Wait(int frames) { Runner.Frames(frames); }
+
+	public List<DrawCall> Screen { get { return GUI.log; } }
+
+	// The first drawn call whose texture or text holds this, or null.
+	public DrawCall? Find(string what, string kind = null)
+	{
+		foreach (DrawCall c in GUI.log)
+		{
+			if (kind != null && c.kind != kind) continue;
+			if ((c.texture != null && c.texture.Contains(what)) || (c.text != null && c.text.Contains(what))) return c;
+		}
+		return null;
+	}
+
+	public bool Shows(string what, string kind = null) { return Find(what, kind).HasValue; }
+
+	// Taps the middle of the first call that shows this; fails when nothing does.
+	public void Tap(string what, string kind = "Button")
+	{
+		DrawCall? c = Find(what, kind);
+		if (!c.HasValue) throw new Exception(what + " is not on the screen:\n" + string.Join("\n", GUI.log));
+		Runner.Tap(c.Value.rect.x + c.Value.rect.width / 2, c.Value.rect.y + c.Value.rect.height / 2);
+	}
+
+	public T Get<T>(string objectName = "0.General") where T : Component
+	{
+		return GameObject.Find(objectName).GetComponentInChildren<T>();
+	}
+}
