@@ -208,6 +208,12 @@ namespace ConsolePlayer
 				{
 					Output.WriteLine("    " + f.Name + " = " + Describe(f.GetValue(c)));
 				}
+				// The scripts' own public properties, as the inspector's debug view shows them.
+				foreach (PropertyInfo p in c.GetType().GetProperties(BindingFlags.Instance | BindingFlags.Public))
+				{
+					if (p.DeclaringType.Assembly == typeof(Component).Assembly || p.GetIndexParameters().Length > 0) continue;
+					Output.WriteLine("    " + p.Name + " = " + Describe(p.GetValue(c)));
+				}
 			}
 		}
 
