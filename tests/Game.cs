@@ -32,13 +32,16 @@ public class Game : IDisposable
 
 	public List<DrawCall> Screen { get { return GUI.log; } }
 
-	// The first drawn call whose texture or text holds this, or null.
-	public DrawCall? Find(string what, string kind = null)
+	// The nth drawn call (from 0) whose texture or text holds this, or null.
+	public DrawCall? Find(string what, string kind = null, int nth = 0)
 	{
 		foreach (DrawCall c in GUI.log)
 		{
 			if (kind != null && c.kind != kind) continue;
-			if ((c.texture != null && c.texture.Contains(what)) || (c.text != null && c.text.Contains(what))) return c;
+			if ((c.texture != null && c.texture.Contains(what)) || (c.text != null && c.text.Contains(what)))
+			{
+				if (nth-- == 0) return c;
+			}
 		}
 		return null;
 	}
@@ -46,12 +49,14 @@ public class Game : IDisposable
 	public bool Shows(string what, string kind = null) { return Find(what, kind).HasValue; }
 
 	// Taps the middle of the first call that shows this; fails when nothing does.
-	public void Tap(string what, string kind = "Button")
+	public void Tap(string what, int nth = 0, string kind = "Button")
 	{
-		DrawCall? c = Find(what, kind);
+		DrawCall? c = Find(what, kind, nth);
 		if (!c.HasValue) throw new Exception(what + " is not on the screen:\n" + string.Join("\n", GUI.log));
 		Runner.Tap(c.Value.rect.x + c.Value.rect.width / 2, c.Value.rect.y + c.Value.rect.height / 2);
 	}
+
+	public string Text { get { return string.Join("\n", GUI.log); } }
 
 	public T Get<T>(string objectName = "0.General") where T : Component
 	{

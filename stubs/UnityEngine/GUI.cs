@@ -33,6 +33,8 @@ namespace UnityEngine
 
 		private static readonly Stack<Clip> clips = new Stack<Clip>();
 		private static List<DrawCall> drawing = new List<DrawCall>();
+		// A button that takes a touch's end uses it up for the rest of the frame, as Unity's Event.Use.
+		private static bool used;
 
 		// The draw log of the last whole frame.
 		public static List<DrawCall> log { get; private set; } = new List<DrawCall>();
@@ -46,6 +48,7 @@ namespace UnityEngine
 		{
 			drawing = new List<DrawCall>();
 			clips.Clear();
+			used = false;
 		}
 
 		internal static void EndFrame()
@@ -166,9 +169,10 @@ namespace UnityEngine
 			Record("Button", placed, text, skin.button.normal.background);
 			foreach (Touch t in Input.Current)
 			{
-				if (t.phase != TouchPhase.Ended) continue;
+				if (used || t.phase != TouchPhase.Ended) continue;
 				if (Inside(placed, FromTouch(t.position)) && Inside(placed, FromTouch(t.beganPosition)))
 				{
+					used = true;
 					return true;
 				}
 			}
