@@ -80,6 +80,206 @@ public class MenuTests
 		}
 	}
 
+	[Fact]
+	public void ExtrasHelpScrollsWithAVerticalDrag()
+	{
+		using (Game g = new Game())
+		{
+			g.Wait(60);
+			g.Tap("menu_home_button_extras");
+			g.Wait(40);
+			float before = g.Find("Score System", "Label").Value.rect.y;
+			g.Runner.Drag(500, 600, 500, 300);
+			g.Wait(30);
+			Assert.True(g.Find("Score System", "Label").Value.rect.y < before - 200);
+		}
+	}
+
+	[Fact]
+	public void ProfileOpensScrollsAndResetsTheScore()
+	{
+		using (Game g = new Game(before: () => { ProfileAccount.setTournamentWins(3); ProfileAccount.setSparingBest(900); }))
+		{
+			Play(g);
+			g.Tap("PROFILE");
+			g.Wait(10);
+			Assert.Equal(ModalWindow.PROFILE, Menu(g).currModalWindow);
+			Assert.Contains("900", g.Find("Easy", "Label").Value.text);
+			float before = g.Find("Tournament", "Label").Value.rect.y;
+			g.Runner.Drag(500, 450, 500, 250);
+			g.Wait(30);
+			Assert.True(g.Find("Tournament", "Label").Value.rect.y < before);
+			g.Tap("Reset score");
+			g.Wait(5);
+			Assert.Equal(ModalWindow.PROFILE_RESET, Menu(g).currModalWindow);
+			Assert.Equal(3, ProfileAccount.getTournamentWins());
+			g.Tap("Yes");
+			g.Wait(5);
+			Assert.Equal(0, ProfileAccount.getTournamentWins());
+			Assert.Equal(0, ProfileAccount.getSparingBest());
+			Assert.Equal(ModalWindow.PROFILE, Menu(g).currModalWindow);
+			Assert.DoesNotContain("900", g.Find("Easy", "Label").Value.text);
+		}
+	}
+
+	[Fact]
+	public void TournamentForANewPlayerSetsItsLevelAndStartsWithTheTutorial()
+	{
+		using (Game g = new Game())
+		{
+			Play(g);
+			g.Tap("TOURNAMENT");
+			g.Wait(5);
+			Assert.Equal(ModalWindow.GAME_LEVEL, Menu(g).currModalWindow);
+			g.Tap("Hard");
+			Assert.Equal(MenuPage.LOADING_MENU_PAGE, Menu(g).currPage);
+			g.Wait(1);
+			Assert.True(g.Shows("menu_loading_bg"));
+			Assert.Equal(2, MenuCurator.getTournamentLevel());
+			Assert.Equal(1, MenuCurator.getNextTournament());
+			Assert.Equal((int)RegimeType.TUTORIAL_REGIME, (int)EnginePrepare.getGameRegime());
+			g.Wait(120);
+			Assert.Equal(1, Application.loadedLevel);
+			Assert.NotNull(GameObject.Find("player_1"));
+		}
+	}
+
+	[Fact]
+	public void TournamentUnderWayOffersContinueOrNewGame()
+	{
+		using (Game g = new Game(before: () => { MenuCurator.setTournamentIndex(2); MenuCurator.setTutorialComplete(1); }))
+		{
+			Play(g);
+			g.Tap("TOURNAMENT");
+			g.Wait(5);
+			Assert.Equal(ModalWindow.CONTINUE_NEWGAME, Menu(g).currModalWindow);
+			Assert.True(g.Shows("Egypt"));
+		}
+	}
+
+	[Fact]
+	public void SparringChoosesPlayersAndArenaButNotLockedOnesAndFights()
+	{
+		using (Game g = new Game(before: () => MenuCurator.setPerson(3, 1)))
+		{
+			Play(g);
+			g.Tap("FREE SPARRING");
+			g.Wait(5);
+			g.Tap("Normal");
+			g.Wait(40);
+			Assert.True(g.Shows("Select player"));
+			g.Tap("menu_playerselect_icon", 1);
+			g.Wait(5);
+			Assert.Equal(PersonType.UNI_PERSON, Menu(g).currPlayer1);
+			g.Tap("menu_playerselect_icon", 3);
+			g.Wait(5);
+			Assert.Equal(PersonType.JAAG_PERSON, Menu(g).currPlayer1);
+			g.Tap("next");
+			g.Wait(40);
+			Assert.True(g.Shows("Select opponent"));
+			g.Tap("next");
+			g.Wait(40);
+			Assert.True(g.Shows("Select arena"));
+			g.Tap("menu_arenarselect_icon", 2);
+			g.Wait(5);
+			Assert.Equal(GameArena.CHINA_ARENA, Menu(g).currGameArena);
+			g.Tap("Fight");
+			g.Wait(5);
+			Assert.Equal(RegimeType.SPARRING_REGIME, EnginePrepare.getGameRegime());
+			Assert.Equal(PersonType.JAAG_PERSON, EnginePrepare.getPlayerPerson(PlayerType.NUMBER_1_PLAYER));
+			Assert.Equal(RegentType.HOMINID_REGENT, EnginePrepare.getPlayerRegent(PlayerType.NUMBER_1_PLAYER));
+			Assert.Equal(RegentType.AI_MEAN_REGENT, EnginePrepare.getPlayerRegent(PlayerType.NUMBER_2_PLAYER));
+			g.Wait(120);
+			Assert.Equal(1, Application.loadedLevel);
+		}
+	}
+
+	[Fact]
+	public void SurvivalGoesThroughTheSameChoicesToItsRegime()
+	{
+		using (Game g = new Game())
+		{
+			Play(g);
+			g.Tap("SURVIVAL");
+			g.Wait(5);
+			g.Tap("Easy");
+			g.Wait(40);
+			g.Tap("next");
+			g.Wait(40);
+			g.Tap("next");
+			g.Wait(40);
+			g.Tap("Fight");
+			g.Wait(5);
+			Assert.Equal(RegimeType.SURVIVAL_REGIME, EnginePrepare.getGameRegime());
+			Assert.Equal(RegentType.AI_EASY_REGENT, EnginePrepare.getPlayerRegent(PlayerType.NUMBER_2_PLAYER));
+		}
+	}
+
+	[Fact]
+	public void TrainingOrTutorialOffersBoth()
+	{
+		using (Game g = new Game())
+		{
+			Play(g);
+			g.Tap("TRAINING");
+			g.Wait(5);
+			Assert.Equal(ModalWindow.TRAINING_OR_TUTORIAL, Menu(g).currModalWindow);
+			g.Tap("TRAINING");
+			g.Wait(40);
+			Assert.Equal(GameMode.TRAINING_MODE, Menu(g).currGameMode);
+			Assert.True(g.Shows("Select player"));
+		}
+		using (Game g = new Game())
+		{
+			Play(g);
+			g.Tap("TRAINING");
+			g.Wait(5);
+			g.Tap("TUTORIAL");
+			g.Wait(120);
+			Assert.Equal(RegimeType.TUTORIAL_REGIME, EnginePrepare.getGameRegime());
+			Assert.Equal(1, Application.loadedLevel);
+		}
+	}
+
+	[Fact]
+	public void MoreAppsAndTheBannerOpenTheirPages()
+	{
+		using (Game g = new Game())
+		{
+			g.Wait(60);
+			g.Tap("banner_UniCross");
+			Assert.Contains("OpenURL http", g.Output.ToString());
+			Play(g);
+			g.Tap("MORE APP");
+			Assert.Contains("OpenURL http://www.games-portal.example", g.Output.ToString());
+		}
+	}
+
+	[Theory]
+	[InlineData(1024, 768, 0)]
+	[InlineData(960, 640, 1)]
+	[InlineData(1280, 800, 2)]
+	[InlineData(800, 480, 3)]
+	[InlineData(1280, 720, 4)]
+	public void HomePageLaysOutForEachAspect(int width, int height, int aspect)
+	{
+		using (Game g = new Game(0, width, height))
+		{
+			Play(g);
+			Assert.Equal(MainMenu.PLAY_MENU, Menu(g).currMainMenuPage);
+			DrawCall back = g.Find("menu_button_back").Value;
+			Assert.True(back.rect.x >= 0 && back.rect.x + back.rect.width <= width);
+			Assert.True(back.rect.y + back.rect.height <= height);
+			Assert.Equal(aspect, Aspect(g));
+		}
+	}
+
+	private static int Aspect(Game g)
+	{
+		return (short)typeof(MenuInterface).GetField("currScreenAspect", System.Reflection.BindingFlags.Instance
+			| System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(Menu(g));
+	}
+
 	private static int Count(Game g, string texture)
 	{
 		int n = 0;
