@@ -34,7 +34,7 @@ namespace ConsolePlayer
 				}
 				catch (Exception e)
 				{
-					Console.Out.WriteLine("error: " + e.Message);
+					Console.Out.WriteLine("error: " + e);
 				}
 			}
 			return 0;

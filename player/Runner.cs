@@ -72,6 +72,13 @@ namespace ConsolePlayer
 			}
 			foreach (GameObject go in GameObject.all.ToArray())
 			{
+				// Every enabled renderer counts as seen by the camera; there is no frustum here.
+				Renderer r = go.GetComponent<Renderer>();
+				if (r != null && r.seen != (r.enabled && go.activeInHierarchy))
+				{
+					r.seen = !r.seen;
+					go.SendMessage(r.seen ? "OnBecameVisible" : "OnBecameInvisible", SendMessageOptions.DontRequireReceiver);
+				}
 				if (!go.activeInHierarchy) continue;
 				Animation a = go.GetComponent<Animation>();
 				if (a != null && a.enabled) a.Sample(Time.deltaTime);

@@ -24,11 +24,16 @@ namespace ConsolePlayer
 			}
 		}
 
-		// Fills the public asset fields the inspector would set with blank placeholders named after them.
-		private static void Inspector(Component c)
+		// Fills the public asset fields the inspector would set with blank placeholders named after them;
+		// a public array the inspector keeps is empty, never null.
+		private static T Inspector<T>(T c) where T : Component
 		{
 			foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
 			{
+				if (f.FieldType.IsArray && f.GetValue(c) == null)
+				{
+					f.SetValue(c, Array.CreateInstance(f.FieldType.GetElementType(), 0));
+				}
 				bool asset = f.FieldType == typeof(Font) || f.FieldType == typeof(AudioClip)
 					|| f.FieldType == typeof(GUISkin) || typeof(Texture).IsAssignableFrom(f.FieldType);
 				if (!asset || f.GetValue(c) != null) continue;
@@ -36,6 +41,7 @@ namespace ConsolePlayer
 				blank.name = f.Name;
 				f.SetValue(c, blank);
 			}
+			return c;
 		}
 
 		private static GameObject Child(GameObject parent, string name)
@@ -90,11 +96,11 @@ namespace ConsolePlayer
 			GameObject hinder = Child(environ, "hinder");
 			hinder.transform.position = new Vector3(0f, 1f, -6f);
 			hinder.AddComponent<MeshRenderer>().sharedMaterial = Blank("hinder");
-			hinder.AddComponent<HinderLandmark>();
+			Inspector(hinder.AddComponent<HinderLandmark>());
 			GameObject breeze = Child(environ, "breeze");
 			breeze.transform.position = new Vector3(4f, 0f, 4f);
 			breeze.AddComponent<MeshRenderer>().sharedMaterial = Blank("breeze");
-			breeze.AddComponent<BreezeLandmark>();
+			Inspector(breeze.AddComponent<BreezeLandmark>());
 
 			new GameObject(EngineProcess.BURST_HELPER_NAME).AddComponent<ParticleEmitter>();
 			new GameObject(EngineProcess.TRAIL_HELPER_NAME);

@@ -14,6 +14,7 @@ public class EnvirePreload : MonoBehaviour
     protected BreezePreload breezePreload;
     protected ShadowProcess shadowProcess;
     protected HinderProcess hinderProcess;
+    protected BreezeProcess breezeProcess;
     
 	public void Preload()
 	{
@@ -44,6 +45,7 @@ public class EnvirePreload : MonoBehaviour
 
         shadowProcess = processForebear.AddComponent<ShadowProcess>();
         hinderProcess = processForebear.AddComponent<HinderProcess>();
+        breezeProcess = processForebear.AddComponent<BreezeProcess>();
         
         shadowPreload.Preload();
         hinderPreload.Preload();

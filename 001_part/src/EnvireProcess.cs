@@ -30,6 +30,7 @@ public class EnvireProcess : MonoBehaviour
 
     protected ShadowProcess shadowProcess;
     protected HinderProcess hinderProcess;
+    protected BreezeProcess breezeProcess;
 
 	public void Prepare(string general, string players, string environ)
 	{
@@ -64,17 +65,22 @@ public class EnvireProcess : MonoBehaviour
         
         shadowProcess = GameObject.Find(general).GetComponentInChildren<ShadowProcess>();
         hinderProcess = GameObject.Find(general).GetComponentInChildren<HinderProcess>();
+        breezeProcess = GameObject.Find(general).GetComponentInChildren<BreezeProcess>();
         
         shadowProcess.Prepare(general, players);
         hinderProcess.Prepare(general, environ);
+        breezeProcess.Prepare(general, environ);
 
         shadowLandmarks = shadowProcess.shadowLandmarks;
         shadowDescripts = shadowProcess.shadowDescripts;
 		hinderLandmarks = hinderProcess.hinderLandmarks;
         hinderDescripts = hinderProcess.hinderDescripts;
+        breezeLandmarks = breezeProcess.breezeLandmarks;
+        breezeDescripts = breezeProcess.breezeDescripts;
         
         shadowBuffer = shadowProcess.shadowBuffer;
         hinderBuffer = hinderProcess.hinderBuffer;
+        breezeBuffer = breezeProcess.breezeBuffer;
 
 		audioControllers[MUSIC_CHANNEL].loop = true;
 		audioControllers[NOISE_CHANNEL].loop = true;
@@ -86,12 +92,14 @@ public class EnvireProcess : MonoBehaviour
 	{
         shadowProcess.Process(pause);
         hinderProcess.Process(pause);
+        breezeProcess.Process(pause);
     }
     
     public void Restart()
     {
         shadowProcess.Restart();
         hinderProcess.Restart();
+        breezeProcess.Restart();
         
         for(int i = 0; i < envireDescripts.Length; i++)
         {
@@ -99,6 +107,7 @@ public class EnvireProcess : MonoBehaviour
             {
                 shadowProcess.Produce(envireDescripts[i].shadow, false);
                 hinderProcess.Produce(envireDescripts[i].hinder, false);
+                breezeProcess.Produce(envireDescripts[i].breeze, false);
 
                 envireBuffer[ENVIRES_STARTS].envire = envireDescripts[i];
                 
@@ -125,18 +134,21 @@ public class EnvireProcess : MonoBehaviour
     {
         shadowProcess.Suspend();
         hinderProcess.Suspend();
+        breezeProcess.Suspend();
     }
     
     public void Restore()
     {
         shadowProcess.Restore();
         hinderProcess.Restore();
+        breezeProcess.Restore();
     }
 
     public void Setting()
     {
         shadowProcess.Setting();
         hinderProcess.Setting();
+        breezeProcess.Setting();
 		
 		audioControllers[SOUND_CHANNEL].volume = EngineSetting.getSoundVolume();
 		audioControllers[MUSIC_CHANNEL].volume = EngineSetting.getMusicVolume();

@@ -219,7 +219,7 @@ public class PlayerProcess : MonoBehaviour
 							playerBuffer[eigen].player.scorer += healthScore;
 							playerBuffer[eigen].player.scorer += extraScore;
 
-							playerBuffer[eigen].player.scorer *= regentBuffer[eigen][0].regent.multi;
+							playerBuffer[eigen].player.scorer *= regentBuffer[enemy][0].regent.multi;
 
 							playerBuffer[eigen].player.winner = true;
 						}

@@ -6,6 +6,8 @@ namespace UnityEngine
 	{
 		private Material[] shared = new Material[0];
 		private bool instanced;
+		// Whether the player has told the object it is seen (OnBecameVisible).
+		internal bool seen;
 
 		public bool enabled { get; set; } = true;
 		public bool castShadows { get; set; } = true;
