@@ -73,6 +73,10 @@ namespace ConsolePlayer
 		private static void Menu()
 		{
 			GameObject general = General(typeof(MenuInterface), typeof(StoreInterface));
+			// The relays the phone's native store code calls by UnitySendMessage, on objects of their names.
+			new GameObject("MarketPlugin").AddComponent<MarketPlugin>();
+			new GameObject("TraderPlugin").AddComponent<TraderPlugin>();
+			new GameObject("BotherPlugin").AddComponent<BotherPlugin>();
 			general.AddComponent<MenuControl>();
 		}
 

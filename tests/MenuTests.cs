@@ -171,6 +171,10 @@ public class MenuTests
 			g.Tap("menu_playerselect_icon", 1);
 			g.Wait(5);
 			Assert.Equal(PersonType.UNI_PERSON, Menu(g).currPlayer1);
+			Assert.Equal(ModalWindow.CLOSE, Menu(g).currModalWindow);
+			g.Tap("Ok");
+			g.Wait(5);
+			Assert.Equal(ModalWindow.NONE, Menu(g).currModalWindow);
 			g.Tap("menu_playerselect_icon", 3);
 			g.Wait(5);
 			Assert.Equal(PersonType.JAAG_PERSON, Menu(g).currPlayer1);
@@ -183,6 +187,9 @@ public class MenuTests
 			g.Tap("menu_arenarselect_icon", 2);
 			g.Wait(5);
 			Assert.Equal(GameArena.CHINA_ARENA, Menu(g).currGameArena);
+			Assert.Equal(ModalWindow.CLOSE, Menu(g).currModalWindow);
+			g.Tap("Ok");
+			g.Wait(5);
 			g.Tap("Fight");
 			g.Wait(5);
 			Assert.Equal(RegimeType.SPARRING_REGIME, EnginePrepare.getGameRegime());

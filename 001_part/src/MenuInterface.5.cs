@@ -211,6 +211,8 @@ public partial class MenuInterface : MonoBehaviour
 						if(GUI.Button (pselectIconRect[i], string.Empty))
 						{
 							audioControllers[0].PlayOneShot (menuButtonClick1Audio);
+							currModalWindow = ModalWindow.CLOSE;
+							LoadRectModalWindow();
 						}
 						defaultGUISkin.box.normal.background = pselectIconLockTexture;
 						GUI.Box (pselectIconLockRect[i], string.Empty);
@@ -432,6 +434,8 @@ public partial class MenuInterface : MonoBehaviour
 						if(GUI.Button (pselectIconRect[i], string.Empty))
 						{
 							audioControllers[0].PlayOneShot (menuButtonClick1Audio);
+							currModalWindow = ModalWindow.CLOSE;
+							LoadRectModalWindow();
 						}
 						defaultGUISkin.box.normal.background = pselectIconLockTexture;
 						GUI.Box (pselectIconLockRect[i], string.Empty);
@@ -592,6 +596,8 @@ public partial class MenuInterface : MonoBehaviour
 						if(GUI.Button (aselectIconBgRect[i], string.Empty))
 						{
 							audioControllers[0].PlayOneShot (menuButtonClick2Audio);
+							currModalWindow = ModalWindow.CLOSE;
+							LoadRectModalWindow();
 						}
 						defaultGUISkin.box.normal.background = aselectIconLockTexture;
 						GUI.Box (aselectIconLockRect[i], string.Empty);
