@@ -32,7 +32,7 @@ public partial class GameInterface : MonoBehaviour
 				EnginePrepare.setPlayerEnergy (PlayerType.NUMBER_2_PLAYER, 1);
 				EnginePrepare.setPlayerPerson (PlayerType.NUMBER_2_PLAYER, currPlayer2.person);
 				
-				switch (currGameLevel){
+				switch ((GameLevel) currTournamentLevel){
 					case GameLevel.EASY:
 						EnginePrepare.setPlayerFactor (PlayerType.NUMBER_2_PLAYER, 0.6f);
 						EnginePrepare.setPlayerRegent (PlayerType.NUMBER_2_PLAYER, RegentType.AI_EASY_REGENT);
