@@ -3,15 +3,7 @@ using Xunit;
 
 public class ArenaInterfaceTests
 {
-	private static Game Sparring()
-	{
-		return new Game(1, before: () =>
-		{
-			EngineSetting.setFirstLaunch(false);
-			EnginePrepare.setGameRegime(RegimeType.SPARRING_REGIME);
-			EnginePrepare.setPlayerRegent(PlayerType.NUMBER_2_PLAYER, RegentType.TRAINER_REGENT);
-		});
-	}
+	private static Game Sparring() { return Game.Sparring(1, RegentType.TRAINER_REGENT); }
 
 	[Fact]
 	public void TheCountdownStartsTheEngineAndTheTimerShowsOnThePauseButton()

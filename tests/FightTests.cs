@@ -4,19 +4,9 @@ using Xunit;
 
 public class FightTests
 {
-	// An arena in free sparring: UNI (the human) against the given regent and person.
-	private static Game Arena(int level, RegentType enemy, PersonType person = PersonType.PIN_PERSON, float enemyHealth = 1f)
+	private static Game Arena(int level, RegentType enemy, PersonType person = PersonType.PIN_PERSON)
 	{
-		return new Game(level, before: () =>
-		{
-			EngineSetting.setFirstLaunch(false);
-			EnginePrepare.setGameRegime(RegimeType.SPARRING_REGIME);
-			EnginePrepare.setPlayerRegent(PlayerType.NUMBER_1_PLAYER, RegentType.HOMINID_REGENT);
-			EnginePrepare.setPlayerPerson(PlayerType.NUMBER_1_PLAYER, PersonType.UNI_PERSON);
-			EnginePrepare.setPlayerRegent(PlayerType.NUMBER_2_PLAYER, enemy);
-			EnginePrepare.setPlayerPerson(PlayerType.NUMBER_2_PLAYER, person);
-			EnginePrepare.setPlayerHealth(PlayerType.NUMBER_2_PLAYER, enemyHealth);
-		});
+		return Game.Sparring(level, enemy, () => EnginePrepare.setPlayerPerson(PlayerType.NUMBER_2_PLAYER, person));
 	}
 
 	private static PlayerDescript Player(int n) { return GameObject.Find("player_" + n).GetComponent<PlayerDescript>(); }
@@ -196,13 +186,8 @@ public class FightTests
 	[Fact]
 	public void AKnockOutEndsTheFightAndTheWinnerTakesTheBeatenEnemysRegentMultiplier()
 	{
-		using (Game g = new Game(1, before: () =>
-		{
-			EngineSetting.setFirstLaunch(false);
-			EnginePrepare.setGameRegime(RegimeType.SPARRING_REGIME);
-			EnginePrepare.setPlayerRegent(PlayerType.NUMBER_2_PLAYER, RegentType.AI_HARD_REGENT);
-			EnginePrepare.setPlayerHealth(PlayerType.NUMBER_1_PLAYER, 0.01f);
-		}))
+		using (Game g = Game.Sparring(1, RegentType.AI_HARD_REGENT,
+			() => EnginePrepare.setPlayerHealth(PlayerType.NUMBER_1_PLAYER, 0.01f)))
 		{
 			Start(g);
 			for (int i = 0; i < 900 && Player(1).health > 0f; i++) g.Wait(1);

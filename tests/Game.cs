@@ -23,6 +23,20 @@ public class Game : IDisposable
 		Runner.Frame();
 	}
 
+	// An arena in free sparring, the human (UNI) against this regent, as the menu's Fight leaves it.
+	public static Game Sparring(int level, RegentType enemy, Action more = null)
+	{
+		return new Game(level, before: () =>
+		{
+			EngineSetting.setFirstLaunch(false);
+			EnginePrepare.setGameRegime(RegimeType.SPARRING_REGIME);
+			EnginePrepare.setPlayerRegent(PlayerType.NUMBER_1_PLAYER, RegentType.HOMINID_REGENT);
+			EnginePrepare.setPlayerPerson(PlayerType.NUMBER_1_PLAYER, PersonType.UNI_PERSON);
+			EnginePrepare.setPlayerRegent(PlayerType.NUMBER_2_PLAYER, enemy);
+			if (more != null) more();
+		});
+	}
+
 	public void Dispose()
 	{
 		File.Delete(prefs);
@@ -57,6 +71,16 @@ public class Game : IDisposable
 	}
 
 	public string Text { get { return string.Join("\n", GUI.log); } }
+
+	// Past the home page's intro, to the play page.
+	public void Play()
+	{
+		Wait(60);
+		Tap("menu_home_button_play");
+		Wait(40);
+	}
+
+	public MenuInterface Menu { get { return Get<MenuInterface>(); } }
 
 	public T Get<T>(string objectName = "0.General") where T : Component
 	{

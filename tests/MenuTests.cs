@@ -3,15 +3,6 @@ using Xunit;
 
 public class MenuTests
 {
-	private static MenuInterface Menu(Game g) { return g.Get<MenuInterface>(); }
-
-	private static void Play(Game g)
-	{
-		g.Wait(60);
-		g.Tap("menu_home_button_play");
-		g.Wait(40);
-	}
-
 	[Fact]
 	public void HomePageAnimatesInAndItsButtonsAndSwipesTurnThePages()
 	{
@@ -22,24 +13,24 @@ public class MenuTests
 			Assert.True(g.Shows("menu_home_button_play"));
 			g.Tap("menu_home_button_options");
 			g.Wait(40);
-			Assert.Equal(MainMenu.OPTIONS_MENU, Menu(g).currMainMenuPage);
+			Assert.Equal(MainMenu.OPTIONS_MENU, g.Menu.currMainMenuPage);
 			Assert.True(g.Shows("Options"));
 			g.Tap("menu_button_back");
 			g.Wait(40);
-			Assert.Equal(MainMenu.PLAY_MENU, Menu(g).currMainMenuPage);
+			Assert.Equal(MainMenu.PLAY_MENU, g.Menu.currMainMenuPage);
 			g.Runner.Drag(200, 400, 900, 400);
 			g.Wait(40);
-			Assert.Equal(MainMenu.HOME_MENU, Menu(g).currMainMenuPage);
+			Assert.Equal(MainMenu.HOME_MENU, g.Menu.currMainMenuPage);
 			g.Tap("menu_home_button_extras");
 			g.Wait(40);
-			Assert.Equal(MainMenu.EXTRAS_MENU, Menu(g).currMainMenuPage);
+			Assert.Equal(MainMenu.EXTRAS_MENU, g.Menu.currMainMenuPage);
 			// A swipe too short to turn the page leaves it.
 			g.Runner.Drag(600, 740, 560, 740);
 			g.Wait(40);
-			Assert.Equal(MainMenu.EXTRAS_MENU, Menu(g).currMainMenuPage);
+			Assert.Equal(MainMenu.EXTRAS_MENU, g.Menu.currMainMenuPage);
 			g.Runner.Drag(200, 740, 900, 740);
 			g.Wait(40);
-			Assert.Equal(MainMenu.OPTIONS_MENU, Menu(g).currMainMenuPage);
+			Assert.Equal(MainMenu.OPTIONS_MENU, g.Menu.currMainMenuPage);
 		}
 	}
 
@@ -100,10 +91,10 @@ public class MenuTests
 	{
 		using (Game g = new Game(before: () => { ProfileAccount.setTournamentWins(3); ProfileAccount.setSparingBest(900); }))
 		{
-			Play(g);
+			g.Play();
 			g.Tap("PROFILE");
 			g.Wait(10);
-			Assert.Equal(ModalWindow.PROFILE, Menu(g).currModalWindow);
+			Assert.Equal(ModalWindow.PROFILE, g.Menu.currModalWindow);
 			Assert.Contains("900", g.Find("Easy", "Label").Value.text);
 			float before = g.Find("Tournament", "Label").Value.rect.y;
 			g.Runner.Drag(500, 450, 500, 250);
@@ -111,13 +102,13 @@ public class MenuTests
 			Assert.True(g.Find("Tournament", "Label").Value.rect.y < before);
 			g.Tap("Reset score");
 			g.Wait(5);
-			Assert.Equal(ModalWindow.PROFILE_RESET, Menu(g).currModalWindow);
+			Assert.Equal(ModalWindow.PROFILE_RESET, g.Menu.currModalWindow);
 			Assert.Equal(3, ProfileAccount.getTournamentWins());
 			g.Tap("Yes");
 			g.Wait(5);
 			Assert.Equal(0, ProfileAccount.getTournamentWins());
 			Assert.Equal(0, ProfileAccount.getSparingBest());
-			Assert.Equal(ModalWindow.PROFILE, Menu(g).currModalWindow);
+			Assert.Equal(ModalWindow.PROFILE, g.Menu.currModalWindow);
 			Assert.DoesNotContain("900", g.Find("Easy", "Label").Value.text);
 		}
 	}
@@ -127,12 +118,12 @@ public class MenuTests
 	{
 		using (Game g = new Game())
 		{
-			Play(g);
+			g.Play();
 			g.Tap("TOURNAMENT");
 			g.Wait(5);
-			Assert.Equal(ModalWindow.GAME_LEVEL, Menu(g).currModalWindow);
+			Assert.Equal(ModalWindow.GAME_LEVEL, g.Menu.currModalWindow);
 			g.Tap("Hard");
-			Assert.Equal(MenuPage.LOADING_MENU_PAGE, Menu(g).currPage);
+			Assert.Equal(MenuPage.LOADING_MENU_PAGE, g.Menu.currPage);
 			g.Wait(1);
 			Assert.True(g.Shows("menu_loading_bg"));
 			Assert.Equal(2, MenuCurator.getTournamentLevel());
@@ -149,10 +140,10 @@ public class MenuTests
 	{
 		using (Game g = new Game(before: () => { MenuCurator.setTournamentIndex(2); MenuCurator.setTutorialComplete(1); }))
 		{
-			Play(g);
+			g.Play();
 			g.Tap("TOURNAMENT");
 			g.Wait(5);
-			Assert.Equal(ModalWindow.CONTINUE_NEWGAME, Menu(g).currModalWindow);
+			Assert.Equal(ModalWindow.CONTINUE_NEWGAME, g.Menu.currModalWindow);
 			Assert.True(g.Shows("Egypt"));
 		}
 	}
@@ -162,7 +153,7 @@ public class MenuTests
 	{
 		using (Game g = new Game(before: () => MenuCurator.setPerson(3, 1)))
 		{
-			Play(g);
+			g.Play();
 			g.Tap("FREE SPARRING");
 			g.Wait(5);
 			g.Tap("Normal");
@@ -170,14 +161,14 @@ public class MenuTests
 			Assert.True(g.Shows("Select player"));
 			g.Tap("menu_playerselect_icon", 1);
 			g.Wait(5);
-			Assert.Equal(PersonType.UNI_PERSON, Menu(g).currPlayer1);
-			Assert.Equal(ModalWindow.CLOSE, Menu(g).currModalWindow);
+			Assert.Equal(PersonType.UNI_PERSON, g.Menu.currPlayer1);
+			Assert.Equal(ModalWindow.CLOSE, g.Menu.currModalWindow);
 			g.Tap("Ok");
 			g.Wait(5);
-			Assert.Equal(ModalWindow.NONE, Menu(g).currModalWindow);
+			Assert.Equal(ModalWindow.NONE, g.Menu.currModalWindow);
 			g.Tap("menu_playerselect_icon", 3);
 			g.Wait(5);
-			Assert.Equal(PersonType.JAAG_PERSON, Menu(g).currPlayer1);
+			Assert.Equal(PersonType.JAAG_PERSON, g.Menu.currPlayer1);
 			g.Tap("next");
 			g.Wait(40);
 			Assert.True(g.Shows("Select opponent"));
@@ -186,8 +177,8 @@ public class MenuTests
 			Assert.True(g.Shows("Select arena"));
 			g.Tap("menu_arenarselect_icon", 2);
 			g.Wait(5);
-			Assert.Equal(GameArena.CHINA_ARENA, Menu(g).currGameArena);
-			Assert.Equal(ModalWindow.CLOSE, Menu(g).currModalWindow);
+			Assert.Equal(GameArena.CHINA_ARENA, g.Menu.currGameArena);
+			Assert.Equal(ModalWindow.CLOSE, g.Menu.currModalWindow);
 			g.Tap("Ok");
 			g.Wait(5);
 			g.Tap("Fight");
@@ -206,7 +197,7 @@ public class MenuTests
 	{
 		using (Game g = new Game())
 		{
-			Play(g);
+			g.Play();
 			g.Tap("SURVIVAL");
 			g.Wait(5);
 			g.Tap("Easy");
@@ -227,18 +218,18 @@ public class MenuTests
 	{
 		using (Game g = new Game())
 		{
-			Play(g);
+			g.Play();
 			g.Tap("TRAINING");
 			g.Wait(5);
-			Assert.Equal(ModalWindow.TRAINING_OR_TUTORIAL, Menu(g).currModalWindow);
+			Assert.Equal(ModalWindow.TRAINING_OR_TUTORIAL, g.Menu.currModalWindow);
 			g.Tap("TRAINING");
 			g.Wait(40);
-			Assert.Equal(GameMode.TRAINING_MODE, Menu(g).currGameMode);
+			Assert.Equal(GameMode.TRAINING_MODE, g.Menu.currGameMode);
 			Assert.True(g.Shows("Select player"));
 		}
 		using (Game g = new Game())
 		{
-			Play(g);
+			g.Play();
 			g.Tap("TRAINING");
 			g.Wait(5);
 			g.Tap("TUTORIAL");
@@ -256,7 +247,7 @@ public class MenuTests
 			g.Wait(60);
 			g.Tap("banner_UniCross");
 			Assert.Contains("OpenURL http", g.Output.ToString());
-			Play(g);
+			g.Play();
 			g.Tap("MORE APP");
 			Assert.Contains("OpenURL http://www.games-portal.example", g.Output.ToString());
 		}
@@ -272,8 +263,8 @@ public class MenuTests
 	{
 		using (Game g = new Game(0, width, height))
 		{
-			Play(g);
-			Assert.Equal(MainMenu.PLAY_MENU, Menu(g).currMainMenuPage);
+			g.Play();
+			Assert.Equal(MainMenu.PLAY_MENU, g.Menu.currMainMenuPage);
 			DrawCall back = g.Find("menu_button_back").Value;
 			Assert.True(back.rect.x >= 0 && back.rect.x + back.rect.width <= width);
 			Assert.True(back.rect.y + back.rect.height <= height);
@@ -284,7 +275,7 @@ public class MenuTests
 	private static int Aspect(Game g)
 	{
 		return (short)typeof(MenuInterface).GetField("currScreenAspect", System.Reflection.BindingFlags.Instance
-			| System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(Menu(g));
+			| System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(g.Menu);
 	}
 
 	private static int Count(Game g, string texture)

@@ -3,23 +3,19 @@ using Xunit;
 
 public class StoreTests
 {
-	private static MenuInterface Menu(Game g) { return g.Get<MenuInterface>(); }
-
-	// From a locked person icon on the player page, through the CLOSE window, into the store.
+	// From a locked person icon on the player page (free sparring, normal), through the CLOSE
+	// window, into the store; by the buttons' pictures, whatever the language.
 	private static void OpenStore(Game g)
 	{
-		g.Wait(60);
-		g.Tap("menu_home_button_play");
-		g.Wait(40);
-		g.Tap("FREE SPARRING");
+		g.Play();
+		g.Tap("menu_play_button", 1);
 		g.Wait(5);
-		g.Tap("Normal");
+		g.Tap("menu_modal_button", 1);
 		g.Wait(40);
 		g.Tap("menu_playerselect_icon", 1);
 		g.Wait(5);
-		Assert.Equal(ModalWindow.CLOSE, Menu(g).currModalWindow);
-		Assert.True(g.Shows("Pass tournament to unlock more!"));
-		g.Tap("Store");
+		Assert.Equal(ModalWindow.CLOSE, g.Menu.currModalWindow);
+		g.Tap("menu_modal_button", 1);
 		g.Wait(5);
 	}
 
@@ -28,14 +24,23 @@ public class StoreTests
 	{
 		using (Game g = new Game())
 		{
-			OpenStore(g);
-			Assert.Equal(ModalWindow.STORE, Menu(g).currModalWindow);
+			g.Play();
+			g.Tap("FREE SPARRING");
+			g.Wait(5);
+			g.Tap("Normal");
+			g.Wait(40);
+			g.Tap("menu_playerselect_icon", 1);
+			g.Wait(5);
+			Assert.True(g.Shows("Pass tournament to unlock more!"));
+			g.Tap("Store");
+			g.Wait(5);
+			Assert.Equal(ModalWindow.STORE, g.Menu.currModalWindow);
 			Assert.Equal(StoreInterface.StorePage.COINS_PAGE, g.Get<StoreInterface>().currPage);
 			Assert.True(g.Shows("Unlock next arena"));
 			Assert.True(g.Shows("Your Balance: 0"));
 			g.Tap("button_close");
 			g.Wait(5);
-			Assert.Equal(ModalWindow.NONE, Menu(g).currModalWindow);
+			Assert.Equal(ModalWindow.NONE, g.Menu.currModalWindow);
 		}
 	}
 
@@ -50,10 +55,10 @@ public class StoreTests
 			Assert.True(g.Shows("+500"));
 			g.Tap("2,99$");
 			g.Wait(5);
-			Assert.Equal(ModalWindow.AUTHORIZATION_STORE, Menu(g).currModalWindow);
+			Assert.Equal(ModalWindow.AUTHORIZATION_STORE, g.Menu.currModalWindow);
 			g.Tap("menu_modal_x");
 			g.Wait(5);
-			Assert.NotEqual(ModalWindow.AUTHORIZATION_STORE, Menu(g).currModalWindow);
+			Assert.NotEqual(ModalWindow.AUTHORIZATION_STORE, g.Menu.currModalWindow);
 		}
 	}
 
@@ -62,17 +67,8 @@ public class StoreTests
 	{
 		using (Game g = new Game(before: () => { EngineSetting.setFirstLaunch(false); EngineSetting.setLanguage(LanguageType.RUSSIAN_LANGUAGE); }))
 		{
-			g.Wait(60);
-			g.Tap("menu_home_button_play");
-			g.Wait(40);
-			g.Tap("menu_play_button", 1);
-			g.Wait(5);
-			g.Tap("menu_modal_button", 1);
-			g.Wait(40);
-			g.Tap("menu_playerselect_icon", 1);
-			g.Wait(5);
-			g.Tap("menu_modal_button", 1);
-			g.Wait(5);
+			OpenStore(g);
+			Assert.Equal(ModalWindow.STORE, g.Menu.currModalWindow);
 			Assert.False(g.Shows("Unlock next arena"));
 			Assert.True(g.Find("button_buy_coins").HasValue);
 		}

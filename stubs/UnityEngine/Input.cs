@@ -9,7 +9,6 @@ namespace UnityEngine
 
 	public struct Touch
 	{
-		public int fingerId { get; internal set; }
 		public Vector2 position { get; internal set; }
 		public TouchPhase phase { get; internal set; }
 		// Where this touch began; IMGUI's buttons need it.

@@ -17,12 +17,6 @@ namespace UnityEngine
 			}
 		}
 
-		public float this[int row, int column]
-		{
-			get { return M[row * 4 + column]; }
-			set { float[] copy = (float[])M.Clone(); copy[row * 4 + column] = value; cells = copy; }
-		}
-
 		public static Matrix4x4 identity
 		{
 			get

@@ -12,14 +12,12 @@ namespace UnityEngine
 		public static float time { get; private set; }
 		public static float realtimeSinceStartup { get; private set; }
 		public static float timeSinceLevelLoad { get { return time - levelLoadTime; } }
-		public static int frameCount { get; private set; }
 
 		// The player's frame loop: one step of the clock.
 		internal static void Advance()
 		{
 			time += deltaTime;
 			realtimeSinceStartup += STEP;
-			frameCount++;
 		}
 
 		internal static void LevelLoaded()
@@ -32,7 +30,6 @@ namespace UnityEngine
 			time = 0f;
 			realtimeSinceStartup = 0f;
 			levelLoadTime = 0f;
-			frameCount = 0;
 			timeScale = 1.0f;
 		}
 	}
