@@ -39,6 +39,83 @@ public class ArenaInterfaceTests
 		}
 	}
 
+	private static void Pause(Game g)
+	{
+		g.Wait(200);
+		g.Tap("play_button_Pause");
+		g.Wait(2);
+	}
+
+	[Fact]
+	public void ResumeGoesOnRestartRunsTheCountdownAgainAndMainMenuLoadsTheMenu()
+	{
+		using (Game g = Sparring())
+		{
+			Pause(g);
+			AudioSource music = GameObject.Find("0.General").GetComponentsInChildren<AudioSource>()[1];
+			Assert.False(music.isPlaying);
+			g.Tap("Resume");
+			g.Wait(2);
+			Assert.Equal(ModalWindow.NONE, g.Get<GameInterface>().currModalWindow);
+			Assert.Equal(1f, Time.timeScale);
+			Assert.False(g.Get<GameControl>().gamePauseStatus);
+			Assert.True(music.isPlaying);
+
+			GameObject.Find("player_2").GetComponent<PlayerDescript>().health = 10f;
+			Pause(g);
+			g.Tap("Restart");
+			g.Wait(2);
+			Assert.Equal(GamePage.START_PAGE, g.Get<GameInterface>().currGamePage);
+			Assert.Equal(60f, GameObject.Find("player_2").GetComponent<PlayerDescript>().health);
+			Pause(g);
+			g.Tap("Main menu");
+			g.Wait(2);
+			Assert.Equal(0, Application.loadedLevel);
+			Assert.NotNull(g.Menu);
+		}
+	}
+
+	[Fact]
+	public void OptionsInPauseAreWrittenOnCloseAndReadByTheEngine()
+	{
+		using (Game g = Sparring())
+		{
+			Pause(g);
+			g.Tap("Options");
+			g.Wait(2);
+			g.Tap("menu_options_button_left", 0);
+			g.Tap("menu_options_button_left", 0);
+			g.Tap("menu_options_button_right", 1);
+			g.Tap("menu_options_button_right", 2);
+			g.Wait(2);
+			Assert.True(g.Shows("Русский"));
+			Assert.Equal(0.5f, EngineSetting.getSoundVolume(), 3);
+			g.Tap("menu_modal_x");
+			g.Wait(2);
+			Assert.Equal(ModalWindow.PAUSE, g.Get<GameInterface>().currModalWindow);
+			Assert.Equal(0.3f, PlayerPrefs.GetFloat("sound_volume", 0f), 3);
+			Assert.Equal(30, PlayerPrefs.GetInt("language", 0));
+			Assert.Equal(0f, PlayerPrefs.GetFloat("vibro_volume", 1f));
+			AudioSource noise = GameObject.Find("0.General").GetComponentsInChildren<AudioSource>()[2];
+			Assert.Equal(0.3f, noise.volume, 3);
+		}
+	}
+
+	[Fact]
+	public void WhenTheTimerRunsOutTheWeakerFighterDropsToAHundredth()
+	{
+		// Two humans, the second with no buttons on the screen: nobody hits.
+		using (Game g = Game.Sparring(1, RegentType.HOMINID_REGENT))
+		{
+			g.Wait(200);
+			GameObject.Find("player_2").GetComponent<PlayerDescript>().health = 30f;
+			g.Wait(60 * 30);
+			Assert.StartsWith("0", g.Find("play_button_Pause").Value.text);
+			Assert.Equal(60f, GameObject.Find("player_1").GetComponent<PlayerDescript>().health);
+			Assert.Equal(0.01f, GameObject.Find("player_2").GetComponent<PlayerDescript>().health);
+		}
+	}
+
 	[Fact]
 	public void TheApplicationPauseOpensThePauseWindow()
 	{
