@@ -16,7 +16,7 @@ public class FightTests
 	private static float Gap() { return (Body(1).position - Body(2).position).magnitude; }
 
 	// The human's on-screen button, where AspectProcess placed it, in draw-log pixels.
-	private static Vector2 Button(ButtonType type)
+	internal static Vector2 ButtonAt(ButtonType type)
 	{
 		ButtonDescript b = GameObject.Find("player_1").GetComponentsInChildren<ButtonDescript>().First(d => d.button == type && d.ready);
 		Vector3 at = new Vector3(b.region.x + b.region.width / 2, b.region.y + b.region.height / 2, 0f);
@@ -31,7 +31,7 @@ public class FightTests
 
 	private static void Press(Game g, ButtonType type, int frames = 1)
 	{
-		Vector2 at = Button(type);
+		Vector2 at = ButtonAt(type);
 		g.Runner.Down(at.x, at.y);
 		g.Wait(frames);
 		g.Runner.Up();
@@ -103,7 +103,7 @@ public class FightTests
 			g.Wait(60);
 			Assert.True(Player(1).energy > energy);
 
-			Vector2 block = Button(ButtonType.BLOCK_BUTTON);
+			Vector2 block = ButtonAt(ButtonType.BLOCK_BUTTON);
 			g.Runner.Down(block.x, block.y);
 			g.Wait(90);
 			Assert.Equal(ActionType.BLOCK_ENACT_ACTION, Player(1).valid);
