@@ -29,7 +29,7 @@ public class FightTests
 		return new Vector2(at.x, UnityEngine.Screen.height - at.y);
 	}
 
-	private static void Press(Game g, ButtonType type, int frames = 1)
+	internal static void Press(Game g, ButtonType type, int frames = 1)
 	{
 		Vector2 at = ButtonAt(type);
 		g.Runner.Down(at.x, at.y);

@@ -111,6 +111,18 @@ public class ResultTests
 				named = g.Text.Contains("Hard");
 			}
 			Assert.True(named);
+			// The last pages of the story, and End back to the menu.
+			g.Tap("Continue");
+			g.Wait(5);
+			Assert.Equal(GamePage.STORY_PAGE, Ui(g).currGamePage);
+			for (int n = 0; n < 5 && !g.Shows("End", "Button"); n++)
+			{
+				g.Tap("button_next");
+				g.Wait(5);
+			}
+			g.Tap("End");
+			g.Wait(3);
+			Assert.Equal(0, Application.loadedLevel);
 		}
 	}
 
