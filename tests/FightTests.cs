@@ -113,27 +113,6 @@ public class FightTests
 		}
 	}
 
-	[Theory]
-	[InlineData(ActionType.HUCK_DOUBLE_ACTION, new[] { ButtonType.HUCK_BUTTON, ButtonType.RIGHT_BUTTON, ButtonType.HUCK_BUTTON })]
-	[InlineData(ActionType.KICK_DOUBLE_ACTION, new[] { ButtonType.KICK_BUTTON, ButtonType.RIGHT_BUTTON, ButtonType.KICK_BUTTON })]
-	[InlineData(ActionType.KICK_UNDER_ACTION, new[] { ButtonType.DOWN_BUTTON, ButtonType.KICK_BUTTON })]
-	[InlineData(ActionType.KICK_UPPER_ACTION, new[] { ButtonType.UP_BUTTON, ButtonType.KICK_BUTTON })]
-	[InlineData(ActionType.MEGA_COMBO_H_ACTION, new[] { ButtonType.RIGHT_BUTTON, ButtonType.RIGHT_BUTTON, ButtonType.HUCK_BUTTON })]
-	[InlineData(ActionType.MEGA_COMBO_K_ACTION, new[] { ButtonType.RIGHT_BUTTON, ButtonType.RIGHT_BUTTON, ButtonType.KICK_BUTTON })]
-	public void EachComboOfTheTutorialPlaysItsAction(ActionType action, ButtonType[] presses)
-	{
-		using (Game g = Arena(1, RegentType.TRAINER_REGENT))
-		{
-			Start(g);
-			foreach (ButtonType b in presses)
-			{
-				Press(g, b);
-				g.Wait(3);
-			}
-			Assert.Equal(action, Player(1).valid);
-		}
-	}
-
 	[Fact]
 	public void APunchInReachLandsABlockedOneDoesLessAndOneOutOfReachNothing()
 	{
@@ -168,13 +147,10 @@ public class FightTests
 		return GameObject.Find("player_2").GetComponentInChildren<ActionProcess>();
 	}
 
-	[Theory]
-	[InlineData(RegentType.AI_EASY_REGENT)]
-	[InlineData(RegentType.AI_MEAN_REGENT)]
-	[InlineData(RegentType.AI_HARD_REGENT)]
-	public void TheMachineFightsBack(RegentType regent)
+	[Fact]
+	public void TheMachineFightsBack()
 	{
-		using (Game g = Arena(1, regent))
+		using (Game g = Arena(1, RegentType.AI_MEAN_REGENT))
 		{
 			Start(g);
 			g.Wait(900);

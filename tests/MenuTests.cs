@@ -123,7 +123,7 @@ public class MenuTests
 			g.Wait(5);
 			Assert.Equal(ModalWindow.GAME_LEVEL, g.Menu.currModalWindow);
 			g.Tap("Hard");
-			Assert.Equal(MenuPage.LOADING_MENU_PAGE, g.Menu.currPage);
+			Assert.Equal(MenuInterface.MenuPage.LOADING_MENU_PAGE, g.Menu.currPage);
 			g.Wait(1);
 			Assert.True(g.Shows("menu_loading_bg"));
 			Assert.Equal(2, MenuCurator.getTournamentLevel());
@@ -253,29 +253,22 @@ public class MenuTests
 		}
 	}
 
+	// The aspect's layout puts the home page's Play button at this height on a 1024-wide page.
 	[Theory]
-	[InlineData(1024, 768, 0)]
-	[InlineData(960, 640, 1)]
-	[InlineData(1280, 800, 2)]
-	[InlineData(800, 480, 3)]
-	[InlineData(1280, 720, 4)]
-	public void HomePageLaysOutForEachAspect(int width, int height, int aspect)
+	[InlineData(1024, 768, 525)]
+	[InlineData(960, 640, 475)]
+	[InlineData(1280, 800, 439)]
+	[InlineData(800, 480, 432)]
+	[InlineData(1280, 720, 400)]
+	public void HomePageLaysOutForEachAspect(int width, int height, float playY)
 	{
 		using (Game g = new Game(0, width, height))
 		{
-			g.Play();
-			Assert.Equal(MainMenu.PLAY_MENU, g.Menu.currMainMenuPage);
-			DrawCall back = g.Find("menu_button_back").Value;
-			Assert.True(back.rect.x >= 0 && back.rect.x + back.rect.width <= width);
-			Assert.True(back.rect.y + back.rect.height <= height);
-			Assert.Equal(aspect, Aspect(g));
+			g.Wait(60);
+			DrawCall play = g.Find("menu_home_button_play").Value;
+			Assert.InRange(play.rect.y * 1024f / width, playY, playY + 5f);
+			Assert.True(play.rect.x >= 0 && play.rect.xMax <= width && play.rect.yMax <= height);
 		}
-	}
-
-	private static int Aspect(Game g)
-	{
-		return (short)typeof(MenuInterface).GetField("currScreenAspect", System.Reflection.BindingFlags.Instance
-			| System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(g.Menu);
 	}
 
 	private static int Count(Game g, string texture)

@@ -69,9 +69,18 @@ public class StoreTests
 		{
 			OpenStore(g);
 			Assert.Equal(ModalWindow.STORE, g.Menu.currModalWindow);
-			Assert.False(g.Shows("Unlock next arena"));
+			Assert.True(g.Shows("Открыть след. арену"));
 			Assert.True(g.Find("button_buy_coins").HasValue);
 		}
+	}
+
+	// Records what the relays broadcast to the scene.
+	private class Receiver : MonoBehaviour
+	{
+		public readonly System.Collections.Generic.List<string> heard = new System.Collections.Generic.List<string>();
+		public void MarketPaymentFailure(bool flag) { heard.Add("PaymentFailure " + flag); }
+		public void MarketPaymentSuccess(bool flag) { heard.Add("PaymentSuccess " + flag); }
+		public void TraderConnectFailure() { heard.Add("ConnectFailure"); }
 	}
 
 	[Fact]
@@ -79,13 +88,11 @@ public class StoreTests
 	{
 		using (Game g = new Game())
 		{
-			g.Wait(5);
-			g.Runner.Command("send MarketPlugin PaymentFailure NO");
-			g.Runner.Command("send MarketPlugin RequestSuccess OK");
-			g.Runner.Command("send TraderPlugin ConnectFailure none");
-			g.Wait(5);
-			Assert.DoesNotContain("no object", g.Output.ToString());
-			Assert.NotNull(GameObject.Find("BotherPlugin").GetComponent<BotherPlugin>());
+			Receiver r = new GameObject("receiver").AddComponent<Receiver>();
+			g.Runner.Command("send MarketPlugin PaymentFailure YES");
+			g.Runner.Command("send MarketPlugin PaymentSuccess no");
+			g.Runner.Command("send TraderPlugin ConnectFailure x");
+			Assert.Equal(new[] { "PaymentFailure True", "PaymentSuccess False", "ConnectFailure" }, r.heard);
 		}
 	}
 }

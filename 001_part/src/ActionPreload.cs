@@ -57,9 +57,9 @@ public class ActionPreload : MonoBehaviour
         actionsDescript.sequel = ActionType.IDLE_STAND_ACTION;
         actionsDescript.effect = ActionType.IDLE_STAND_ACTION;
         actionsDescript.keeper = ActionType.IDLE_STAND_ACTION;
-        actionsDescript.buttons = new ButtonType[] {  };
-        actionsDescript.weapons = new MemberType[] { };
-        actionsDescript.victims = new MemberType[] {  };
+        actionsDescript.buttons = new ButtonType[0];
+        actionsDescript.weapons = new MemberType[0];
+        actionsDescript.victims = new MemberType[0];
         actionsDescript.scale = 1.0f;
         actionsDescript.boost = 1.0f;
         actionsDescript.steady = false;
@@ -77,7 +77,7 @@ public class ActionPreload : MonoBehaviour
         actionsDescript.start = 0.0f;
         actionsDescript.final = 0.0f;
         actionsDescript.pieces = new string[] { "idle_stand" };
-        actionsDescript.sounds = new AudioClip[] {  };
+        actionsDescript.sounds = new AudioClip[0];
         actionsDescript.speeds = new Vector3[] { new Vector3(0.0f, 0.0f, 0.0f) };
 
         actionsChildren = new GameObject("action_2");
@@ -90,8 +90,8 @@ public class ActionPreload : MonoBehaviour
         actionsDescript.effect = ActionType.IDLE_STAND_ACTION;
         actionsDescript.keeper = ActionType.IDLE_STAND_ACTION;
         actionsDescript.buttons = new ButtonType[] { ButtonType.RIGHT_BUTTON };
-        actionsDescript.weapons = new MemberType[] { };
-        actionsDescript.victims = new MemberType[] {  };
+        actionsDescript.weapons = new MemberType[0];
+        actionsDescript.victims = new MemberType[0];
         actionsDescript.scale = 1.0f;
         actionsDescript.boost = 1.0f;
         actionsDescript.steady = true;
@@ -109,7 +109,7 @@ public class ActionPreload : MonoBehaviour
         actionsDescript.start = 0.0f;
         actionsDescript.final = 0.0f;
         actionsDescript.pieces = new string[] { "step_forward" };
-        actionsDescript.sounds = new AudioClip[] {  };
+        actionsDescript.sounds = new AudioClip[0];
         actionsDescript.speeds = new Vector3[] { new Vector3(1.5f, 0.0f, 0.0f) };
 
         actionsChildren = new GameObject("action_3");
@@ -122,8 +122,8 @@ public class ActionPreload : MonoBehaviour
         actionsDescript.effect = ActionType.IDLE_STAND_ACTION;
         actionsDescript.keeper = ActionType.IDLE_STAND_ACTION;
         actionsDescript.buttons = new ButtonType[] { ButtonType.LEFT_BUTTON };
-        actionsDescript.weapons = new MemberType[] { };
-        actionsDescript.victims = new MemberType[] {  };
+        actionsDescript.weapons = new MemberType[0];
+        actionsDescript.victims = new MemberType[0];
         actionsDescript.scale = 1.0f;
         actionsDescript.boost = 1.0f;
         actionsDescript.steady = true;
@@ -141,7 +141,7 @@ public class ActionPreload : MonoBehaviour
         actionsDescript.start = 0.0f;
         actionsDescript.final = 0.0f;
         actionsDescript.pieces = new string[] { "step_back" };
-        actionsDescript.sounds = new AudioClip[] {  };
+        actionsDescript.sounds = new AudioClip[0];
         actionsDescript.speeds = new Vector3[] { new Vector3(-1.2f, 0.0f, 0.0f) };
 
         actionsChildren = new GameObject("action_4");
@@ -154,8 +154,8 @@ public class ActionPreload : MonoBehaviour
         actionsDescript.effect = ActionType.IDLE_STAND_ACTION;
         actionsDescript.keeper = ActionType.IDLE_STAND_ACTION;
         actionsDescript.buttons = new ButtonType[] { ButtonType.UP_BUTTON };
-        actionsDescript.weapons = new MemberType[] { };
-        actionsDescript.victims = new MemberType[] {  };
+        actionsDescript.weapons = new MemberType[0];
+        actionsDescript.victims = new MemberType[0];
         actionsDescript.scale = 1.0f;
         actionsDescript.boost = 1.0f;
         actionsDescript.steady = true;
@@ -173,7 +173,7 @@ public class ActionPreload : MonoBehaviour
         actionsDescript.start = 0.0f;
         actionsDescript.final = 0.0f;
         actionsDescript.pieces = new string[] { "step_left" };
-        actionsDescript.sounds = new AudioClip[] {  };
+        actionsDescript.sounds = new AudioClip[0];
         actionsDescript.speeds = new Vector3[] { new Vector3(0.0f, 0.0f, 1.0f) };
 
         actionsChildren = new GameObject("action_5");
@@ -186,8 +186,8 @@ public class ActionPreload : MonoBehaviour
         actionsDescript.effect = ActionType.IDLE_STAND_ACTION;
         actionsDescript.keeper = ActionType.IDLE_STAND_ACTION;
         actionsDescript.buttons = new ButtonType[] { ButtonType.DOWN_BUTTON };
-        actionsDescript.weapons = new MemberType[] { };
-        actionsDescript.victims = new MemberType[] {  };
+        actionsDescript.weapons = new MemberType[0];
+        actionsDescript.victims = new MemberType[0];
         actionsDescript.scale = 1.0f;
         actionsDescript.boost = 1.0f;
         actionsDescript.steady = true;
@@ -205,7 +205,7 @@ public class ActionPreload : MonoBehaviour
         actionsDescript.start = 0.0f;
         actionsDescript.final = 0.0f;
         actionsDescript.pieces = new string[] { "step_right" };
-        actionsDescript.sounds = new AudioClip[] {  };
+        actionsDescript.sounds = new AudioClip[0];
         actionsDescript.speeds = new Vector3[] { new Vector3(0.0f, 0.0f, -1.0f) };
 
         actionsChildren = new GameObject("action_6");
@@ -314,8 +314,8 @@ public class ActionPreload : MonoBehaviour
         actionsDescript.effect = ActionType.IDLE_STAND_ACTION;
         actionsDescript.keeper = ActionType.IDLE_STAND_ACTION;
         actionsDescript.buttons = new ButtonType[] { ButtonType.BLOCK_BUTTON };
-        actionsDescript.weapons = new MemberType[] { };
-        actionsDescript.victims = new MemberType[] {  };
+        actionsDescript.weapons = new MemberType[0];
+        actionsDescript.victims = new MemberType[0];
         actionsDescript.scale = 1.0f;
         actionsDescript.boost = 1.0f;
         actionsDescript.steady = false;
@@ -333,7 +333,7 @@ public class ActionPreload : MonoBehaviour
         actionsDescript.start = 0.0f;
         actionsDescript.final = 0.0f;
         actionsDescript.pieces = new string[] { "block_start" };
-        actionsDescript.sounds = new AudioClip[] {  };
+        actionsDescript.sounds = new AudioClip[0];
         actionsDescript.speeds = new Vector3[] { new Vector3(0.0f, 0.0f, 0.0f) };
 
         actionsChildren = new GameObject("action_10");
@@ -345,9 +345,9 @@ public class ActionPreload : MonoBehaviour
         actionsDescript.sequel = ActionType.BLOCK_STOP_ACTION;
         actionsDescript.effect = ActionType.IDLE_STAND_ACTION;
         actionsDescript.keeper = ActionType.IDLE_STAND_ACTION;
-        actionsDescript.buttons = new ButtonType[] {  };
-        actionsDescript.weapons = new MemberType[] { };
-        actionsDescript.victims = new MemberType[] {  };
+        actionsDescript.buttons = new ButtonType[0];
+        actionsDescript.weapons = new MemberType[0];
+        actionsDescript.victims = new MemberType[0];
         actionsDescript.scale = 1.0f;
         actionsDescript.boost = 1.0f;
         actionsDescript.steady = true;
@@ -365,7 +365,7 @@ public class ActionPreload : MonoBehaviour
         actionsDescript.start = 0.0f;
         actionsDescript.final = 0.0f;
         actionsDescript.pieces = new string[] { "block_enact" };
-        actionsDescript.sounds = new AudioClip[] {  };
+        actionsDescript.sounds = new AudioClip[0];
         actionsDescript.speeds = new Vector3[] { new Vector3(0.0f, 0.0f, 0.0f) };
 
         actionsChildren = new GameObject("action_11");
@@ -377,9 +377,9 @@ public class ActionPreload : MonoBehaviour
         actionsDescript.sequel = ActionType.BLOCK_ENACT_ACTION;
         actionsDescript.effect = ActionType.IDLE_STAND_ACTION;
         actionsDescript.keeper = ActionType.IDLE_STAND_ACTION;
-        actionsDescript.buttons = new ButtonType[] {  };
-        actionsDescript.weapons = new MemberType[] { };
-        actionsDescript.victims = new MemberType[] {  };
+        actionsDescript.buttons = new ButtonType[0];
+        actionsDescript.weapons = new MemberType[0];
+        actionsDescript.victims = new MemberType[0];
         actionsDescript.scale = 1.0f;
         actionsDescript.boost = 1.0f;
         actionsDescript.steady = false;
@@ -409,9 +409,9 @@ public class ActionPreload : MonoBehaviour
         actionsDescript.sequel = ActionType.IDLE_STAND_ACTION;
         actionsDescript.effect = ActionType.IDLE_STAND_ACTION;
         actionsDescript.keeper = ActionType.IDLE_STAND_ACTION;
-        actionsDescript.buttons = new ButtonType[] {  };
-        actionsDescript.weapons = new MemberType[] { };
-        actionsDescript.victims = new MemberType[] {  };
+        actionsDescript.buttons = new ButtonType[0];
+        actionsDescript.weapons = new MemberType[0];
+        actionsDescript.victims = new MemberType[0];
         actionsDescript.scale = 1.0f;
         actionsDescript.boost = 1.0f;
         actionsDescript.steady = false;
@@ -429,7 +429,7 @@ public class ActionPreload : MonoBehaviour
         actionsDescript.start = 0.0f;
         actionsDescript.final = 0.0f;
         actionsDescript.pieces = new string[] { "block_stop" };
-        actionsDescript.sounds = new AudioClip[] {  };
+        actionsDescript.sounds = new AudioClip[0];
         actionsDescript.speeds = new Vector3[] { new Vector3(0.0f, 0.0f, 0.0f) };
 
         actionsChildren = new GameObject("action_13");
@@ -633,9 +633,9 @@ public class ActionPreload : MonoBehaviour
         actionsDescript.sequel = ActionType.IDLE_STAND_ACTION;
         actionsDescript.effect = ActionType.IDLE_STAND_ACTION;
         actionsDescript.keeper = ActionType.IDLE_STAND_ACTION;
-        actionsDescript.buttons = new ButtonType[] {  };
-        actionsDescript.weapons = new MemberType[] { };
-        actionsDescript.victims = new MemberType[] {  };
+        actionsDescript.buttons = new ButtonType[0];
+        actionsDescript.weapons = new MemberType[0];
+        actionsDescript.victims = new MemberType[0];
         actionsDescript.scale = 1.0f;
         actionsDescript.boost = 1.0f;
         actionsDescript.steady = false;
@@ -665,9 +665,9 @@ public class ActionPreload : MonoBehaviour
         actionsDescript.sequel = ActionType.STAND_UP_ACTION;
         actionsDescript.effect = ActionType.IDLE_STAND_ACTION;
         actionsDescript.keeper = ActionType.IDLE_STAND_ACTION;
-        actionsDescript.buttons = new ButtonType[] {  };
-        actionsDescript.weapons = new MemberType[] { };
-        actionsDescript.victims = new MemberType[] {  };
+        actionsDescript.buttons = new ButtonType[0];
+        actionsDescript.weapons = new MemberType[0];
+        actionsDescript.victims = new MemberType[0];
         actionsDescript.scale = 1.0f;
         actionsDescript.boost = 1.0f;
         actionsDescript.steady = false;
@@ -697,9 +697,9 @@ public class ActionPreload : MonoBehaviour
         actionsDescript.sequel = ActionType.STAND_UP_ACTION;
         actionsDescript.effect = ActionType.IDLE_STAND_ACTION;
         actionsDescript.keeper = ActionType.IDLE_STAND_ACTION;
-        actionsDescript.buttons = new ButtonType[] {  };
-        actionsDescript.weapons = new MemberType[] { };
-        actionsDescript.victims = new MemberType[] {  };
+        actionsDescript.buttons = new ButtonType[0];
+        actionsDescript.weapons = new MemberType[0];
+        actionsDescript.victims = new MemberType[0];
         actionsDescript.scale = 1.0f;
         actionsDescript.boost = 1.0f;
         actionsDescript.steady = false;
@@ -729,9 +729,9 @@ public class ActionPreload : MonoBehaviour
         actionsDescript.sequel = ActionType.IDLE_STAND_ACTION;
         actionsDescript.effect = ActionType.IDLE_STAND_ACTION;
         actionsDescript.keeper = ActionType.IDLE_STAND_ACTION;
-        actionsDescript.buttons = new ButtonType[] {  };
-        actionsDescript.weapons = new MemberType[] { };
-        actionsDescript.victims = new MemberType[] {  };
+        actionsDescript.buttons = new ButtonType[0];
+        actionsDescript.weapons = new MemberType[0];
+        actionsDescript.victims = new MemberType[0];
         actionsDescript.scale = 1.0f;
         actionsDescript.boost = 1.0f;
         actionsDescript.steady = false;
@@ -749,7 +749,7 @@ public class ActionPreload : MonoBehaviour
         actionsDescript.start = 0.0f;
         actionsDescript.final = 0.0f;
         actionsDescript.pieces = new string[] { "stand_up" };
-        actionsDescript.sounds = new AudioClip[] {  };
+        actionsDescript.sounds = new AudioClip[0];
         actionsDescript.speeds = new Vector3[] { new Vector3(0.0f, 0.0f, 0.0f) };
 
         actionsChildren = new GameObject("action_23");
@@ -761,9 +761,9 @@ public class ActionPreload : MonoBehaviour
         actionsDescript.sequel = ActionType.FINAL_WIN_ACTION;
         actionsDescript.effect = ActionType.IDLE_STAND_ACTION;
         actionsDescript.keeper = ActionType.IDLE_STAND_ACTION;
-        actionsDescript.buttons = new ButtonType[] {  };
-        actionsDescript.weapons = new MemberType[] { };
-        actionsDescript.victims = new MemberType[] {  };
+        actionsDescript.buttons = new ButtonType[0];
+        actionsDescript.weapons = new MemberType[0];
+        actionsDescript.victims = new MemberType[0];
         actionsDescript.scale = 1.0f;
         actionsDescript.boost = 1.0f;
         actionsDescript.steady = false;
@@ -793,9 +793,9 @@ public class ActionPreload : MonoBehaviour
         actionsDescript.sequel = ActionType.FINAL_DIE_ACTION;
         actionsDescript.effect = ActionType.IDLE_STAND_ACTION;
         actionsDescript.keeper = ActionType.IDLE_STAND_ACTION;
-        actionsDescript.buttons = new ButtonType[] {  };
-        actionsDescript.weapons = new MemberType[] { };
-        actionsDescript.victims = new MemberType[] {  };
+        actionsDescript.buttons = new ButtonType[0];
+        actionsDescript.weapons = new MemberType[0];
+        actionsDescript.victims = new MemberType[0];
         actionsDescript.scale = 1.0f;
         actionsDescript.boost = 1.0f;
         actionsDescript.steady = false;

@@ -2,7 +2,6 @@ using UnityEngine;
 
 public partial class MenuInterface : MonoBehaviour
 {
-
   public enum ImageIndex
   {
     BACKGROUND = 0,
@@ -30,6 +29,12 @@ public partial class MenuInterface : MonoBehaviour
     MW_AUTH_STORE_GROUP, MW_AUTH_STORE_BACKGROUND, MW_AUTH_STORE_YES, MW_AUTH_STORE_NO,
     MW_TRT_OR_TUT_GROUP, MW_TRT_OR_TUT_BACKGROUND, MW_TRT_OR_TUT_BUTTON_CLOSE, MW_TRT_OR_TUT_TUTORIAL, MW_TRT_OR_TUT_TRAINING,
     MODALWINDOW_MAX = 255
+  };
+
+  public enum MenuPage
+  {
+    MAIN_MENU = 0, PLAYER_MENU, LOADING_MENU_PAGE,
+    PAGE_MAX = 255
   };
 
   public enum CommonPictures

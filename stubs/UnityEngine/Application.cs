@@ -6,13 +6,12 @@ namespace UnityEngine
 {
 	public enum RuntimePlatform
 	{
-		OSXEditor = 0, OSXPlayer = 1, WindowsPlayer = 2, WindowsEditor = 7, IPhonePlayer = 8,
-		Android = 11, LinuxPlayer = 13
+		IPhonePlayer = 8, Android = 11, LinuxPlayer = 13
 	}
 
 	public enum SystemLanguage
 	{
-		English = 10, Russian = 30, Unknown = 42
+		English = 10, Russian = 30
 	}
 
 	public static class Application

@@ -34,11 +34,9 @@ namespace UnityEngine
 		public Texture mainTexture { get; set; }
 		public Vector2 mainTextureOffset { get; set; }
 		public Vector2 mainTextureScale { get; set; } = Vector2.one;
-		public Color color { get; set; } = new Color(1f, 1f, 1f, 1f);
 
 		public void SetColor(string propertyName, Color value)
 		{
-			if (propertyName == "_Color") color = value;
 		}
 
 		internal Material Copy()

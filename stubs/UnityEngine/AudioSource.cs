@@ -1,5 +1,4 @@
-// Stand-in for Unity's AudioSource: records what plays.
-using System.Collections.Generic;
+// Stand-in for Unity's AudioSource: plays nothing, keeps its state.
 
 namespace UnityEngine
 {
@@ -10,13 +9,10 @@ namespace UnityEngine
 		public bool mute { get; set; }
 		public float volume { get; set; } = 1f;
 		public bool isPlaying { get; private set; }
-		// The names of the clips this source has started, oldest first.
-		public List<string> played { get; private set; } = new List<string>();
 
 		public void Play()
 		{
 			isPlaying = clip != null;
-			if (clip != null) played.Add(clip.name);
 		}
 
 		public void Pause()
@@ -31,13 +27,6 @@ namespace UnityEngine
 
 		public void PlayOneShot(AudioClip clip)
 		{
-			if (clip != null) played.Add(clip.name);
-		}
-
-		internal override void Reset()
-		{
-			base.Reset();
-			played = new List<string>();
 		}
 	}
 }

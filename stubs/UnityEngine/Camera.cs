@@ -3,7 +3,7 @@ namespace UnityEngine
 {
 	public enum CameraClearFlags
 	{
-		Skybox = 1, SolidColor = 2, Depth = 3, Nothing = 4
+		Skybox = 1, Nothing = 4
 	}
 
 	public class Camera : Behaviour

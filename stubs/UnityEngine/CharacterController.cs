@@ -5,7 +5,7 @@ namespace UnityEngine
 	[System.Flags]
 	public enum CollisionFlags
 	{
-		None = 0, Sides = 1, Above = 2, Below = 4
+		None = 0, Sides = 1
 	}
 
 	public class Collider : Component

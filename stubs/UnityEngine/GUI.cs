@@ -42,7 +42,7 @@ namespace UnityEngine
 		public static Matrix4x4 matrix { get; set; } = Matrix4x4.identity;
 		public static GUISkin skin { get; set; } = new GUISkin();
 
-		private static Vector2 Offset { get { return clips.Count > 0 ? clips.Peek().offset : Vector2.zero; } }
+		internal static Vector2 Offset { get { return clips.Count > 0 ? clips.Peek().offset : Vector2.zero; } }
 
 		internal static void BeginFrame()
 		{
@@ -200,8 +200,11 @@ namespace UnityEngine
 			GUI.matrix = t * s * back * GUI.matrix;
 		}
 
+		// The pivot is given in the current group's coordinates, as in Unity.
 		public static void RotateAroundPivot(float angle, Vector2 pivotPoint)
 		{
+			Vector2 o = GUI.Offset;
+			pivotPoint = new Vector2(pivotPoint.x + o.x, pivotPoint.y + o.y);
 			Matrix4x4 t = Matrix4x4.TRS(new Vector3(pivotPoint.x, pivotPoint.y, 0f), Quaternion.identity, Vector3.one);
 			Matrix4x4 r = Matrix4x4.TRS(Vector3.zero, Quaternion.Euler(0f, 0f, angle), Vector3.one);
 			Matrix4x4 back = Matrix4x4.TRS(new Vector3(-pivotPoint.x, -pivotPoint.y, 0f), Quaternion.identity, Vector3.one);

@@ -4,7 +4,7 @@ namespace UnityEngine
 {
 	public enum TouchPhase
 	{
-		Began, Moved, Stationary, Ended, Canceled
+		Began, Moved, Stationary, Ended
 	}
 
 	public struct Touch

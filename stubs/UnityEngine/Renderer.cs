@@ -75,16 +75,13 @@ namespace UnityEngine
 
 	public class ParticleEmitter : Component
 	{
-		public int emitted { get; private set; }
-
 		public void Emit()
 		{
-			emitted++;
 		}
 	}
 
 	public class GUIText : Behaviour
 	{
-		public string text { get; set; } = string.Empty;
+		public string text = string.Empty;
 	}
 }
