@@ -22,10 +22,6 @@ namespace ConsolePlayer
 		// A new player on a fresh clock; prefs, when given, is the file PlayerPrefs keep to.
 		public Runner(TextWriter output, int width, int height, string prefs = null)
 		{
-			foreach (GameObject go in GameObject.all.ToArray())
-			{
-				if (go.transform.parent == null) UnityEngine.Object.DestroyImmediate(go);
-			}
 			if (prefs != null) PlayerPrefs.Open(prefs);
 			Time.Reset();
 			Input.SetTouches(new UnityEngine.Touch[0]);
@@ -50,8 +46,6 @@ namespace ConsolePlayer
 			Time.LevelLoaded();
 			Scenes.Build(level);
 		}
-
-		public int Level { get { return Application.loadedLevel; } }
 
 		// One frame of the player.
 		public void Frame()

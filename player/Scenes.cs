@@ -111,7 +111,7 @@ namespace ConsolePlayer
 
 			GameObject display = new GameObject(EngineProcess.DISPLAY_LAYER_NAME);
 			display.layer = EngineProcess.DISPLAY_LAYER_INDEX;
-			Child(display, "camera").AddComponent<Camera>().orthographic = true;
+			Child(display, "camera").AddComponent<Camera>();
 
 			GameObject counter = new GameObject("frame_counter");
 			counter.AddComponent<GUIText>();

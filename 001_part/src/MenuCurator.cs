@@ -1,6 +1,6 @@
 using UnityEngine;
 
-	// Menu curator: the player's progress, kept in PlayerPrefs.
+// Menu curator: the player's progress, kept in PlayerPrefs.
 public class MenuCurator: MonoBehaviour
 {
 
