@@ -159,9 +159,9 @@ public class BannerPreload : MonoBehaviour
         switch (player)
         {
             case PlayerType.NUMBER_1_PLAYER:
-                // Player 1 frame is 309 by 37 at (109, 695). Its texture pair picks the cell from
+                // Player 1 frame is 309 by 37 at (110, 695). Its texture pair picks the cell from
                 // 1044 to 1353 across and from 23 to 60 down in the 1380 by 392 grid.
-                bannersDescript.region = new Rect(109f, 695f, 309f, 37f);
+                bannersDescript.region = new Rect(110f, 695f, 309f, 37f);
                 bannersDescript.center = new Vector3(0f, 0f, 0f);
                 bannersDescript.rotate = new Vector3(0f, 0f, 0f);
                 // The texture fraction uses the same 309 by 37 as the region, so the cell and the
