@@ -5,7 +5,7 @@ public class BannerProcess : MonoBehaviour {
 	public const int BANNERS_STARTS = 2;
 	public const int BANNERS_LATEST = 2;
 	
-	public const int BANNERS_LENGTH = BANNERS_STARTS - BANNERS_LATEST + 2;
+	public const int BANNERS_LENGTH = BANNERS_STARTS + BANNERS_LATEST;
 	
 	public const float DECLINE_SPEED = 2.5f;
 	
