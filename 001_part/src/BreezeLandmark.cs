@@ -200,35 +200,37 @@ public class BreezeLandmark : MonoBehaviour {
 						
 						bool corner = false;
 							
-						if (wholeFilter.mesh.vertices[triangles[y]].x < this.center.x - this.extent.x)
-							corner = true;
+						for (int w = y - y % 3; w < y - y % 3 + 3; w++) {
+							if (wholeFilter.mesh.vertices[triangles[w]].x < this.center.x - this.extent.x)
+								corner = true;
 						
-						if (wholeFilter.mesh.vertices[triangles[y]].x > this.center.x + this.extent.x)
-							corner = true;
+							if (wholeFilter.mesh.vertices[triangles[w]].x > this.center.x + this.extent.x)
+								corner = true;
 						
-						if (wholeFilter.mesh.vertices[triangles[y]].y < this.center.y - this.extent.y)
-							corner = true;
+							if (wholeFilter.mesh.vertices[triangles[w]].y < this.center.y - this.extent.y)
+								corner = true;
 						
-						if (wholeFilter.mesh.vertices[triangles[y]].y > this.center.y + this.extent.y)
-							corner = true;
+							if (wholeFilter.mesh.vertices[triangles[w]].y > this.center.y + this.extent.y)
+								corner = true;
 						
-						if (wholeFilter.mesh.vertices[triangles[y]].z < this.center.z - this.extent.z)
-							corner = true;
+							if (wholeFilter.mesh.vertices[triangles[w]].z < this.center.z - this.extent.z)
+								corner = true;
 						
-						if (wholeFilter.mesh.vertices[triangles[y]].z > this.center.z + this.extent.z)
-							corner = true;
+							if (wholeFilter.mesh.vertices[triangles[w]].z > this.center.z + this.extent.z)
+								corner = true;
 						
-						if (Mathf.Repeat(wholeFilter.mesh.uv[triangles[y]].x, 1.0f) < this.offset.x)
-							corner = true;
+							if (Mathf.Repeat(wholeFilter.mesh.uv[triangles[w]].x, 1.0f) < this.offset.x)
+								corner = true;
 						
-						if (Mathf.Repeat(wholeFilter.mesh.uv[triangles[y]].x, 1.0f) > this.tiling.x)
-							corner = true;
+							if (Mathf.Repeat(wholeFilter.mesh.uv[triangles[w]].x, 1.0f) > this.tiling.x)
+								corner = true;
 						
-						if (Mathf.Repeat(wholeFilter.mesh.uv[triangles[y]].y, 1.0f) < this.offset.y)
-							corner = true;
+							if (Mathf.Repeat(wholeFilter.mesh.uv[triangles[w]].y, 1.0f) < this.offset.y)
+								corner = true;
 						
-						if (Mathf.Repeat(wholeFilter.mesh.uv[triangles[y]].y, 1.0f) > this.tiling.y)
-							corner = true;
+							if (Mathf.Repeat(wholeFilter.mesh.uv[triangles[w]].y, 1.0f) > this.tiling.y)
+								corner = true;
+						}
 						
 						
 						if (corner) {
@@ -270,7 +272,7 @@ public class BreezeLandmark : MonoBehaviour {
 							int temp2 = segmentVertices.Count;
 						
 							for (int z = 0; z < segmentVertices.Count; z++)
-								if ((Vector3)segmentVertices[z] == wholeFilter.mesh.vertices[triangles[y]] && (Vector2)segmentCoords[z] == wholeFilter.mesh.uv[triangles[y]]) {
+								if ((Vector3)segmentVertices[z] == wholeFilter.mesh.vertices[triangles[y]] - this.origin && (Vector2)segmentCoords[z] == wholeFilter.mesh.uv[triangles[y]]) {
 									temp2 = z;
 									break;
 								}
@@ -327,6 +329,7 @@ public class BreezeLandmark : MonoBehaviour {
 			wholeMesh.Optimize();
 			segmentMesh.Optimize();
 			
+			Destroy(wholeFilter.mesh);
 			wholeFilter.mesh = wholeMesh;
 			segmentFilter.mesh = segmentMesh;
 			

@@ -134,6 +134,12 @@ namespace UnityEngine
 			}
 		}
 
+		// Unity waits for the end of the frame; here it is at once.
+		public static void Destroy(Object o)
+		{
+			DestroyImmediate(o);
+		}
+
 		public static void DestroyImmediate(Object o)
 		{
 			if (IsNull(o)) return;
