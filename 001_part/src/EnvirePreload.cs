@@ -310,7 +310,7 @@ public class EnvirePreload : MonoBehaviour
             ArrayList bindposes = new ArrayList();
             ArrayList bones = new ArrayList();
             
-            GameObject go = ((SkinnedMeshRenderer)combines[0]).gameObject;
+            GameObject go = null;
 
             for (int i = 0; i < combines.Count; i++) 
             {
@@ -319,6 +319,11 @@ public class EnvirePreload : MonoBehaviour
                                 if(smr.sharedMesh == null || !smr.enabled) 
                 {
                     continue;
+                }
+                
+                if(go == null)
+                {
+                    go = smr.gameObject;
                 }
                 
                 CombineInstance ci = new CombineInstance();
@@ -352,11 +357,8 @@ public class EnvirePreload : MonoBehaviour
 
                 ci.mesh.uv = uvs;
                     
-                for(int j = 0; j < smr.sharedMesh.subMeshCount; j++) 
-                {
-                    ci.subMeshIndex = j;
-                    instances.Add(ci);
-                }
+                ci.subMeshIndex = 0;
+                instances.Add(ci);
                 
                 foreach(BoneWeight bw in smr.sharedMesh.boneWeights) {
                     BoneWeight w = bw;
@@ -376,6 +378,11 @@ public class EnvirePreload : MonoBehaviour
                 }
                 
                 Object.DestroyImmediate(smr);
+            }
+            
+            if(go == null)
+            {
+                continue;
             }
             
             SkinnedMeshRenderer r = go.AddComponent<SkinnedMeshRenderer>();
