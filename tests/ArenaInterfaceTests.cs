@@ -135,6 +135,12 @@ public class ArenaInterfaceTests
 		{
 			g.Wait(40);
 			Assert.Equal("30.00", GameObject.Find("frame_counter").GetComponent<GUIText>().text);
+			// Frames while paused have no time, and are not counted.
+			Pause(g);
+			g.Wait(10);
+			g.Tap("Resume");
+			g.Wait(40);
+			Assert.Equal("30.00", GameObject.Find("frame_counter").GetComponent<GUIText>().text);
 		}
 	}
 }

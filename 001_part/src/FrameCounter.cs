@@ -34,8 +34,10 @@ public class FrameCounter : MonoBehaviour {
 	private void Update() {
 		timeLeft -= Time.deltaTime;
 		
-		accum += Time.timeScale / Time.deltaTime;
-		frames += 1;
+		if (Time.deltaTime > 0.0f) {
+			accum += Time.timeScale / Time.deltaTime;
+			frames += 1;
+		}
 		
 		if (timeLeft <= 0.0f) {
 			
