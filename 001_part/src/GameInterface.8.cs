@@ -372,6 +372,9 @@ public partial class GameInterface : MonoBehaviour {
 		storyButtonTexture = null;
 		storyButtonTextureA = null;
 		storyImageTexture = null;
+		storyBlackoutTexture = null;
+		storyCloudTexture = null;
+		storyCloudMiniTexture = null;
 
 		Resources.UnloadUnusedAssets ();
 	}
@@ -404,6 +407,7 @@ public partial class GameInterface : MonoBehaviour {
 		modalWindowButtonTexture = null;
 		modalWindowButtonTextureA = null;
 		modalWindowButtonXTexture = null;
+		modalWindowButtonXTextureA = null;
 		modalWindowWinTexture = null;
 		modalWindowLossTexture = null;
 
