@@ -1384,7 +1384,7 @@ public class IntentPreload : MonoBehaviour
 		intentsDescript.minPower = float.NegativeInfinity;
 		intentsDescript.maxPower = float.PositiveInfinity;
 		intentsDescript.minFavor = float.NegativeInfinity;
-		intentsDescript.maxFavor = 0f;
+		intentsDescript.maxFavor = float.PositiveInfinity;
 		intentsDescript.minReach = float.NegativeInfinity;
 		intentsDescript.maxReach = float.PositiveInfinity;
 		intentsDescript.minRange = float.NegativeInfinity;
