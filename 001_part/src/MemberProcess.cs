@@ -171,7 +171,7 @@ public class MemberProcess : MonoBehaviour
             memberPosition.x = 0.00f;
             memberPosition = eigenTransform.TransformPoint(memberPosition);
 
-            memberDescripts[i].matrix.rotation = eigenTransform.rotation;
+            memberBuffer[MEMBERS_LATEST].weapon.matrix.rotation = eigenTransform.rotation;
             memberBuffer[MEMBERS_LATEST].weapon.matrix.position = memberPosition;
 
             Vector3 linePoint = memberDescripts[i].matrix.InverseTransformPoint(memberPosition);
