@@ -11,6 +11,8 @@ public class MenuTests
 			Assert.False(g.Shows("menu_home_button_play"));
 			g.Wait(60);
 			Assert.True(g.Shows("menu_home_button_play"));
+			// The flying picture has landed where the layout puts it.
+			Assert.Equal(508f, g.Find("menu_home_unic").Value.rect.x);
 			g.Tap("menu_home_button_options");
 			g.Wait(40);
 			Assert.Equal(MainMenu.OPTIONS_MENU, g.Menu.currMainMenuPage);

@@ -54,10 +54,10 @@ public partial class MenuInterface : MonoBehaviour
         {
           animDeltaTime += menuControl.properDeltaTime;
 
-          if ((animDeltaTime >= 1f) && (animHomeUniFactor < 0.9f))
+          if ((animDeltaTime >= 1f) && (animHomeUniFactor < 1f))
           {
             animHomeUniRect = homeUnicRect;
-            animHomeUniRect.x = 1024f - homeUnicRect.x * Mathf.Pow(animHomeUniFactor, 0.3f);
+            animHomeUniRect.x = homeUnicRect.x + 1024f - 1024f * Mathf.Pow(animHomeUniFactor, 0.3f);
 
             animHomeUniFactor += 3.5f * menuControl.properDeltaTime;
             if (animHomeUniFactor > 1f)
@@ -166,6 +166,7 @@ public partial class MenuInterface : MonoBehaviour
             if (animHomeButtonNextFactor >= 0.99f)
             {
               animHomeBannerUniCrossRect = homeBannerUniCrossRect;
+              animHomeButtonMuteRect = homeButtonMuteRect;
               animHomeComplete = true;
               
               animHomeUniFactor = animHomeAuniFactor = animHomeButtonPlayFactor = animHomeButtonOptionsFactor = animHomeButtonExtrasFactor = animHomeButtonMuteFactor = animHomeButtonNextFactor = 0f;
