@@ -889,7 +889,8 @@ public void Preload()
 																w.boneIndex2 += bones.Count;
 																w.boneIndex3 += bones.Count;
 
-																if (Application.platform 	!= RuntimePlatform.Android)
+																if (Application.platform 	== RuntimePlatform.Android
+																||  Application.platform 	== RuntimePlatform.IPhonePlayer)
 																{
 																	w.boneIndex1	= 0;
 																	w.boneIndex2	= 0;
