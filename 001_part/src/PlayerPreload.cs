@@ -875,11 +875,8 @@ public void Preload()
 											}
 									ci.mesh.uv = uvs;
 
-											for (int j = 0 ; j < smr.sharedMesh.subMeshCount ; j++)
-											{
-												ci.subMeshIndex = j;
-												combines.Add(ci);
-											}
+											ci.subMeshIndex = 0;
+											combines.Add(ci);
 
 										foreach (BoneWeight     weight in smr.sharedMesh.boneWeights)
 										{
