@@ -50,7 +50,7 @@ public class ActionPreload : MonoBehaviour
 
         actionsChildren = new GameObject("action_1");
         actionsDescript = actionsChildren.AddComponent<ActionDescript>();
-        actionsChildren.layer = 9;
+        actionsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         actionsChildren.transform.parent = actionsForebear.transform;
         actionsChildren.transform.localPosition = Vector3.zero;
         actionsDescript.action = ActionType.IDLE_STAND_ACTION;
@@ -82,7 +82,7 @@ public class ActionPreload : MonoBehaviour
 
         actionsChildren = new GameObject("action_2");
         actionsDescript = actionsChildren.AddComponent<ActionDescript>();
-        actionsChildren.layer = 9;
+        actionsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         actionsChildren.transform.parent = actionsForebear.transform;
         actionsChildren.transform.localPosition = Vector3.zero;
         actionsDescript.action = ActionType.STEP_FORWARD_ACTION;
@@ -114,7 +114,7 @@ public class ActionPreload : MonoBehaviour
 
         actionsChildren = new GameObject("action_3");
         actionsDescript = actionsChildren.AddComponent<ActionDescript>();
-        actionsChildren.layer = 9;
+        actionsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         actionsChildren.transform.parent = actionsForebear.transform;
         actionsChildren.transform.localPosition = Vector3.zero;
         actionsDescript.action = ActionType.STEP_BACK_ACTION;
@@ -146,7 +146,7 @@ public class ActionPreload : MonoBehaviour
 
         actionsChildren = new GameObject("action_4");
         actionsDescript = actionsChildren.AddComponent<ActionDescript>();
-        actionsChildren.layer = 9;
+        actionsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         actionsChildren.transform.parent = actionsForebear.transform;
         actionsChildren.transform.localPosition = Vector3.zero;
         actionsDescript.action = ActionType.STEP_LEFT_ACTION;
@@ -178,7 +178,7 @@ public class ActionPreload : MonoBehaviour
 
         actionsChildren = new GameObject("action_5");
         actionsDescript = actionsChildren.AddComponent<ActionDescript>();
-        actionsChildren.layer = 9;
+        actionsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         actionsChildren.transform.parent = actionsForebear.transform;
         actionsChildren.transform.localPosition = Vector3.zero;
         actionsDescript.action = ActionType.STEP_RIGHT_ACTION;
@@ -210,7 +210,7 @@ public class ActionPreload : MonoBehaviour
 
         actionsChildren = new GameObject("action_6");
         actionsDescript = actionsChildren.AddComponent<ActionDescript>();
-        actionsChildren.layer = 9;
+        actionsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         actionsChildren.transform.parent = actionsForebear.transform;
         actionsChildren.transform.localPosition = Vector3.zero;
         actionsDescript.action = ActionType.HUCK_SINGLE_R_ACTION;
@@ -242,7 +242,7 @@ public class ActionPreload : MonoBehaviour
 
         actionsChildren = new GameObject("action_7");
         actionsDescript = actionsChildren.AddComponent<ActionDescript>();
-        actionsChildren.layer = 9;
+        actionsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         actionsChildren.transform.parent = actionsForebear.transform;
         actionsChildren.transform.localPosition = Vector3.zero;
         actionsDescript.action = ActionType.HUCK_SINGLE_L_ACTION;
@@ -274,7 +274,7 @@ public class ActionPreload : MonoBehaviour
 
         actionsChildren = new GameObject("action_8");
         actionsDescript = actionsChildren.AddComponent<ActionDescript>();
-        actionsChildren.layer = 9;
+        actionsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         actionsChildren.transform.parent = actionsForebear.transform;
         actionsChildren.transform.localPosition = Vector3.zero;
         actionsDescript.action = ActionType.KICK_SINGLE_R_ACTION;
@@ -306,7 +306,7 @@ public class ActionPreload : MonoBehaviour
 
         actionsChildren = new GameObject("action_9");
         actionsDescript = actionsChildren.AddComponent<ActionDescript>();
-        actionsChildren.layer = 9;
+        actionsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         actionsChildren.transform.parent = actionsForebear.transform;
         actionsChildren.transform.localPosition = Vector3.zero;
         actionsDescript.action = ActionType.BLOCK_START_ACTION;
@@ -338,7 +338,7 @@ public class ActionPreload : MonoBehaviour
 
         actionsChildren = new GameObject("action_10");
         actionsDescript = actionsChildren.AddComponent<ActionDescript>();
-        actionsChildren.layer = 9;
+        actionsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         actionsChildren.transform.parent = actionsForebear.transform;
         actionsChildren.transform.localPosition = Vector3.zero;
         actionsDescript.action = ActionType.BLOCK_ENACT_ACTION;
@@ -370,7 +370,7 @@ public class ActionPreload : MonoBehaviour
 
         actionsChildren = new GameObject("action_11");
         actionsDescript = actionsChildren.AddComponent<ActionDescript>();
-        actionsChildren.layer = 9;
+        actionsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         actionsChildren.transform.parent = actionsForebear.transform;
         actionsChildren.transform.localPosition = Vector3.zero;
         actionsDescript.action = ActionType.BLOCK_JUMP_ACTION;
@@ -402,7 +402,7 @@ public class ActionPreload : MonoBehaviour
 
         actionsChildren = new GameObject("action_12");
         actionsDescript = actionsChildren.AddComponent<ActionDescript>();
-        actionsChildren.layer = 9;
+        actionsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         actionsChildren.transform.parent = actionsForebear.transform;
         actionsChildren.transform.localPosition = Vector3.zero;
         actionsDescript.action = ActionType.BLOCK_STOP_ACTION;
@@ -434,7 +434,7 @@ public class ActionPreload : MonoBehaviour
 
         actionsChildren = new GameObject("action_13");
         actionsDescript = actionsChildren.AddComponent<ActionDescript>();
-        actionsChildren.layer = 9;
+        actionsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         actionsChildren.transform.parent = actionsForebear.transform;
         actionsChildren.transform.localPosition = Vector3.zero;
         actionsDescript.action = ActionType.MEGA_COMBO_H_ACTION;
@@ -466,7 +466,7 @@ public class ActionPreload : MonoBehaviour
 
         actionsChildren = new GameObject("action_14");
         actionsDescript = actionsChildren.AddComponent<ActionDescript>();
-        actionsChildren.layer = 9;
+        actionsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         actionsChildren.transform.parent = actionsForebear.transform;
         actionsChildren.transform.localPosition = Vector3.zero;
         actionsDescript.action = ActionType.MEGA_COMBO_K_ACTION;
@@ -498,7 +498,7 @@ public class ActionPreload : MonoBehaviour
 
         actionsChildren = new GameObject("action_15");
         actionsDescript = actionsChildren.AddComponent<ActionDescript>();
-        actionsChildren.layer = 9;
+        actionsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         actionsChildren.transform.parent = actionsForebear.transform;
         actionsChildren.transform.localPosition = Vector3.zero;
         actionsDescript.action = ActionType.HUCK_DOUBLE_ACTION;
@@ -530,7 +530,7 @@ public class ActionPreload : MonoBehaviour
 
         actionsChildren = new GameObject("action_16");
         actionsDescript = actionsChildren.AddComponent<ActionDescript>();
-        actionsChildren.layer = 9;
+        actionsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         actionsChildren.transform.parent = actionsForebear.transform;
         actionsChildren.transform.localPosition = Vector3.zero;
         actionsDescript.action = ActionType.KICK_DOUBLE_ACTION;
@@ -562,7 +562,7 @@ public class ActionPreload : MonoBehaviour
 
         actionsChildren = new GameObject("action_17");
         actionsDescript = actionsChildren.AddComponent<ActionDescript>();
-        actionsChildren.layer = 9;
+        actionsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         actionsChildren.transform.parent = actionsForebear.transform;
         actionsChildren.transform.localPosition = Vector3.zero;
         actionsDescript.action = ActionType.KICK_UPPER_ACTION;
@@ -594,7 +594,7 @@ public class ActionPreload : MonoBehaviour
 
         actionsChildren = new GameObject("action_18");
         actionsDescript = actionsChildren.AddComponent<ActionDescript>();
-        actionsChildren.layer = 9;
+        actionsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         actionsChildren.transform.parent = actionsForebear.transform;
         actionsChildren.transform.localPosition = Vector3.zero;
         actionsDescript.action = ActionType.KICK_UNDER_ACTION;
@@ -626,7 +626,7 @@ public class ActionPreload : MonoBehaviour
 
         actionsChildren = new GameObject("action_19");
         actionsDescript = actionsChildren.AddComponent<ActionDescript>();
-        actionsChildren.layer = 9;
+        actionsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         actionsChildren.transform.parent = actionsForebear.transform;
         actionsChildren.transform.localPosition = Vector3.zero;
         actionsDescript.action = ActionType.REACTION_ACTION;
@@ -658,7 +658,7 @@ public class ActionPreload : MonoBehaviour
 
         actionsChildren = new GameObject("action_20");
         actionsDescript = actionsChildren.AddComponent<ActionDescript>();
-        actionsChildren.layer = 9;
+        actionsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         actionsChildren.transform.parent = actionsForebear.transform;
         actionsChildren.transform.localPosition = Vector3.zero;
         actionsDescript.action = ActionType.FALLING_BACK_ACTION;
@@ -690,7 +690,7 @@ public class ActionPreload : MonoBehaviour
 
         actionsChildren = new GameObject("action_21");
         actionsDescript = actionsChildren.AddComponent<ActionDescript>();
-        actionsChildren.layer = 9;
+        actionsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         actionsChildren.transform.parent = actionsForebear.transform;
         actionsChildren.transform.localPosition = Vector3.zero;
         actionsDescript.action = ActionType.FALLING_SPOT_ACTION;
@@ -722,7 +722,7 @@ public class ActionPreload : MonoBehaviour
 
         actionsChildren = new GameObject("action_22");
         actionsDescript = actionsChildren.AddComponent<ActionDescript>();
-        actionsChildren.layer = 9;
+        actionsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         actionsChildren.transform.parent = actionsForebear.transform;
         actionsChildren.transform.localPosition = Vector3.zero;
         actionsDescript.action = ActionType.STAND_UP_ACTION;
@@ -754,7 +754,7 @@ public class ActionPreload : MonoBehaviour
 
         actionsChildren = new GameObject("action_23");
         actionsDescript = actionsChildren.AddComponent<ActionDescript>();
-        actionsChildren.layer = 9;
+        actionsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         actionsChildren.transform.parent = actionsForebear.transform;
         actionsChildren.transform.localPosition = Vector3.zero;
         actionsDescript.action = ActionType.FINAL_WIN_ACTION;
@@ -786,7 +786,7 @@ public class ActionPreload : MonoBehaviour
 
         actionsChildren = new GameObject("action_24");
         actionsDescript = actionsChildren.AddComponent<ActionDescript>();
-        actionsChildren.layer = 9;
+        actionsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         actionsChildren.transform.parent = actionsForebear.transform;
         actionsChildren.transform.localPosition = Vector3.zero;
         actionsDescript.action = ActionType.FINAL_DIE_ACTION;
@@ -816,7 +816,7 @@ public class ActionPreload : MonoBehaviour
         actionsDescript.sounds = new AudioClip[] { (AudioClip)Resources.Load("sounds/sound_final_die", typeof(AudioClip)) };
         actionsDescript.speeds = new Vector3[] { new Vector3(0.0f, 0.0f, 0.0f) };
 
-        actionsForebear.layer = 9;
+        actionsForebear.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         actionsForebear.transform.parent = GameObject.Find(forebear).transform;
         actionsForebear.transform.localPosition = Vector3.zero;
 

@@ -16,7 +16,7 @@ public class AspectPreload : MonoBehaviour
 
             aspectsDescript = aspectsChildren.AddComponent<AspectDescript>();
 
-            aspectsChildren.layer = 12;
+            aspectsChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
             aspectsChildren.transform.parent = aspectsForebear.transform;
             aspectsChildren.transform.localPosition = Vector3.zero;
 
@@ -29,7 +29,7 @@ public class AspectPreload : MonoBehaviour
 
             aspectsDescript = aspectsChildren.AddComponent<AspectDescript>();
 
-            aspectsChildren.layer = 12;
+            aspectsChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
             aspectsChildren.transform.parent = aspectsForebear.transform;
             aspectsChildren.transform.localPosition = Vector3.zero;
 
@@ -42,7 +42,7 @@ public class AspectPreload : MonoBehaviour
 
             aspectsDescript = aspectsChildren.AddComponent<AspectDescript>();
 
-            aspectsChildren.layer = 12;
+            aspectsChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
             aspectsChildren.transform.parent = aspectsForebear.transform;
             aspectsChildren.transform.localPosition = Vector3.zero;
 
@@ -55,7 +55,7 @@ public class AspectPreload : MonoBehaviour
 
             aspectsDescript = aspectsChildren.AddComponent<AspectDescript>();
 
-            aspectsChildren.layer = 12;
+            aspectsChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
             aspectsChildren.transform.parent = aspectsForebear.transform;
             aspectsChildren.transform.localPosition = Vector3.zero;
 
@@ -68,7 +68,7 @@ public class AspectPreload : MonoBehaviour
 
             aspectsDescript = aspectsChildren.AddComponent<AspectDescript>();
 
-            aspectsChildren.layer = 12;
+            aspectsChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
             aspectsChildren.transform.parent = aspectsForebear.transform;
             aspectsChildren.transform.localPosition = Vector3.zero;
 
@@ -77,7 +77,7 @@ public class AspectPreload : MonoBehaviour
             aspectsDescript.height = 578;
         }
         {
-            aspectsForebear.layer = 12;
+            aspectsForebear.layer = EngineProcess.DISPLAY_LAYER_INDEX;
             aspectsForebear.transform.parent = GameObject.Find("4.Display").transform;
             aspectsForebear.transform.localPosition = Vector3.zero;
         }

@@ -75,7 +75,7 @@ public class BannerPreload : MonoBehaviour
         bannersDescript = bannersChildren.AddComponent<BannerDescript>();
         // The layer is set on each child itself, because changing a parent's layer in Unity does
         // not change its existing children.
-        bannersChildren.layer = 9;
+        bannersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         // Setting transform.parent keeps the object's world position, so the next line is what
         // places the child at the root's origin.
         bannersChildren.transform.parent = bannersForebear.transform;
@@ -94,7 +94,7 @@ public class BannerPreload : MonoBehaviour
         visagesChildren = new GameObject("visage_1");
         // Layer 12 differs from the banner layer 9, so visages and banners sit on two different
         // layers throughout.
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
         // matrix is the only link from a banner to its visage. It has to be taken from the visage
@@ -142,7 +142,7 @@ public class BannerPreload : MonoBehaviour
         // can no longer be reached through bannersDescript.
         bannersChildren = new GameObject("banner_2");
         bannersDescript = bannersChildren.AddComponent<BannerDescript>();
-        bannersChildren.layer = 9;
+        bannersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         bannersChildren.transform.parent = bannersForebear.transform;
         bannersChildren.transform.localPosition = Vector3.zero;
         // The frame panel. Its position anchors the cover, portrait and bar panels, whose y values
@@ -150,7 +150,7 @@ public class BannerPreload : MonoBehaviour
         bannersDescript.banner = BannerType.STATUS_FIELD_BANNER;
         bannersDescript.aspect = AspectType.XGA_ASPECT;
         visagesChildren = new GameObject("visage_2");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
         bannersDescript.matrix = visagesChildren.transform;
@@ -191,13 +191,13 @@ public class BannerPreload : MonoBehaviour
         // portrait's 0.1.
         bannersChildren = new GameObject("banner_3");
         bannersDescript = bannersChildren.AddComponent<BannerDescript>();
-        bannersChildren.layer = 9;
+        bannersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         bannersChildren.transform.parent = bannersForebear.transform;
         bannersChildren.transform.localPosition = Vector3.zero;
         bannersDescript.banner = BannerType.STATUS_COVER_BANNER;
         bannersDescript.aspect = AspectType.XGA_ASPECT;
         visagesChildren = new GameObject("visage_3");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
         bannersDescript.matrix = visagesChildren.transform;
@@ -235,14 +235,14 @@ public class BannerPreload : MonoBehaviour
         // which person the player has.
         bannersChildren = new GameObject("banner_4");
         bannersDescript = bannersChildren.AddComponent<BannerDescript>();
-        bannersChildren.layer = 9;
+        bannersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         bannersChildren.transform.parent = bannersForebear.transform;
         bannersChildren.transform.localPosition = Vector3.zero;
         // The only panel type whose texture choice branches on a second switch.
         bannersDescript.banner = BannerType.PERSON_IMAGE_BANNER;
         bannersDescript.aspect = AspectType.XGA_ASPECT;
         visagesChildren = new GameObject("visage_4");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
         bannersDescript.matrix = visagesChildren.transform;
@@ -351,13 +351,13 @@ public class BannerPreload : MonoBehaviour
         // Health bar for XGA_ASPECT. It shares holder 0.3 with the energy bar.
         bannersChildren = new GameObject("banner_5");
         bannersDescript = bannersChildren.AddComponent<BannerDescript>();
-        bannersChildren.layer = 9;
+        bannersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         bannersChildren.transform.parent = bannersForebear.transform;
         bannersChildren.transform.localPosition = Vector3.zero;
         bannersDescript.banner = BannerType.HEALTH_VALUE_BANNER;
         bannersDescript.aspect = AspectType.XGA_ASPECT;
         visagesChildren = new GameObject("visage_5");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
         bannersDescript.matrix = visagesChildren.transform;
@@ -396,13 +396,13 @@ public class BannerPreload : MonoBehaviour
         // each player; it differs only in holder 0.4 and in its texture cell.
         bannersChildren = new GameObject("banner_6");
         bannersDescript = bannersChildren.AddComponent<BannerDescript>();
-        bannersChildren.layer = 9;
+        bannersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         bannersChildren.transform.parent = bannersForebear.transform;
         bannersChildren.transform.localPosition = Vector3.zero;
         bannersDescript.banner = BannerType.HEALTH_DELTA_BANNER;
         bannersDescript.aspect = AspectType.XGA_ASPECT;
         visagesChildren = new GameObject("visage_6");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
         bannersDescript.matrix = visagesChildren.transform;
@@ -435,13 +435,13 @@ public class BannerPreload : MonoBehaviour
         // Energy bar for XGA_ASPECT, holder 0.3 like the health bar.
         bannersChildren = new GameObject("banner_7");
         bannersDescript = bannersChildren.AddComponent<BannerDescript>();
-        bannersChildren.layer = 9;
+        bannersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         bannersChildren.transform.parent = bannersForebear.transform;
         bannersChildren.transform.localPosition = Vector3.zero;
         bannersDescript.banner = BannerType.ENERGY_VALUE_BANNER;
         bannersDescript.aspect = AspectType.XGA_ASPECT;
         visagesChildren = new GameObject("visage_7");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
         bannersDescript.matrix = visagesChildren.transform;
@@ -476,13 +476,13 @@ public class BannerPreload : MonoBehaviour
         // Energy change for XGA_ASPECT, on the energy bar's rectangle with holder 0.4.
         bannersChildren = new GameObject("banner_8");
         bannersDescript = bannersChildren.AddComponent<BannerDescript>();
-        bannersChildren.layer = 9;
+        bannersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         bannersChildren.transform.parent = bannersForebear.transform;
         bannersChildren.transform.localPosition = Vector3.zero;
         bannersDescript.banner = BannerType.ENERGY_DELTA_BANNER;
         bannersDescript.aspect = AspectType.XGA_ASPECT;
         visagesChildren = new GameObject("visage_8");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
         bannersDescript.matrix = visagesChildren.transform;
@@ -517,14 +517,14 @@ public class BannerPreload : MonoBehaviour
         // repeat; the backdrop height and every panel's y change.
         bannersChildren = new GameObject("banner_1");
         bannersDescript = bannersChildren.AddComponent<BannerDescript>();
-        bannersChildren.layer = 9;
+        bannersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         bannersChildren.transform.parent = bannersForebear.transform;
         bannersChildren.transform.localPosition = Vector3.zero;
         bannersDescript.banner = BannerType.SHADOW_FIELD_BANNER;
         // From here to the WHD_ASPECT group, every component is marked IHD_ASPECT.
         bannersDescript.aspect = AspectType.IHD_ASPECT;
         visagesChildren = new GameObject("visage_1");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
         bannersDescript.matrix = visagesChildren.transform;
@@ -554,7 +554,7 @@ public class BannerPreload : MonoBehaviour
 
         bannersChildren = new GameObject("banner_2");
         bannersDescript = bannersChildren.AddComponent<BannerDescript>();
-        bannersChildren.layer = 9;
+        bannersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         bannersChildren.transform.parent = bannersForebear.transform;
         bannersChildren.transform.localPosition = Vector3.zero;
         // Frame panel for IHD_ASPECT; the other panels in this group are placed relative to its y
@@ -562,7 +562,7 @@ public class BannerPreload : MonoBehaviour
         bannersDescript.banner = BannerType.STATUS_FIELD_BANNER;
         bannersDescript.aspect = AspectType.IHD_ASPECT;
         visagesChildren = new GameObject("visage_2");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
         bannersDescript.matrix = visagesChildren.transform;
@@ -594,14 +594,14 @@ public class BannerPreload : MonoBehaviour
 
         bannersChildren = new GameObject("banner_3");
         bannersDescript = bannersChildren.AddComponent<BannerDescript>();
-        bannersChildren.layer = 9;
+        bannersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         bannersChildren.transform.parent = bannersForebear.transform;
         bannersChildren.transform.localPosition = Vector3.zero;
         // Cover for IHD_ASPECT, holder 0.2.
         bannersDescript.banner = BannerType.STATUS_COVER_BANNER;
         bannersDescript.aspect = AspectType.IHD_ASPECT;
         visagesChildren = new GameObject("visage_3");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
         bannersDescript.matrix = visagesChildren.transform;
@@ -632,14 +632,14 @@ public class BannerPreload : MonoBehaviour
 
         bannersChildren = new GameObject("banner_4");
         bannersDescript = bannersChildren.AddComponent<BannerDescript>();
-        bannersChildren.layer = 9;
+        bannersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         bannersChildren.transform.parent = bannersForebear.transform;
         bannersChildren.transform.localPosition = Vector3.zero;
         // Portrait for IHD_ASPECT.
         bannersDescript.banner = BannerType.PERSON_IMAGE_BANNER;
         bannersDescript.aspect = AspectType.IHD_ASPECT;
         visagesChildren = new GameObject("visage_4");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
         bannersDescript.matrix = visagesChildren.transform;
@@ -730,14 +730,14 @@ public class BannerPreload : MonoBehaviour
 
         bannersChildren = new GameObject("banner_5");
         bannersDescript = bannersChildren.AddComponent<BannerDescript>();
-        bannersChildren.layer = 9;
+        bannersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         bannersChildren.transform.parent = bannersForebear.transform;
         bannersChildren.transform.localPosition = Vector3.zero;
         // Health bar for IHD_ASPECT.
         bannersDescript.banner = BannerType.HEALTH_VALUE_BANNER;
         bannersDescript.aspect = AspectType.IHD_ASPECT;
         visagesChildren = new GameObject("visage_5");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
         bannersDescript.matrix = visagesChildren.transform;
@@ -767,14 +767,14 @@ public class BannerPreload : MonoBehaviour
 
         bannersChildren = new GameObject("banner_6");
         bannersDescript = bannersChildren.AddComponent<BannerDescript>();
-        bannersChildren.layer = 9;
+        bannersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         bannersChildren.transform.parent = bannersForebear.transform;
         bannersChildren.transform.localPosition = Vector3.zero;
         // Health change for IHD_ASPECT, holder 0.4.
         bannersDescript.banner = BannerType.HEALTH_DELTA_BANNER;
         bannersDescript.aspect = AspectType.IHD_ASPECT;
         visagesChildren = new GameObject("visage_6");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
         bannersDescript.matrix = visagesChildren.transform;
@@ -803,14 +803,14 @@ public class BannerPreload : MonoBehaviour
 
         bannersChildren = new GameObject("banner_7");
         bannersDescript = bannersChildren.AddComponent<BannerDescript>();
-        bannersChildren.layer = 9;
+        bannersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         bannersChildren.transform.parent = bannersForebear.transform;
         bannersChildren.transform.localPosition = Vector3.zero;
         // Energy bar for IHD_ASPECT.
         bannersDescript.banner = BannerType.ENERGY_VALUE_BANNER;
         bannersDescript.aspect = AspectType.IHD_ASPECT;
         visagesChildren = new GameObject("visage_7");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
         bannersDescript.matrix = visagesChildren.transform;
@@ -838,14 +838,14 @@ public class BannerPreload : MonoBehaviour
 
         bannersChildren = new GameObject("banner_8");
         bannersDescript = bannersChildren.AddComponent<BannerDescript>();
-        bannersChildren.layer = 9;
+        bannersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         bannersChildren.transform.parent = bannersForebear.transform;
         bannersChildren.transform.localPosition = Vector3.zero;
         // Energy change for IHD_ASPECT.
         bannersDescript.banner = BannerType.ENERGY_DELTA_BANNER;
         bannersDescript.aspect = AspectType.IHD_ASPECT;
         visagesChildren = new GameObject("visage_8");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
         bannersDescript.matrix = visagesChildren.transform;
@@ -876,14 +876,14 @@ public class BannerPreload : MonoBehaviour
         // The WHD_ASPECT group starts here, with the frame anchored at y 567.
         bannersChildren = new GameObject("banner_1");
         bannersDescript = bannersChildren.AddComponent<BannerDescript>();
-        bannersChildren.layer = 9;
+        bannersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         bannersChildren.transform.parent = bannersForebear.transform;
         bannersChildren.transform.localPosition = Vector3.zero;
         bannersDescript.banner = BannerType.SHADOW_FIELD_BANNER;
         // From here to the WGA_ASPECT group, every component is marked WHD_ASPECT.
         bannersDescript.aspect = AspectType.WHD_ASPECT;
         visagesChildren = new GameObject("visage_1");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
         bannersDescript.matrix = visagesChildren.transform;
@@ -912,14 +912,14 @@ public class BannerPreload : MonoBehaviour
 
         bannersChildren = new GameObject("banner_2");
         bannersDescript = bannersChildren.AddComponent<BannerDescript>();
-        bannersChildren.layer = 9;
+        bannersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         bannersChildren.transform.parent = bannersForebear.transform;
         bannersChildren.transform.localPosition = Vector3.zero;
         // Frame for WHD_ASPECT, holder 0.5.
         bannersDescript.banner = BannerType.STATUS_FIELD_BANNER;
         bannersDescript.aspect = AspectType.WHD_ASPECT;
         visagesChildren = new GameObject("visage_2");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
         bannersDescript.matrix = visagesChildren.transform;
@@ -948,14 +948,14 @@ public class BannerPreload : MonoBehaviour
 
         bannersChildren = new GameObject("banner_3");
         bannersDescript = bannersChildren.AddComponent<BannerDescript>();
-        bannersChildren.layer = 9;
+        bannersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         bannersChildren.transform.parent = bannersForebear.transform;
         bannersChildren.transform.localPosition = Vector3.zero;
         // Cover for WHD_ASPECT.
         bannersDescript.banner = BannerType.STATUS_COVER_BANNER;
         bannersDescript.aspect = AspectType.WHD_ASPECT;
         visagesChildren = new GameObject("visage_3");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
         bannersDescript.matrix = visagesChildren.transform;
@@ -984,14 +984,14 @@ public class BannerPreload : MonoBehaviour
 
         bannersChildren = new GameObject("banner_4");
         bannersDescript = bannersChildren.AddComponent<BannerDescript>();
-        bannersChildren.layer = 9;
+        bannersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         bannersChildren.transform.parent = bannersForebear.transform;
         bannersChildren.transform.localPosition = Vector3.zero;
         // Portrait for WHD_ASPECT.
         bannersDescript.banner = BannerType.PERSON_IMAGE_BANNER;
         bannersDescript.aspect = AspectType.WHD_ASPECT;
         visagesChildren = new GameObject("visage_4");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
         bannersDescript.matrix = visagesChildren.transform;
@@ -1079,14 +1079,14 @@ public class BannerPreload : MonoBehaviour
 
         bannersChildren = new GameObject("banner_5");
         bannersDescript = bannersChildren.AddComponent<BannerDescript>();
-        bannersChildren.layer = 9;
+        bannersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         bannersChildren.transform.parent = bannersForebear.transform;
         bannersChildren.transform.localPosition = Vector3.zero;
         // Health bar for WHD_ASPECT.
         bannersDescript.banner = BannerType.HEALTH_VALUE_BANNER;
         bannersDescript.aspect = AspectType.WHD_ASPECT;
         visagesChildren = new GameObject("visage_5");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
         bannersDescript.matrix = visagesChildren.transform;
@@ -1114,14 +1114,14 @@ public class BannerPreload : MonoBehaviour
 
         bannersChildren = new GameObject("banner_6");
         bannersDescript = bannersChildren.AddComponent<BannerDescript>();
-        bannersChildren.layer = 9;
+        bannersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         bannersChildren.transform.parent = bannersForebear.transform;
         bannersChildren.transform.localPosition = Vector3.zero;
         // Health change for WHD_ASPECT.
         bannersDescript.banner = BannerType.HEALTH_DELTA_BANNER;
         bannersDescript.aspect = AspectType.WHD_ASPECT;
         visagesChildren = new GameObject("visage_6");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
         bannersDescript.matrix = visagesChildren.transform;
@@ -1149,14 +1149,14 @@ public class BannerPreload : MonoBehaviour
 
         bannersChildren = new GameObject("banner_7");
         bannersDescript = bannersChildren.AddComponent<BannerDescript>();
-        bannersChildren.layer = 9;
+        bannersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         bannersChildren.transform.parent = bannersForebear.transform;
         bannersChildren.transform.localPosition = Vector3.zero;
         // Energy bar for WHD_ASPECT.
         bannersDescript.banner = BannerType.ENERGY_VALUE_BANNER;
         bannersDescript.aspect = AspectType.WHD_ASPECT;
         visagesChildren = new GameObject("visage_7");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
         bannersDescript.matrix = visagesChildren.transform;
@@ -1184,14 +1184,14 @@ public class BannerPreload : MonoBehaviour
 
         bannersChildren = new GameObject("banner_8");
         bannersDescript = bannersChildren.AddComponent<BannerDescript>();
-        bannersChildren.layer = 9;
+        bannersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         bannersChildren.transform.parent = bannersForebear.transform;
         bannersChildren.transform.localPosition = Vector3.zero;
         // Energy change for WHD_ASPECT.
         bannersDescript.banner = BannerType.ENERGY_DELTA_BANNER;
         bannersDescript.aspect = AspectType.WHD_ASPECT;
         visagesChildren = new GameObject("visage_8");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
         bannersDescript.matrix = visagesChildren.transform;
@@ -1221,14 +1221,14 @@ public class BannerPreload : MonoBehaviour
         // The WGA_ASPECT group starts here, with the frame anchored at y 543.
         bannersChildren = new GameObject("banner_1");
         bannersDescript = bannersChildren.AddComponent<BannerDescript>();
-        bannersChildren.layer = 9;
+        bannersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         bannersChildren.transform.parent = bannersForebear.transform;
         bannersChildren.transform.localPosition = Vector3.zero;
         bannersDescript.banner = BannerType.SHADOW_FIELD_BANNER;
         // From here to the QHD_ASPECT group, every component is marked WGA_ASPECT.
         bannersDescript.aspect = AspectType.WGA_ASPECT;
         visagesChildren = new GameObject("visage_1");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
         bannersDescript.matrix = visagesChildren.transform;
@@ -1257,13 +1257,13 @@ public class BannerPreload : MonoBehaviour
         // of steps is the same as for every other panel.
         bannersChildren = new GameObject("banner_2");
         bannersDescript = bannersChildren.AddComponent<BannerDescript>();
-        bannersChildren.layer = 9;
+        bannersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         bannersChildren.transform.parent = bannersForebear.transform;
         bannersChildren.transform.localPosition = Vector3.zero;
         bannersDescript.banner = BannerType.STATUS_FIELD_BANNER;
         bannersDescript.aspect = AspectType.WGA_ASPECT;
         visagesChildren = new GameObject("visage_2");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
         bannersDescript.matrix = visagesChildren.transform;
@@ -1291,14 +1291,14 @@ public class BannerPreload : MonoBehaviour
 
         bannersChildren = new GameObject("banner_3");
         bannersDescript = bannersChildren.AddComponent<BannerDescript>();
-        bannersChildren.layer = 9;
+        bannersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         bannersChildren.transform.parent = bannersForebear.transform;
         bannersChildren.transform.localPosition = Vector3.zero;
         // Cover for WGA_ASPECT.
         bannersDescript.banner = BannerType.STATUS_COVER_BANNER;
         bannersDescript.aspect = AspectType.WGA_ASPECT;
         visagesChildren = new GameObject("visage_3");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
         bannersDescript.matrix = visagesChildren.transform;
@@ -1326,14 +1326,14 @@ public class BannerPreload : MonoBehaviour
 
         bannersChildren = new GameObject("banner_4");
         bannersDescript = bannersChildren.AddComponent<BannerDescript>();
-        bannersChildren.layer = 9;
+        bannersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         bannersChildren.transform.parent = bannersForebear.transform;
         bannersChildren.transform.localPosition = Vector3.zero;
         // Portrait for WGA_ASPECT.
         bannersDescript.banner = BannerType.PERSON_IMAGE_BANNER;
         bannersDescript.aspect = AspectType.WGA_ASPECT;
         visagesChildren = new GameObject("visage_4");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
         bannersDescript.matrix = visagesChildren.transform;
@@ -1420,14 +1420,14 @@ public class BannerPreload : MonoBehaviour
 
         bannersChildren = new GameObject("banner_5");
         bannersDescript = bannersChildren.AddComponent<BannerDescript>();
-        bannersChildren.layer = 9;
+        bannersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         bannersChildren.transform.parent = bannersForebear.transform;
         bannersChildren.transform.localPosition = Vector3.zero;
         // Health bar for WGA_ASPECT.
         bannersDescript.banner = BannerType.HEALTH_VALUE_BANNER;
         bannersDescript.aspect = AspectType.WGA_ASPECT;
         visagesChildren = new GameObject("visage_5");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
         bannersDescript.matrix = visagesChildren.transform;
@@ -1455,14 +1455,14 @@ public class BannerPreload : MonoBehaviour
 
         bannersChildren = new GameObject("banner_6");
         bannersDescript = bannersChildren.AddComponent<BannerDescript>();
-        bannersChildren.layer = 9;
+        bannersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         bannersChildren.transform.parent = bannersForebear.transform;
         bannersChildren.transform.localPosition = Vector3.zero;
         // Health change for WGA_ASPECT.
         bannersDescript.banner = BannerType.HEALTH_DELTA_BANNER;
         bannersDescript.aspect = AspectType.WGA_ASPECT;
         visagesChildren = new GameObject("visage_6");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
         bannersDescript.matrix = visagesChildren.transform;
@@ -1489,14 +1489,14 @@ public class BannerPreload : MonoBehaviour
 
         bannersChildren = new GameObject("banner_7");
         bannersDescript = bannersChildren.AddComponent<BannerDescript>();
-        bannersChildren.layer = 9;
+        bannersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         bannersChildren.transform.parent = bannersForebear.transform;
         bannersChildren.transform.localPosition = Vector3.zero;
         // Energy bar for WGA_ASPECT.
         bannersDescript.banner = BannerType.ENERGY_VALUE_BANNER;
         bannersDescript.aspect = AspectType.WGA_ASPECT;
         visagesChildren = new GameObject("visage_7");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
         bannersDescript.matrix = visagesChildren.transform;
@@ -1524,14 +1524,14 @@ public class BannerPreload : MonoBehaviour
 
         bannersChildren = new GameObject("banner_8");
         bannersDescript = bannersChildren.AddComponent<BannerDescript>();
-        bannersChildren.layer = 9;
+        bannersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         bannersChildren.transform.parent = bannersForebear.transform;
         bannersChildren.transform.localPosition = Vector3.zero;
         // Energy change for WGA_ASPECT.
         bannersDescript.banner = BannerType.ENERGY_DELTA_BANNER;
         bannersDescript.aspect = AspectType.WGA_ASPECT;
         visagesChildren = new GameObject("visage_8");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
         bannersDescript.matrix = visagesChildren.transform;
@@ -1561,14 +1561,14 @@ public class BannerPreload : MonoBehaviour
         // group.
         bannersChildren = new GameObject("banner_1");
         bannersDescript = bannersChildren.AddComponent<BannerDescript>();
-        bannersChildren.layer = 9;
+        bannersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         bannersChildren.transform.parent = bannersForebear.transform;
         bannersChildren.transform.localPosition = Vector3.zero;
         bannersDescript.banner = BannerType.SHADOW_FIELD_BANNER;
         // The remaining eight components are marked QHD_ASPECT.
         bannersDescript.aspect = AspectType.QHD_ASPECT;
         visagesChildren = new GameObject("visage_1");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
         bannersDescript.matrix = visagesChildren.transform;
@@ -1596,14 +1596,14 @@ public class BannerPreload : MonoBehaviour
 
         bannersChildren = new GameObject("banner_2");
         bannersDescript = bannersChildren.AddComponent<BannerDescript>();
-        bannersChildren.layer = 9;
+        bannersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         bannersChildren.transform.parent = bannersForebear.transform;
         bannersChildren.transform.localPosition = Vector3.zero;
         // Frame for QHD_ASPECT.
         bannersDescript.banner = BannerType.STATUS_FIELD_BANNER;
         bannersDescript.aspect = AspectType.QHD_ASPECT;
         visagesChildren = new GameObject("visage_2");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
         bannersDescript.matrix = visagesChildren.transform;
@@ -1631,14 +1631,14 @@ public class BannerPreload : MonoBehaviour
 
         bannersChildren = new GameObject("banner_3");
         bannersDescript = bannersChildren.AddComponent<BannerDescript>();
-        bannersChildren.layer = 9;
+        bannersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         bannersChildren.transform.parent = bannersForebear.transform;
         bannersChildren.transform.localPosition = Vector3.zero;
         // Cover for QHD_ASPECT.
         bannersDescript.banner = BannerType.STATUS_COVER_BANNER;
         bannersDescript.aspect = AspectType.QHD_ASPECT;
         visagesChildren = new GameObject("visage_3");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
         bannersDescript.matrix = visagesChildren.transform;
@@ -1666,14 +1666,14 @@ public class BannerPreload : MonoBehaviour
 
         bannersChildren = new GameObject("banner_4");
         bannersDescript = bannersChildren.AddComponent<BannerDescript>();
-        bannersChildren.layer = 9;
+        bannersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         bannersChildren.transform.parent = bannersForebear.transform;
         bannersChildren.transform.localPosition = Vector3.zero;
         // Portrait for QHD_ASPECT.
         bannersDescript.banner = BannerType.PERSON_IMAGE_BANNER;
         bannersDescript.aspect = AspectType.QHD_ASPECT;
         visagesChildren = new GameObject("visage_4");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
         bannersDescript.matrix = visagesChildren.transform;
@@ -1761,14 +1761,14 @@ public class BannerPreload : MonoBehaviour
 
         bannersChildren = new GameObject("banner_5");
         bannersDescript = bannersChildren.AddComponent<BannerDescript>();
-        bannersChildren.layer = 9;
+        bannersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         bannersChildren.transform.parent = bannersForebear.transform;
         bannersChildren.transform.localPosition = Vector3.zero;
         // Health bar for QHD_ASPECT.
         bannersDescript.banner = BannerType.HEALTH_VALUE_BANNER;
         bannersDescript.aspect = AspectType.QHD_ASPECT;
         visagesChildren = new GameObject("visage_5");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
         bannersDescript.matrix = visagesChildren.transform;
@@ -1796,14 +1796,14 @@ public class BannerPreload : MonoBehaviour
 
         bannersChildren = new GameObject("banner_6");
         bannersDescript = bannersChildren.AddComponent<BannerDescript>();
-        bannersChildren.layer = 9;
+        bannersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         bannersChildren.transform.parent = bannersForebear.transform;
         bannersChildren.transform.localPosition = Vector3.zero;
         // Health change for QHD_ASPECT.
         bannersDescript.banner = BannerType.HEALTH_DELTA_BANNER;
         bannersDescript.aspect = AspectType.QHD_ASPECT;
         visagesChildren = new GameObject("visage_6");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
         bannersDescript.matrix = visagesChildren.transform;
@@ -1830,14 +1830,14 @@ public class BannerPreload : MonoBehaviour
 
         bannersChildren = new GameObject("banner_7");
         bannersDescript = bannersChildren.AddComponent<BannerDescript>();
-        bannersChildren.layer = 9;
+        bannersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         bannersChildren.transform.parent = bannersForebear.transform;
         bannersChildren.transform.localPosition = Vector3.zero;
         // Energy bar for QHD_ASPECT.
         bannersDescript.banner = BannerType.ENERGY_VALUE_BANNER;
         bannersDescript.aspect = AspectType.QHD_ASPECT;
         visagesChildren = new GameObject("visage_7");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
         bannersDescript.matrix = visagesChildren.transform;
@@ -1865,7 +1865,7 @@ public class BannerPreload : MonoBehaviour
 
         bannersChildren = new GameObject("banner_8");
         bannersDescript = bannersChildren.AddComponent<BannerDescript>();
-        bannersChildren.layer = 9;
+        bannersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         bannersChildren.transform.parent = bannersForebear.transform;
         bannersChildren.transform.localPosition = Vector3.zero;
         // Energy change, the fortieth and last panel; after Preload the cursor fields still refer
@@ -1873,7 +1873,7 @@ public class BannerPreload : MonoBehaviour
         bannersDescript.banner = BannerType.ENERGY_DELTA_BANNER;
         bannersDescript.aspect = AspectType.QHD_ASPECT;
         visagesChildren = new GameObject("visage_8");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
         bannersDescript.matrix = visagesChildren.transform;
@@ -1902,9 +1902,9 @@ public class BannerPreload : MonoBehaviour
         // The roots get their layers only now. Their children already carry 9 and 12, and a
         // parent's layer is not copied to existing children, so the per-panel settings are still
         // required.
-        bannersForebear.layer = 9;
+        bannersForebear.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         // Layer 12, matching every visage child.
-        visagesForebear.layer = 12;
+        visagesForebear.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         // GameObject.Find searches only active objects and returns null when none has the name, in
         // which case reading .transform throws. Because this runs after all eighty objects exist,
         // a missing forebear would leave them at the scene root.

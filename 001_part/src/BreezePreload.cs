@@ -14,7 +14,7 @@ public void Preload() {
 		breezesChildren = new GameObject("hinder_1");
 		breezesDescript = (BreezeDescript)breezesChildren.AddComponent<BreezeDescript>();
 		
-		breezesChildren.layer = 8;
+		breezesChildren.layer = EngineProcess.GENERAL_LAYER_INDEX;
 		breezesChildren.transform.parent = breezesForebear.transform;
 		breezesChildren.transform.localPosition = Vector3.zero;
 		
@@ -31,7 +31,7 @@ public void Preload() {
 		breezesChildren = new GameObject("hinder_2");
 		breezesDescript = (BreezeDescript)breezesChildren.AddComponent<BreezeDescript>();
 		
-		breezesChildren.layer = 8;
+		breezesChildren.layer = EngineProcess.GENERAL_LAYER_INDEX;
 		breezesChildren.transform.parent = breezesForebear.transform;
 		breezesChildren.transform.localPosition = Vector3.zero;
 		
@@ -45,7 +45,7 @@ public void Preload() {
 		breezesDescript.scale = 0.5f;
 
 		
-		breezesForebear.layer = 8;
+		breezesForebear.layer = EngineProcess.GENERAL_LAYER_INDEX;
 		breezesForebear.transform.parent = GameObject.Find("0.General").transform;
 		breezesForebear.transform.localPosition = Vector3.zero;
 		

@@ -85,7 +85,7 @@ public class ButtonPreload : MonoBehaviour
         
         // A child never takes its parent's layer, so each button sets layer 9 itself. The buttons
         // root receives the same layer only at the end of Preload.
-        buttonsChildren.layer = 9;
+        buttonsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         // Setting transform.parent keeps the object's world position. The reset to local zero on
         // the next line is what pins each button to the root's origin, independent of where the
         // new object happened to appear.
@@ -106,7 +106,7 @@ public class ButtonPreload : MonoBehaviour
         visagesChildren = new GameObject("visage_1");
         // Visages use layer 12, and buttons use layer 9. Anything that filters by layer can
         // therefore select one set without the other.
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
 
@@ -162,7 +162,7 @@ public class ButtonPreload : MonoBehaviour
         buttonsChildren = new GameObject("button_2");
         buttonsDescript = buttonsChildren.AddComponent<ButtonDescript>();
         
-        buttonsChildren.layer = 9;
+        buttonsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         buttonsChildren.transform.parent = buttonsForebear.transform;
         buttonsChildren.transform.localPosition = Vector3.zero;
 
@@ -172,7 +172,7 @@ public class ButtonPreload : MonoBehaviour
         buttonsDescript.aspect = AspectType.XGA_ASPECT;
 
         visagesChildren = new GameObject("visage_2");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
 
@@ -212,7 +212,7 @@ public class ButtonPreload : MonoBehaviour
         buttonsChildren = new GameObject("button_3");
         buttonsDescript = buttonsChildren.AddComponent<ButtonDescript>();
         
-        buttonsChildren.layer = 9;
+        buttonsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         buttonsChildren.transform.parent = buttonsForebear.transform;
         buttonsChildren.transform.localPosition = Vector3.zero;
 
@@ -222,7 +222,7 @@ public class ButtonPreload : MonoBehaviour
         buttonsDescript.aspect = AspectType.XGA_ASPECT;
 
         visagesChildren = new GameObject("visage_3");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
 
@@ -261,7 +261,7 @@ public class ButtonPreload : MonoBehaviour
         buttonsChildren = new GameObject("button_4");
         buttonsDescript = buttonsChildren.AddComponent<ButtonDescript>();
         
-        buttonsChildren.layer = 9;
+        buttonsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         buttonsChildren.transform.parent = buttonsForebear.transform;
         buttonsChildren.transform.localPosition = Vector3.zero;
 
@@ -271,7 +271,7 @@ public class ButtonPreload : MonoBehaviour
         buttonsDescript.aspect = AspectType.XGA_ASPECT;
 
         visagesChildren = new GameObject("visage_4");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
 
@@ -320,7 +320,7 @@ public class ButtonPreload : MonoBehaviour
         buttonsChildren = new GameObject("button_5");
         buttonsDescript = buttonsChildren.AddComponent<ButtonDescript>();
         
-        buttonsChildren.layer = 9;
+        buttonsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         buttonsChildren.transform.parent = buttonsForebear.transform;
         buttonsChildren.transform.localPosition = Vector3.zero;
         
@@ -331,7 +331,7 @@ public class ButtonPreload : MonoBehaviour
         buttonsDescript.aspect = AspectType.XGA_ASPECT;
 
         visagesChildren = new GameObject("visage_5");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
 
@@ -366,7 +366,7 @@ public class ButtonPreload : MonoBehaviour
         buttonsChildren = new GameObject("button_6");
         buttonsDescript = buttonsChildren.AddComponent<ButtonDescript>();
         
-        buttonsChildren.layer = 9;
+        buttonsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         buttonsChildren.transform.parent = buttonsForebear.transform;
         buttonsChildren.transform.localPosition = Vector3.zero;
 
@@ -376,7 +376,7 @@ public class ButtonPreload : MonoBehaviour
         buttonsDescript.aspect = AspectType.XGA_ASPECT;
 
         visagesChildren = new GameObject("visage_6");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
 
@@ -411,7 +411,7 @@ public class ButtonPreload : MonoBehaviour
         buttonsChildren = new GameObject("button_7");
         buttonsDescript = buttonsChildren.AddComponent<ButtonDescript>();
         
-        buttonsChildren.layer = 9;
+        buttonsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         buttonsChildren.transform.parent = buttonsForebear.transform;
         buttonsChildren.transform.localPosition = Vector3.zero;
 
@@ -420,7 +420,7 @@ public class ButtonPreload : MonoBehaviour
         buttonsDescript.aspect = AspectType.XGA_ASPECT;
 
         visagesChildren = new GameObject("visage_7");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
 
@@ -464,7 +464,7 @@ public class ButtonPreload : MonoBehaviour
         // holds more than one child with each name, and only aspect distinguishes them.
         buttonsDescript = buttonsChildren.AddComponent<ButtonDescript>();
         
-        buttonsChildren.layer = 9;
+        buttonsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         buttonsChildren.transform.parent = buttonsForebear.transform;
         buttonsChildren.transform.localPosition = Vector3.zero;
 
@@ -472,7 +472,7 @@ public class ButtonPreload : MonoBehaviour
         buttonsDescript.aspect = AspectType.IHD_ASPECT;
 
         visagesChildren = new GameObject("visage_1");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
 
@@ -513,7 +513,7 @@ public class ButtonPreload : MonoBehaviour
         buttonsChildren = new GameObject("button_2");
         buttonsDescript = buttonsChildren.AddComponent<ButtonDescript>();
         
-        buttonsChildren.layer = 9;
+        buttonsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         buttonsChildren.transform.parent = buttonsForebear.transform;
         buttonsChildren.transform.localPosition = Vector3.zero;
 
@@ -521,7 +521,7 @@ public class ButtonPreload : MonoBehaviour
         buttonsDescript.aspect = AspectType.IHD_ASPECT;
         
         visagesChildren = new GameObject("visage_2");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
 
@@ -557,7 +557,7 @@ public class ButtonPreload : MonoBehaviour
         buttonsChildren = new GameObject("button_3");
         buttonsDescript = buttonsChildren.AddComponent<ButtonDescript>();
         
-        buttonsChildren.layer = 9;
+        buttonsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         buttonsChildren.transform.parent = buttonsForebear.transform;
         buttonsChildren.transform.localPosition = Vector3.zero;
 
@@ -565,7 +565,7 @@ public class ButtonPreload : MonoBehaviour
         buttonsDescript.aspect = AspectType.IHD_ASPECT;
         
         visagesChildren = new GameObject("visage_3");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
 
@@ -601,7 +601,7 @@ public class ButtonPreload : MonoBehaviour
         buttonsChildren = new GameObject("button_4");
         buttonsDescript = buttonsChildren.AddComponent<ButtonDescript>();
         
-        buttonsChildren.layer = 9;
+        buttonsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         buttonsChildren.transform.parent = buttonsForebear.transform;
         buttonsChildren.transform.localPosition = Vector3.zero;
 
@@ -609,7 +609,7 @@ public class ButtonPreload : MonoBehaviour
         buttonsDescript.aspect = AspectType.IHD_ASPECT;
 
         visagesChildren = new GameObject("visage_4");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
 
@@ -645,7 +645,7 @@ public class ButtonPreload : MonoBehaviour
         buttonsChildren = new GameObject("button_5");
         buttonsDescript = buttonsChildren.AddComponent<ButtonDescript>();
         
-        buttonsChildren.layer = 9;
+        buttonsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         buttonsChildren.transform.parent = buttonsForebear.transform;
         buttonsChildren.transform.localPosition = Vector3.zero;
         
@@ -653,7 +653,7 @@ public class ButtonPreload : MonoBehaviour
         buttonsDescript.aspect = AspectType.IHD_ASPECT;
 
         visagesChildren = new GameObject("visage_5");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
 
@@ -687,7 +687,7 @@ public class ButtonPreload : MonoBehaviour
         buttonsChildren = new GameObject("button_6");
         buttonsDescript = buttonsChildren.AddComponent<ButtonDescript>();
         
-        buttonsChildren.layer = 9;
+        buttonsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         buttonsChildren.transform.parent = buttonsForebear.transform;
         buttonsChildren.transform.localPosition = Vector3.zero;
 
@@ -695,7 +695,7 @@ public class ButtonPreload : MonoBehaviour
         buttonsDescript.aspect = AspectType.IHD_ASPECT;
 
         visagesChildren = new GameObject("visage_6");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
 
@@ -729,7 +729,7 @@ public class ButtonPreload : MonoBehaviour
         buttonsChildren = new GameObject("button_7");
         buttonsDescript = buttonsChildren.AddComponent<ButtonDescript>();
         
-        buttonsChildren.layer = 9;
+        buttonsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         buttonsChildren.transform.parent = buttonsForebear.transform;
         buttonsChildren.transform.localPosition = Vector3.zero;
 
@@ -737,7 +737,7 @@ public class ButtonPreload : MonoBehaviour
         buttonsDescript.aspect = AspectType.IHD_ASPECT;
 
         visagesChildren = new GameObject("visage_7");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
 
@@ -776,7 +776,7 @@ public class ButtonPreload : MonoBehaviour
         // WHD_ASPECT is the third section, so its buttons take child indices 14 to 20.
         buttonsDescript = buttonsChildren.AddComponent<ButtonDescript>();
         
-        buttonsChildren.layer = 9;
+        buttonsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         buttonsChildren.transform.parent = buttonsForebear.transform;
         buttonsChildren.transform.localPosition = Vector3.zero;
 
@@ -784,7 +784,7 @@ public class ButtonPreload : MonoBehaviour
         buttonsDescript.aspect = AspectType.WHD_ASPECT;
 
         visagesChildren = new GameObject("visage_1");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
 
@@ -820,7 +820,7 @@ public class ButtonPreload : MonoBehaviour
         buttonsChildren = new GameObject("button_2");
         buttonsDescript = buttonsChildren.AddComponent<ButtonDescript>();
         
-        buttonsChildren.layer = 9;
+        buttonsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         buttonsChildren.transform.parent = buttonsForebear.transform;
         buttonsChildren.transform.localPosition = Vector3.zero;
 
@@ -828,7 +828,7 @@ public class ButtonPreload : MonoBehaviour
         buttonsDescript.aspect = AspectType.WHD_ASPECT;
 
         visagesChildren = new GameObject("visage_2");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
 
@@ -863,7 +863,7 @@ public class ButtonPreload : MonoBehaviour
         buttonsChildren = new GameObject("button_3");
         buttonsDescript = buttonsChildren.AddComponent<ButtonDescript>();
         
-        buttonsChildren.layer = 9;
+        buttonsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         buttonsChildren.transform.parent = buttonsForebear.transform;
         buttonsChildren.transform.localPosition = Vector3.zero;
 
@@ -871,7 +871,7 @@ public class ButtonPreload : MonoBehaviour
         buttonsDescript.aspect = AspectType.WHD_ASPECT;
 
         visagesChildren = new GameObject("visage_3");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
 
@@ -907,7 +907,7 @@ public class ButtonPreload : MonoBehaviour
         buttonsChildren = new GameObject("button_4");
         buttonsDescript = buttonsChildren.AddComponent<ButtonDescript>();
         
-        buttonsChildren.layer = 9;
+        buttonsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         buttonsChildren.transform.parent = buttonsForebear.transform;
         buttonsChildren.transform.localPosition = Vector3.zero;
 
@@ -915,7 +915,7 @@ public class ButtonPreload : MonoBehaviour
         buttonsDescript.aspect = AspectType.WHD_ASPECT;
 
         visagesChildren = new GameObject("visage_4");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
 
@@ -950,7 +950,7 @@ public class ButtonPreload : MonoBehaviour
         buttonsChildren = new GameObject("button_5");
         buttonsDescript = buttonsChildren.AddComponent<ButtonDescript>();
         
-        buttonsChildren.layer = 9;
+        buttonsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         buttonsChildren.transform.parent = buttonsForebear.transform;
         buttonsChildren.transform.localPosition = Vector3.zero;
         
@@ -958,7 +958,7 @@ public class ButtonPreload : MonoBehaviour
         buttonsDescript.aspect = AspectType.WHD_ASPECT;
 
         visagesChildren = new GameObject("visage_5");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
 
@@ -992,7 +992,7 @@ public class ButtonPreload : MonoBehaviour
         buttonsChildren = new GameObject("button_6");
         buttonsDescript = buttonsChildren.AddComponent<ButtonDescript>();
         
-        buttonsChildren.layer = 9;
+        buttonsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         buttonsChildren.transform.parent = buttonsForebear.transform;
         buttonsChildren.transform.localPosition = Vector3.zero;
 
@@ -1000,7 +1000,7 @@ public class ButtonPreload : MonoBehaviour
         buttonsDescript.aspect = AspectType.WHD_ASPECT;
 
         visagesChildren = new GameObject("visage_6");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
 
@@ -1034,7 +1034,7 @@ public class ButtonPreload : MonoBehaviour
         buttonsChildren = new GameObject("button_7");
         buttonsDescript = buttonsChildren.AddComponent<ButtonDescript>();
         
-        buttonsChildren.layer = 9;
+        buttonsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         buttonsChildren.transform.parent = buttonsForebear.transform;
         buttonsChildren.transform.localPosition = Vector3.zero;
 
@@ -1042,7 +1042,7 @@ public class ButtonPreload : MonoBehaviour
         buttonsDescript.aspect = AspectType.WHD_ASPECT;
 
         visagesChildren = new GameObject("visage_7");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
 
@@ -1080,7 +1080,7 @@ public class ButtonPreload : MonoBehaviour
         // WGA_ASPECT is the fourth section and fills child indices 21 to 27.
         buttonsDescript = buttonsChildren.AddComponent<ButtonDescript>();
         
-        buttonsChildren.layer = 9;
+        buttonsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         buttonsChildren.transform.parent = buttonsForebear.transform;
         buttonsChildren.transform.localPosition = Vector3.zero;
 
@@ -1088,7 +1088,7 @@ public class ButtonPreload : MonoBehaviour
         buttonsDescript.aspect = AspectType.WGA_ASPECT;
 
         visagesChildren = new GameObject("visage_1");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
 
@@ -1124,7 +1124,7 @@ public class ButtonPreload : MonoBehaviour
         buttonsChildren = new GameObject("button_2");
         buttonsDescript = buttonsChildren.AddComponent<ButtonDescript>();
         
-        buttonsChildren.layer = 9;
+        buttonsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         buttonsChildren.transform.parent = buttonsForebear.transform;
         buttonsChildren.transform.localPosition = Vector3.zero;
 
@@ -1132,7 +1132,7 @@ public class ButtonPreload : MonoBehaviour
         buttonsDescript.aspect = AspectType.WGA_ASPECT;
         
         visagesChildren = new GameObject("visage_2");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
 
@@ -1167,7 +1167,7 @@ public class ButtonPreload : MonoBehaviour
         buttonsChildren = new GameObject("button_3");
         buttonsDescript = buttonsChildren.AddComponent<ButtonDescript>();
         
-        buttonsChildren.layer = 9;
+        buttonsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         buttonsChildren.transform.parent = buttonsForebear.transform;
         buttonsChildren.transform.localPosition = Vector3.zero;
 
@@ -1175,7 +1175,7 @@ public class ButtonPreload : MonoBehaviour
         buttonsDescript.aspect = AspectType.WGA_ASPECT;
         
         visagesChildren = new GameObject("visage_3");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
 
@@ -1210,7 +1210,7 @@ public class ButtonPreload : MonoBehaviour
         buttonsChildren = new GameObject("button_4");
         buttonsDescript = buttonsChildren.AddComponent<ButtonDescript>();
         
-        buttonsChildren.layer = 9;
+        buttonsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         buttonsChildren.transform.parent = buttonsForebear.transform;
         buttonsChildren.transform.localPosition = Vector3.zero;
 
@@ -1218,7 +1218,7 @@ public class ButtonPreload : MonoBehaviour
         buttonsDescript.aspect = AspectType.WGA_ASPECT;
 
         visagesChildren = new GameObject("visage_4");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
 
@@ -1253,7 +1253,7 @@ public class ButtonPreload : MonoBehaviour
         buttonsChildren = new GameObject("button_5");
         buttonsDescript = buttonsChildren.AddComponent<ButtonDescript>();
         
-        buttonsChildren.layer = 9;
+        buttonsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         buttonsChildren.transform.parent = buttonsForebear.transform;
         buttonsChildren.transform.localPosition = Vector3.zero;
         
@@ -1261,7 +1261,7 @@ public class ButtonPreload : MonoBehaviour
         buttonsDescript.aspect = AspectType.WGA_ASPECT;
 
         visagesChildren = new GameObject("visage_5");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
 
@@ -1295,7 +1295,7 @@ public class ButtonPreload : MonoBehaviour
         buttonsChildren = new GameObject("button_6");
         buttonsDescript = buttonsChildren.AddComponent<ButtonDescript>();
         
-        buttonsChildren.layer = 9;
+        buttonsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         buttonsChildren.transform.parent = buttonsForebear.transform;
         buttonsChildren.transform.localPosition = Vector3.zero;
 
@@ -1303,7 +1303,7 @@ public class ButtonPreload : MonoBehaviour
         buttonsDescript.aspect = AspectType.WGA_ASPECT;
 
         visagesChildren = new GameObject("visage_6");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
 
@@ -1337,7 +1337,7 @@ public class ButtonPreload : MonoBehaviour
         buttonsChildren = new GameObject("button_7");
         buttonsDescript = buttonsChildren.AddComponent<ButtonDescript>();
         
-        buttonsChildren.layer = 9;
+        buttonsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         buttonsChildren.transform.parent = buttonsForebear.transform;
         buttonsChildren.transform.localPosition = Vector3.zero;
 
@@ -1345,7 +1345,7 @@ public class ButtonPreload : MonoBehaviour
         buttonsDescript.aspect = AspectType.WGA_ASPECT;
 
         visagesChildren = new GameObject("visage_7");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
 
@@ -1383,7 +1383,7 @@ public class ButtonPreload : MonoBehaviour
         // QHD_ASPECT is the fifth and last section and fills child indices 28 to 34.
         buttonsDescript = buttonsChildren.AddComponent<ButtonDescript>();
         
-        buttonsChildren.layer = 9;
+        buttonsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         buttonsChildren.transform.parent = buttonsForebear.transform;
         buttonsChildren.transform.localPosition = Vector3.zero;
 
@@ -1391,7 +1391,7 @@ public class ButtonPreload : MonoBehaviour
         buttonsDescript.aspect = AspectType.QHD_ASPECT;
 
         visagesChildren = new GameObject("visage_1");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
 
@@ -1427,7 +1427,7 @@ public class ButtonPreload : MonoBehaviour
         buttonsChildren = new GameObject("button_2");
         buttonsDescript = buttonsChildren.AddComponent<ButtonDescript>();
         
-        buttonsChildren.layer = 9;
+        buttonsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         buttonsChildren.transform.parent = buttonsForebear.transform;
         buttonsChildren.transform.localPosition = Vector3.zero;
 
@@ -1435,7 +1435,7 @@ public class ButtonPreload : MonoBehaviour
         buttonsDescript.aspect = AspectType.QHD_ASPECT;
         
         visagesChildren = new GameObject("visage_2");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
 
@@ -1470,7 +1470,7 @@ public class ButtonPreload : MonoBehaviour
         buttonsChildren = new GameObject("button_3");
         buttonsDescript = buttonsChildren.AddComponent<ButtonDescript>();
         
-        buttonsChildren.layer = 9;
+        buttonsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         buttonsChildren.transform.parent = buttonsForebear.transform;
         buttonsChildren.transform.localPosition = Vector3.zero;
 
@@ -1478,7 +1478,7 @@ public class ButtonPreload : MonoBehaviour
         buttonsDescript.aspect = AspectType.QHD_ASPECT;
         
         visagesChildren = new GameObject("visage_3");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
 
@@ -1513,7 +1513,7 @@ public class ButtonPreload : MonoBehaviour
         buttonsChildren = new GameObject("button_4");
         buttonsDescript = buttonsChildren.AddComponent<ButtonDescript>();
         
-        buttonsChildren.layer = 9;
+        buttonsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         buttonsChildren.transform.parent = buttonsForebear.transform;
         buttonsChildren.transform.localPosition = Vector3.zero;
 
@@ -1521,7 +1521,7 @@ public class ButtonPreload : MonoBehaviour
         buttonsDescript.aspect = AspectType.QHD_ASPECT;
 
         visagesChildren = new GameObject("visage_4");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
 
@@ -1556,7 +1556,7 @@ public class ButtonPreload : MonoBehaviour
         buttonsChildren = new GameObject("button_5");
         buttonsDescript = buttonsChildren.AddComponent<ButtonDescript>();
         
-        buttonsChildren.layer = 9;
+        buttonsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         buttonsChildren.transform.parent = buttonsForebear.transform;
         buttonsChildren.transform.localPosition = Vector3.zero;
         
@@ -1564,7 +1564,7 @@ public class ButtonPreload : MonoBehaviour
         buttonsDescript.aspect = AspectType.QHD_ASPECT;
 
         visagesChildren = new GameObject("visage_5");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
 
@@ -1598,7 +1598,7 @@ public class ButtonPreload : MonoBehaviour
         buttonsChildren = new GameObject("button_6");
         buttonsDescript = buttonsChildren.AddComponent<ButtonDescript>();
         
-        buttonsChildren.layer = 9;
+        buttonsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         buttonsChildren.transform.parent = buttonsForebear.transform;
         buttonsChildren.transform.localPosition = Vector3.zero;
 
@@ -1606,7 +1606,7 @@ public class ButtonPreload : MonoBehaviour
         buttonsDescript.aspect = AspectType.QHD_ASPECT;
 
         visagesChildren = new GameObject("visage_6");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
 
@@ -1640,7 +1640,7 @@ public class ButtonPreload : MonoBehaviour
         buttonsChildren = new GameObject("button_7");
         buttonsDescript = buttonsChildren.AddComponent<ButtonDescript>();
         
-        buttonsChildren.layer = 9;
+        buttonsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         buttonsChildren.transform.parent = buttonsForebear.transform;
         buttonsChildren.transform.localPosition = Vector3.zero;
 
@@ -1648,7 +1648,7 @@ public class ButtonPreload : MonoBehaviour
         buttonsDescript.aspect = AspectType.QHD_ASPECT;
 
         visagesChildren = new GameObject("visage_7");
-        visagesChildren.layer = 12;
+        visagesChildren.layer = EngineProcess.DISPLAY_LAYER_INDEX;
         visagesChildren.transform.parent = visagesForebear.transform;
         visagesChildren.transform.localPosition = Vector3.zero;
 
@@ -1684,10 +1684,10 @@ public class ButtonPreload : MonoBehaviour
 
         /* battleField# */
 
-        buttonsForebear.layer = 9; 
+        buttonsForebear.layer = EngineProcess.PLAYERS_LAYER_INDEX; 
         // The roots receive their layers only now. Each child was given its own layer above,
         // because a parent's layer is never passed on to its children.
-        visagesForebear.layer = 12; 
+        visagesForebear.layer = EngineProcess.DISPLAY_LAYER_INDEX; 
 
         // GameObject.Find returns only an active object with this name, or null. If it returns
         // null, .transform throws a NullReferenceException and both roots stay unparented with all

@@ -29,8 +29,8 @@ public class EnvirePreload : MonoBehaviour
             preloadForebear = new GameObject("preload");
             processForebear = new GameObject("process");
             
-            preloadForebear.layer = 8;
-            processForebear.layer = 8;
+            preloadForebear.layer = EngineProcess.GENERAL_LAYER_INDEX;
+            processForebear.layer = EngineProcess.GENERAL_LAYER_INDEX;
             
             preloadForebear.transform.parent = GameObject.Find("0.General").transform;
             processForebear.transform.parent = GameObject.Find("0.General").transform;
@@ -56,7 +56,7 @@ public class EnvirePreload : MonoBehaviour
         enviresChildren = new GameObject("envire_1");
         enviresDescript = enviresChildren.AddComponent<EnvireDescript>();
 		
-        enviresChildren.layer = 8;
+        enviresChildren.layer = EngineProcess.GENERAL_LAYER_INDEX;
 		
         enviresChildren.transform.parent = enviresForebear.transform;
 		
@@ -80,7 +80,7 @@ public class EnvirePreload : MonoBehaviour
         enviresChildren = new GameObject("envire_2");
         enviresDescript = enviresChildren.AddComponent<EnvireDescript>();
 		
-        enviresChildren.layer = 8;
+        enviresChildren.layer = EngineProcess.GENERAL_LAYER_INDEX;
 		
         enviresChildren.transform.parent = enviresForebear.transform;
 		
@@ -104,7 +104,7 @@ public class EnvirePreload : MonoBehaviour
         enviresChildren = new GameObject("envire_3");
         enviresDescript = enviresChildren.AddComponent<EnvireDescript>();
 		
-        enviresChildren.layer = 8;
+        enviresChildren.layer = EngineProcess.GENERAL_LAYER_INDEX;
 		
         enviresChildren.transform.parent = enviresForebear.transform;
 		
@@ -128,7 +128,7 @@ public class EnvirePreload : MonoBehaviour
         enviresChildren = new GameObject("envire_4");
         enviresDescript = enviresChildren.AddComponent<EnvireDescript>();
 		
-        enviresChildren.layer = 8;
+        enviresChildren.layer = EngineProcess.GENERAL_LAYER_INDEX;
 		
         enviresChildren.transform.parent = enviresForebear.transform;
 		
@@ -152,7 +152,7 @@ public class EnvirePreload : MonoBehaviour
         enviresChildren = new GameObject("envire_5");
         enviresDescript = enviresChildren.AddComponent<EnvireDescript>();
 		
-        enviresChildren.layer = 8;
+        enviresChildren.layer = EngineProcess.GENERAL_LAYER_INDEX;
 		
         enviresChildren.transform.parent = enviresForebear.transform;
 		
@@ -176,7 +176,7 @@ public class EnvirePreload : MonoBehaviour
         enviresChildren = new GameObject("envire_6");
         enviresDescript = enviresChildren.AddComponent<EnvireDescript>();
 		
-        enviresChildren.layer = 8;
+        enviresChildren.layer = EngineProcess.GENERAL_LAYER_INDEX;
 		
         enviresChildren.transform.parent = enviresForebear.transform;
 		
@@ -197,7 +197,7 @@ public class EnvirePreload : MonoBehaviour
         
         enviresDescript.source = "russia";
 
-        enviresForebear.layer = 8;
+        enviresForebear.layer = EngineProcess.GENERAL_LAYER_INDEX;
 		
         enviresForebear.transform.parent = GameObject.Find("0.General").transform;
 		

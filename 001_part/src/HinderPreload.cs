@@ -20,7 +20,7 @@ public class HinderPreload : MonoBehaviour
         hindersChildren = new GameObject("hinder_1");
         hindersDescript = hindersChildren.AddComponent<HinderDescript>();
 		
-        hindersChildren.layer = 8;
+        hindersChildren.layer = EngineProcess.GENERAL_LAYER_INDEX;
 		
         hindersChildren.transform.parent = hindersForebear.transform;
 		
@@ -53,7 +53,7 @@ public class HinderPreload : MonoBehaviour
             }
         }
 
-        hindersForebear.layer = 8;
+        hindersForebear.layer = EngineProcess.GENERAL_LAYER_INDEX;
 		
         hindersForebear.transform.parent =
         GameObject.Find("0.General").transform;

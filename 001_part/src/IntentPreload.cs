@@ -66,7 +66,7 @@ public class IntentPreload : MonoBehaviour
 		// The same layer number is written literally on all sixty children and again on the root
 		// at the end. A layer is not inherited from a parent, so each object needs its own
 		// assignment, and a change has to be made in all sixty-one places.
-		intentsChildren.layer = 9;
+		intentsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 		intentsChildren.transform.parent = intentsForebear.transform;
 		// Setting transform.parent keeps the child's world position, so the local position is
 		// reset afterwards. Each child sits at local zero under the root, and keeps that when the
@@ -136,7 +136,7 @@ public class IntentPreload : MonoBehaviour
 		
 		intentsChildren = new GameObject ("intent_2");
 		intentsDescript = intentsChildren.AddComponent <IntentDescript> ();
-		intentsChildren.layer = 9;
+		intentsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 		intentsChildren.transform.parent = intentsForebear.transform;
 		intentsChildren.transform.localPosition = Vector3.zero;
 		// A forward step appears in five groups, always with the same action, timer 0 and scale
@@ -173,7 +173,7 @@ public class IntentPreload : MonoBehaviour
 		
 		intentsChildren = new GameObject ("intent_3");
 		intentsDescript = intentsChildren.AddComponent <IntentDescript> ();
-		intentsChildren.layer = 9;
+		intentsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 		intentsChildren.transform.parent = intentsForebear.transform;
 		intentsChildren.transform.localPosition = Vector3.zero;
 		// Step back shares its action with STEP_BACK_REPAIR, STEP_BACK_KEEPER and
@@ -212,7 +212,7 @@ public class IntentPreload : MonoBehaviour
 		
 		intentsChildren = new GameObject ("intent_4");
 		intentsDescript = intentsChildren.AddComponent <IntentDescript> ();
-		intentsChildren.layer = 9;
+		intentsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 		intentsChildren.transform.parent = intentsForebear.transform;
 		intentsChildren.transform.localPosition = Vector3.zero;
 		// Side steps appear in SECURE, REPAIR and STUPID. In each group the left and right entries
@@ -249,7 +249,7 @@ public class IntentPreload : MonoBehaviour
 		
 		intentsChildren = new GameObject ("intent_5");
 		intentsDescript = intentsChildren.AddComponent <IntentDescript> ();
-		intentsChildren.layer = 9;
+		intentsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 		intentsChildren.transform.parent = intentsForebear.transform;
 		intentsChildren.transform.localPosition = Vector3.zero;
 		// Mirror of STEP_LEFT_SECURE: every number matches and only intent and action differ.
@@ -284,7 +284,7 @@ public class IntentPreload : MonoBehaviour
 		// mirror favor window [0, +inf] with the same actions.
 		intentsChildren = new GameObject ("intent_6");
 		intentsDescript = intentsChildren.AddComponent <IntentDescript> ();
-		intentsChildren.layer = 9;
+		intentsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 		intentsChildren.transform.parent = intentsForebear.transform;
 		intentsChildren.transform.localPosition = Vector3.zero;
 		intentsDescript.intent = IntentType.STEP_FORWARD_ATTACK;
@@ -322,7 +322,7 @@ public class IntentPreload : MonoBehaviour
 		
 		intentsChildren = new GameObject ("intent_7");
 		intentsDescript = intentsChildren.AddComponent <IntentDescript> ();
-		intentsChildren.layer = 9;
+		intentsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 		intentsChildren.transform.parent = intentsForebear.transform;
 		intentsChildren.transform.localPosition = Vector3.zero;
 		// The strike entries from here on share one template in every group: timer 0.05, scale 0,
@@ -362,7 +362,7 @@ public class IntentPreload : MonoBehaviour
 		
 		intentsChildren = new GameObject ("intent_8");
 		intentsDescript = intentsChildren.AddComponent <IntentDescript> ();
-		intentsChildren.layer = 9;
+		intentsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 		intentsChildren.transform.parent = intentsForebear.transform;
 		intentsChildren.transform.localPosition = Vector3.zero;
 		// Same numbers as HUCK_SINGLE_R_ATTACK; only intent and action differ.
@@ -394,7 +394,7 @@ public class IntentPreload : MonoBehaviour
 		
 		intentsChildren = new GameObject ("intent_9");
 		intentsDescript = intentsChildren.AddComponent <IntentDescript> ();
-		intentsChildren.layer = 9;
+		intentsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 		intentsChildren.transform.parent = intentsForebear.transform;
 		intentsChildren.transform.localPosition = Vector3.zero;
 		// Differs from the two HUCK_SINGLE attack entries only by energyRate: 0.6 against 0.5.
@@ -428,7 +428,7 @@ public class IntentPreload : MonoBehaviour
 		// desire of 0.25 ties with the upper and under kicks as the lowest of the ATTACK strikes.
 		intentsChildren = new GameObject ("intent_11");
 		intentsDescript = intentsChildren.AddComponent <IntentDescript> ();
-		intentsChildren.layer = 9;
+		intentsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 		intentsChildren.transform.parent = intentsForebear.transform;
 		intentsChildren.transform.localPosition = Vector3.zero;
 		intentsDescript.intent = IntentType.MEGA_COMBO_H_ATTACK;
@@ -462,7 +462,7 @@ public class IntentPreload : MonoBehaviour
 		
 		intentsChildren = new GameObject ("intent_12");
 		intentsDescript = intentsChildren.AddComponent <IntentDescript> ();
-		intentsChildren.layer = 9;
+		intentsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 		intentsChildren.transform.parent = intentsForebear.transform;
 		intentsChildren.transform.localPosition = Vector3.zero;
 		// Same numbers as MEGA_COMBO_H_ATTACK; only intent and action differ.
@@ -494,7 +494,7 @@ public class IntentPreload : MonoBehaviour
 		
 		intentsChildren = new GameObject ("intent_13");
 		intentsDescript = intentsChildren.AddComponent <IntentDescript> ();
-		intentsChildren.layer = 9;
+		intentsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 		intentsChildren.transform.parent = intentsForebear.transform;
 		intentsChildren.transform.localPosition = Vector3.zero;
 		// The doubles sit between the single hits and the mega combos: lengthPass 0.75 and
@@ -527,7 +527,7 @@ public class IntentPreload : MonoBehaviour
 		
 		intentsChildren = new GameObject ("intent_14");
 		intentsDescript = intentsChildren.AddComponent <IntentDescript> ();
-		intentsChildren.layer = 9;
+		intentsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 		intentsChildren.transform.parent = intentsForebear.transform;
 		intentsChildren.transform.localPosition = Vector3.zero;
 		// Same numbers as HUCK_DOUBLE_ATTACK; only intent and action differ.
@@ -559,7 +559,7 @@ public class IntentPreload : MonoBehaviour
 		
 		intentsChildren = new GameObject ("intent_15");
 		intentsDescript = intentsChildren.AddComponent <IntentDescript> ();
-		intentsChildren.layer = 9;
+		intentsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 		intentsChildren.transform.parent = intentsForebear.transform;
 		intentsChildren.transform.localPosition = Vector3.zero;
 		// The upper and under kicks share lengthPass 0.75 and slower with the doubles, but keep
@@ -592,7 +592,7 @@ public class IntentPreload : MonoBehaviour
 		
 		intentsChildren = new GameObject ("intent_16");
 		intentsDescript = intentsChildren.AddComponent <IntentDescript> ();
-		intentsChildren.layer = 9;
+		intentsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 		intentsChildren.transform.parent = intentsForebear.transform;
 		intentsChildren.transform.localPosition = Vector3.zero;
 		// Same numbers as KICK_UPPER_ATTACK; only intent and action differ.
@@ -628,7 +628,7 @@ public class IntentPreload : MonoBehaviour
 		// 0.6 to 1.75, the doubles from 0.7 to 2, and the mega combos from 0.8 to 2.25.
 		intentsChildren = new GameObject ("intent_17");
 		intentsDescript = intentsChildren.AddComponent <IntentDescript> ();
-		intentsChildren.layer = 9;
+		intentsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 		intentsChildren.transform.parent = intentsForebear.transform;
 		intentsChildren.transform.localPosition = Vector3.zero;
 		intentsDescript.intent = IntentType.STEP_FORWARD_HAMMER;
@@ -664,7 +664,7 @@ public class IntentPreload : MonoBehaviour
 		
 		intentsChildren = new GameObject ("intent_18");
 		intentsDescript = intentsChildren.AddComponent <IntentDescript> ();
-		intentsChildren.layer = 9;
+		intentsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 		intentsChildren.transform.parent = intentsForebear.transform;
 		intentsChildren.transform.localPosition = Vector3.zero;
 		intentsDescript.intent = IntentType.HUCK_SINGLE_R_HAMMER;
@@ -697,7 +697,7 @@ public class IntentPreload : MonoBehaviour
 		
 		intentsChildren = new GameObject ("intent_19");
 		intentsDescript = intentsChildren.AddComponent <IntentDescript> ();
-		intentsChildren.layer = 9;
+		intentsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 		intentsChildren.transform.parent = intentsForebear.transform;
 		intentsChildren.transform.localPosition = Vector3.zero;
 		// Same numbers as HUCK_SINGLE_R_HAMMER; only intent and action differ.
@@ -729,7 +729,7 @@ public class IntentPreload : MonoBehaviour
 		
 		intentsChildren = new GameObject ("intent_20");
 		intentsDescript = intentsChildren.AddComponent <IntentDescript> ();
-		intentsChildren.layer = 9;
+		intentsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 		intentsChildren.transform.parent = intentsForebear.transform;
 		intentsChildren.transform.localPosition = Vector3.zero;
 		intentsDescript.intent = IntentType.KICK_SINGLE_R_HAMMER;
@@ -762,7 +762,7 @@ public class IntentPreload : MonoBehaviour
 		
 		intentsChildren = new GameObject ("intent_22");
 		intentsDescript = intentsChildren.AddComponent <IntentDescript> ();
-		intentsChildren.layer = 9;
+		intentsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 		intentsChildren.transform.parent = intentsForebear.transform;
 		intentsChildren.transform.localPosition = Vector3.zero;
 		intentsDescript.intent = IntentType.MEGA_COMBO_H_HAMMER;
@@ -795,7 +795,7 @@ public class IntentPreload : MonoBehaviour
 		
 		intentsChildren = new GameObject ("intent_23");
 		intentsDescript = intentsChildren.AddComponent <IntentDescript> ();
-		intentsChildren.layer = 9;
+		intentsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 		intentsChildren.transform.parent = intentsForebear.transform;
 		intentsChildren.transform.localPosition = Vector3.zero;
 		intentsDescript.intent = IntentType.MEGA_COMBO_K_HAMMER;
@@ -826,7 +826,7 @@ public class IntentPreload : MonoBehaviour
 		
 		intentsChildren = new GameObject ("intent_24");
 		intentsDescript = intentsChildren.AddComponent <IntentDescript> ();
-		intentsChildren.layer = 9;
+		intentsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 		intentsChildren.transform.parent = intentsForebear.transform;
 		intentsChildren.transform.localPosition = Vector3.zero;
 		intentsDescript.intent = IntentType.HUCK_DOUBLE_HAMMER;
@@ -859,7 +859,7 @@ public class IntentPreload : MonoBehaviour
 		
 		intentsChildren = new GameObject ("intent_25");
 		intentsDescript = intentsChildren.AddComponent <IntentDescript> ();
-		intentsChildren.layer = 9;
+		intentsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 		intentsChildren.transform.parent = intentsForebear.transform;
 		intentsChildren.transform.localPosition = Vector3.zero;
 		intentsDescript.intent = IntentType.KICK_DOUBLE_HAMMER;
@@ -893,7 +893,7 @@ public class IntentPreload : MonoBehaviour
 		// strike, so honest and strike stay false throughout the group.
 		intentsChildren = new GameObject ("intent_26");
 		intentsDescript = intentsChildren.AddComponent <IntentDescript> ();
-		intentsChildren.layer = 9;
+		intentsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 		intentsChildren.transform.parent = intentsForebear.transform;
 		intentsChildren.transform.localPosition = Vector3.zero;
 		intentsDescript.intent = IntentType.IDLE_STAND_REPAIR;
@@ -934,7 +934,7 @@ public class IntentPreload : MonoBehaviour
 		
 		intentsChildren = new GameObject ("intent_27");
 		intentsDescript = intentsChildren.AddComponent <IntentDescript> ();
-		intentsChildren.layer = 9;
+		intentsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 		intentsChildren.transform.parent = intentsForebear.transform;
 		intentsChildren.transform.localPosition = Vector3.zero;
 		intentsDescript.intent = IntentType.STEP_BACK_REPAIR;
@@ -969,7 +969,7 @@ public class IntentPreload : MonoBehaviour
 		
 		intentsChildren = new GameObject ("intent_28");
 		intentsDescript = intentsChildren.AddComponent <IntentDescript> ();
-		intentsChildren.layer = 9;
+		intentsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 		intentsChildren.transform.parent = intentsForebear.transform;
 		intentsChildren.transform.localPosition = Vector3.zero;
 		intentsDescript.intent = IntentType.STEP_LEFT_REPAIR;
@@ -1002,7 +1002,7 @@ public class IntentPreload : MonoBehaviour
 		
 		intentsChildren = new GameObject ("intent_29");
 		intentsDescript = intentsChildren.AddComponent <IntentDescript> ();
-		intentsChildren.layer = 9;
+		intentsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 		intentsChildren.transform.parent = intentsForebear.transform;
 		intentsChildren.transform.localPosition = Vector3.zero;
 		intentsDescript.intent = IntentType.STEP_RIGHT_REPAIR;
@@ -1034,7 +1034,7 @@ public class IntentPreload : MonoBehaviour
 		
 		intentsChildren = new GameObject ("intent_30");
 		intentsDescript = intentsChildren.AddComponent <IntentDescript> ();
-		intentsChildren.layer = 9;
+		intentsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 		intentsChildren.transform.parent = intentsForebear.transform;
 		intentsChildren.transform.localPosition = Vector3.zero;
 		// The only block start with range bounded on both sides, [1.5, 4], and the only one with
@@ -1074,7 +1074,7 @@ public class IntentPreload : MonoBehaviour
 		// nonzero health rate.
 		intentsChildren = new GameObject ("intent_31");
 		intentsDescript = intentsChildren.AddComponent <IntentDescript> ();
-		intentsChildren.layer = 9;
+		intentsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 		intentsChildren.transform.parent = intentsForebear.transform;
 		intentsChildren.transform.localPosition = Vector3.zero;
 		intentsDescript.intent = IntentType.STEP_FORWARD_MURDER;
@@ -1109,7 +1109,7 @@ public class IntentPreload : MonoBehaviour
 		
 		intentsChildren = new GameObject ("intent_32");
 		intentsDescript = intentsChildren.AddComponent <IntentDescript> ();
-		intentsChildren.layer = 9;
+		intentsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 		intentsChildren.transform.parent = intentsForebear.transform;
 		intentsChildren.transform.localPosition = Vector3.zero;
 		intentsDescript.intent = IntentType.HUCK_SINGLE_R_MURDER;
@@ -1142,7 +1142,7 @@ public class IntentPreload : MonoBehaviour
 		
 		intentsChildren = new GameObject ("intent_33");
 		intentsDescript = intentsChildren.AddComponent <IntentDescript> ();
-		intentsChildren.layer = 9;
+		intentsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 		intentsChildren.transform.parent = intentsForebear.transform;
 		intentsChildren.transform.localPosition = Vector3.zero;
 		intentsDescript.intent = IntentType.HUCK_SINGLE_L_MURDER;
@@ -1174,7 +1174,7 @@ public class IntentPreload : MonoBehaviour
 		
 		intentsChildren = new GameObject ("intent_34");
 		intentsDescript = intentsChildren.AddComponent <IntentDescript> ();
-		intentsChildren.layer = 9;
+		intentsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 		intentsChildren.transform.parent = intentsForebear.transform;
 		intentsChildren.transform.localPosition = Vector3.zero;
 		intentsDescript.intent = IntentType.KICK_SINGLE_R_MURDER;
@@ -1207,7 +1207,7 @@ public class IntentPreload : MonoBehaviour
 		
 		intentsChildren = new GameObject ("intent_36");
 		intentsDescript = intentsChildren.AddComponent <IntentDescript> ();
-		intentsChildren.layer = 9;
+		intentsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 		intentsChildren.transform.parent = intentsForebear.transform;
 		intentsChildren.transform.localPosition = Vector3.zero;
 		intentsDescript.intent = IntentType.MEGA_COMBO_H_MURDER;
@@ -1240,7 +1240,7 @@ public class IntentPreload : MonoBehaviour
 		
 		intentsChildren = new GameObject ("intent_37");
 		intentsDescript = intentsChildren.AddComponent <IntentDescript> ();
-		intentsChildren.layer = 9;
+		intentsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 		intentsChildren.transform.parent = intentsForebear.transform;
 		intentsChildren.transform.localPosition = Vector3.zero;
 		intentsDescript.intent = IntentType.MEGA_COMBO_K_MURDER;
@@ -1271,7 +1271,7 @@ public class IntentPreload : MonoBehaviour
 		
 		intentsChildren = new GameObject ("intent_38");
 		intentsDescript = intentsChildren.AddComponent <IntentDescript> ();
-		intentsChildren.layer = 9;
+		intentsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 		intentsChildren.transform.parent = intentsForebear.transform;
 		intentsChildren.transform.localPosition = Vector3.zero;
 		intentsDescript.intent = IntentType.HUCK_DOUBLE_MURDER;
@@ -1304,7 +1304,7 @@ public class IntentPreload : MonoBehaviour
 		
 		intentsChildren = new GameObject ("intent_39");
 		intentsDescript = intentsChildren.AddComponent <IntentDescript> ();
-		intentsChildren.layer = 9;
+		intentsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 		intentsChildren.transform.parent = intentsForebear.transform;
 		intentsChildren.transform.localPosition = Vector3.zero;
 		intentsDescript.intent = IntentType.KICK_DOUBLE_MURDER;
@@ -1335,7 +1335,7 @@ public class IntentPreload : MonoBehaviour
 		
 		intentsChildren = new GameObject ("intent_40");
 		intentsDescript = intentsChildren.AddComponent <IntentDescript> ();
-		intentsChildren.layer = 9;
+		intentsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 		intentsChildren.transform.parent = intentsForebear.transform;
 		intentsChildren.transform.localPosition = Vector3.zero;
 		intentsDescript.intent = IntentType.KICK_UPPER_MURDER;
@@ -1367,7 +1367,7 @@ public class IntentPreload : MonoBehaviour
 		
 		intentsChildren = new GameObject ("intent_41");
 		intentsDescript = intentsChildren.AddComponent <IntentDescript> ();
-		intentsChildren.layer = 9;
+		intentsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 		intentsChildren.transform.parent = intentsForebear.transform;
 		intentsChildren.transform.localPosition = Vector3.zero;
 		intentsDescript.intent = IntentType.KICK_UNDER_MURDER;
@@ -1401,7 +1401,7 @@ public class IntentPreload : MonoBehaviour
 		// power lies outside all of them.
 		intentsChildren = new GameObject ("intent_42");
 		intentsDescript = intentsChildren.AddComponent <IntentDescript> ();
-		intentsChildren.layer = 9;
+		intentsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 		intentsChildren.transform.parent = intentsForebear.transform;
 		intentsChildren.transform.localPosition = Vector3.zero;
 		intentsDescript.intent = IntentType.STEP_BACK_KEEPER;
@@ -1439,7 +1439,7 @@ public class IntentPreload : MonoBehaviour
 		
 		intentsChildren = new GameObject ("intent_43");
 		intentsDescript = intentsChildren.AddComponent <IntentDescript> ();
-		intentsChildren.layer = 9;
+		intentsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 		intentsChildren.transform.parent = intentsForebear.transform;
 		intentsChildren.transform.localPosition = Vector3.zero;
 		intentsDescript.intent = IntentType.HUCK_SINGLE_R_KEEPER;
@@ -1475,7 +1475,7 @@ public class IntentPreload : MonoBehaviour
 		
 		intentsChildren = new GameObject ("intent_44");
 		intentsDescript = intentsChildren.AddComponent <IntentDescript> ();
-		intentsChildren.layer = 9;
+		intentsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 		intentsChildren.transform.parent = intentsForebear.transform;
 		intentsChildren.transform.localPosition = Vector3.zero;
 		intentsDescript.intent = IntentType.HUCK_SINGLE_L_KEEPER;
@@ -1506,7 +1506,7 @@ public class IntentPreload : MonoBehaviour
 		
 		intentsChildren = new GameObject ("intent_45");
 		intentsDescript = intentsChildren.AddComponent <IntentDescript> ();
-		intentsChildren.layer = 9;
+		intentsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 		intentsChildren.transform.parent = intentsForebear.transform;
 		intentsChildren.transform.localPosition = Vector3.zero;
 		intentsDescript.intent = IntentType.KICK_SINGLE_R_KEEPER;
@@ -1538,7 +1538,7 @@ public class IntentPreload : MonoBehaviour
 		
 		intentsChildren = new GameObject ("intent_47");
 		intentsDescript = intentsChildren.AddComponent <IntentDescript> ();
-		intentsChildren.layer = 9;
+		intentsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 		intentsChildren.transform.parent = intentsForebear.transform;
 		intentsChildren.transform.localPosition = Vector3.zero;
 		// BLOCK_START_KEEPER bounds reach above at 1.7, which overlaps the [1.2, 1.8] reach window
@@ -1573,7 +1573,7 @@ public class IntentPreload : MonoBehaviour
 		
 		intentsChildren = new GameObject ("intent_48");
 		intentsDescript = intentsChildren.AddComponent <IntentDescript> ();
-		intentsChildren.layer = 9;
+		intentsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 		intentsChildren.transform.parent = intentsForebear.transform;
 		intentsChildren.transform.localPosition = Vector3.zero;
 		intentsDescript.intent = IntentType.KICK_UPPER_KEEPER;
@@ -1606,7 +1606,7 @@ public class IntentPreload : MonoBehaviour
 		
 		intentsChildren = new GameObject ("intent_49");
 		intentsDescript = intentsChildren.AddComponent <IntentDescript> ();
-		intentsChildren.layer = 9;
+		intentsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 		intentsChildren.transform.parent = intentsForebear.transform;
 		intentsChildren.transform.localPosition = Vector3.zero;
 		intentsDescript.intent = IntentType.KICK_UNDER_KEEPER;
@@ -1641,7 +1641,7 @@ public class IntentPreload : MonoBehaviour
 		// bounds on movement and the block.
 		intentsChildren = new GameObject ("intent_50");
 		intentsDescript = intentsChildren.AddComponent <IntentDescript> ();
-		intentsChildren.layer = 9;
+		intentsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 		intentsChildren.transform.parent = intentsForebear.transform;
 		intentsChildren.transform.localPosition = Vector3.zero;
 		intentsDescript.intent = IntentType.IDLE_STAND_STUPID;
@@ -1674,7 +1674,7 @@ public class IntentPreload : MonoBehaviour
 		
 		intentsChildren = new GameObject ("intent_51");
 		intentsDescript = intentsChildren.AddComponent <IntentDescript> ();
-		intentsChildren.layer = 9;
+		intentsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 		intentsChildren.transform.parent = intentsForebear.transform;
 		intentsChildren.transform.localPosition = Vector3.zero;
 		intentsDescript.intent = IntentType.STEP_FORWARD_STUPID;
@@ -1707,7 +1707,7 @@ public class IntentPreload : MonoBehaviour
 		
 		intentsChildren = new GameObject ("intent_52");
 		intentsDescript = intentsChildren.AddComponent <IntentDescript> ();
-		intentsChildren.layer = 9;
+		intentsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 		intentsChildren.transform.parent = intentsForebear.transform;
 		intentsChildren.transform.localPosition = Vector3.zero;
 		intentsDescript.intent = IntentType.STEP_BACK_STUPID;
@@ -1740,7 +1740,7 @@ public class IntentPreload : MonoBehaviour
 		
 		intentsChildren = new GameObject ("intent_53");
 		intentsDescript = intentsChildren.AddComponent <IntentDescript> ();
-		intentsChildren.layer = 9;
+		intentsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 		intentsChildren.transform.parent = intentsForebear.transform;
 		intentsChildren.transform.localPosition = Vector3.zero;
 		intentsDescript.intent = IntentType.STEP_LEFT_STUPID;
@@ -1772,7 +1772,7 @@ public class IntentPreload : MonoBehaviour
 		
 		intentsChildren = new GameObject ("intent_54");
 		intentsDescript = intentsChildren.AddComponent <IntentDescript> ();
-		intentsChildren.layer = 9;
+		intentsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 		intentsChildren.transform.parent = intentsForebear.transform;
 		intentsChildren.transform.localPosition = Vector3.zero;
 		intentsDescript.intent = IntentType.STEP_RIGHT_STUPID;
@@ -1804,7 +1804,7 @@ public class IntentPreload : MonoBehaviour
 		
 		intentsChildren = new GameObject ("intent_55");
 		intentsDescript = intentsChildren.AddComponent <IntentDescript> ();
-		intentsChildren.layer = 9;
+		intentsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 		intentsChildren.transform.parent = intentsForebear.transform;
 		intentsChildren.transform.localPosition = Vector3.zero;
 		intentsDescript.intent = IntentType.HUCK_SINGLE_R_STUPID;
@@ -1839,7 +1839,7 @@ public class IntentPreload : MonoBehaviour
 		
 		intentsChildren = new GameObject ("intent_56");
 		intentsDescript = intentsChildren.AddComponent <IntentDescript> ();
-		intentsChildren.layer = 9;
+		intentsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 		intentsChildren.transform.parent = intentsForebear.transform;
 		intentsChildren.transform.localPosition = Vector3.zero;
 		intentsDescript.intent = IntentType.HUCK_SINGLE_L_STUPID;
@@ -1870,7 +1870,7 @@ public class IntentPreload : MonoBehaviour
 		
 		intentsChildren = new GameObject ("intent_57");
 		intentsDescript = intentsChildren.AddComponent <IntentDescript> ();
-		intentsChildren.layer = 9;
+		intentsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 		intentsChildren.transform.parent = intentsForebear.transform;
 		intentsChildren.transform.localPosition = Vector3.zero;
 		intentsDescript.intent = IntentType.KICK_SINGLE_R_STUPID;
@@ -1901,7 +1901,7 @@ public class IntentPreload : MonoBehaviour
 		
 		intentsChildren = new GameObject ("intent_59");
 		intentsDescript = intentsChildren.AddComponent <IntentDescript> ();
-		intentsChildren.layer = 9;
+		intentsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 		intentsChildren.transform.parent = intentsForebear.transform;
 		intentsChildren.transform.localPosition = Vector3.zero;
 		// BLOCK_START_STUPID combines minPower 0 with the tightest reach cap in the table. At
@@ -1936,7 +1936,7 @@ public class IntentPreload : MonoBehaviour
 		
 		intentsChildren = new GameObject ("intent_60");
 		intentsDescript = intentsChildren.AddComponent <IntentDescript> ();
-		intentsChildren.layer = 9;
+		intentsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 		intentsChildren.transform.parent = intentsForebear.transform;
 		intentsChildren.transform.localPosition = Vector3.zero;
 		intentsDescript.intent = IntentType.MEGA_COMBO_H_STUPID;
@@ -1968,7 +1968,7 @@ public class IntentPreload : MonoBehaviour
 		
 		intentsChildren = new GameObject ("intent_61");
 		intentsDescript = intentsChildren.AddComponent <IntentDescript> ();
-		intentsChildren.layer = 9;
+		intentsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 		intentsChildren.transform.parent = intentsForebear.transform;
 		intentsChildren.transform.localPosition = Vector3.zero;
 		intentsDescript.intent = IntentType.MEGA_COMBO_K_STUPID;
@@ -1999,7 +1999,7 @@ public class IntentPreload : MonoBehaviour
 		
 		intentsChildren = new GameObject ("intent_62");
 		intentsDescript = intentsChildren.AddComponent <IntentDescript> ();
-		intentsChildren.layer = 9;
+		intentsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 		intentsChildren.transform.parent = intentsForebear.transform;
 		intentsChildren.transform.localPosition = Vector3.zero;
 		intentsDescript.intent = IntentType.HUCK_DOUBLE_STUPID;
@@ -2030,7 +2030,7 @@ public class IntentPreload : MonoBehaviour
 		
 		intentsChildren = new GameObject ("intent_63");
 		intentsDescript = intentsChildren.AddComponent <IntentDescript> ();
-		intentsChildren.layer = 9;
+		intentsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 		intentsChildren.transform.parent = intentsForebear.transform;
 		intentsChildren.transform.localPosition = Vector3.zero;
 		intentsDescript.intent = IntentType.KICK_DOUBLE_STUPID;
@@ -2061,7 +2061,7 @@ public class IntentPreload : MonoBehaviour
 		
 		intentsChildren = new GameObject ("intent_64");
 		intentsDescript = intentsChildren.AddComponent <IntentDescript> ();
-		intentsChildren.layer = 9;
+		intentsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 		intentsChildren.transform.parent = intentsForebear.transform;
 		intentsChildren.transform.localPosition = Vector3.zero;
 		intentsDescript.intent = IntentType.KICK_UPPER_STUPID;
@@ -2093,7 +2093,7 @@ public class IntentPreload : MonoBehaviour
 		
 		intentsChildren = new GameObject ("intent_65");
 		intentsDescript = intentsChildren.AddComponent <IntentDescript> ();
-		intentsChildren.layer = 9;
+		intentsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 		intentsChildren.transform.parent = intentsForebear.transform;
 		intentsChildren.transform.localPosition = Vector3.zero;
 		intentsDescript.intent = IntentType.KICK_UNDER_STUPID;
@@ -2124,7 +2124,7 @@ public class IntentPreload : MonoBehaviour
 		
 		// The root gets the same layer only now, after all sixty children are built. A layer set
 		// on a parent does not reach its children, which is why every child also sets its own.
-		intentsForebear.layer = 9;
+		intentsForebear.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 		// The root is attached last, so every entry already exists when the lookup runs. forebear
 		// must name an active object; if it names none, GameObject.Find returns null and this line
 		// throws.

@@ -34,8 +34,8 @@ public class LookerPreload:MonoBehaviour
 			preloadForebear=new GameObject("preload");
 			processForebear=new GameObject("process");
 
-			preloadForebear.layer=8;
-			processForebear.layer=8;
+			preloadForebear.layer=EngineProcess.GENERAL_LAYER_INDEX;
+			processForebear.layer=EngineProcess.GENERAL_LAYER_INDEX;
 
 			preloadForebear.transform.parent=GameObject.Find("0.General").transform;
 			processForebear.transform.parent=GameObject.Find("0.General").transform;
@@ -60,7 +60,7 @@ public class LookerPreload:MonoBehaviour
 		lookersChildren=new GameObject("looker_1");
 		lookersDescript=lookersChildren.AddComponent<LookerDescript>();
 
-		lookersChildren.layer=8;
+		lookersChildren.layer=EngineProcess.GENERAL_LAYER_INDEX;
 
 		lookersChildren.transform.parent=lookersForebear.transform;
 
@@ -132,7 +132,7 @@ public class LookerPreload:MonoBehaviour
 		lookersChildren=new GameObject("looker_2");
 		lookersDescript=lookersChildren.AddComponent<LookerDescript>();
 
-		lookersChildren.layer=8;
+		lookersChildren.layer=EngineProcess.GENERAL_LAYER_INDEX;
 
 		lookersChildren.transform.parent=lookersForebear.transform;
 
@@ -187,7 +187,7 @@ public class LookerPreload:MonoBehaviour
 		lookersChildren=new GameObject("looker_3");
 		lookersDescript=lookersChildren.AddComponent<LookerDescript>();
 
-		lookersChildren.layer=8;
+		lookersChildren.layer=EngineProcess.GENERAL_LAYER_INDEX;
 
 		lookersChildren.transform.parent=lookersForebear.transform;
 
@@ -242,7 +242,7 @@ public class LookerPreload:MonoBehaviour
 		lookersChildren=new GameObject("looker_4");
 		lookersDescript=lookersChildren.AddComponent<LookerDescript>();
 
-		lookersChildren.layer=8;
+		lookersChildren.layer=EngineProcess.GENERAL_LAYER_INDEX;
 
 		lookersChildren.transform.parent=lookersForebear.transform;
 
@@ -298,7 +298,7 @@ public class LookerPreload:MonoBehaviour
 		lookersChildren=new GameObject("looker_5");
 		lookersDescript=lookersChildren.AddComponent<LookerDescript>();
 
-		lookersChildren.layer=8;
+		lookersChildren.layer=EngineProcess.GENERAL_LAYER_INDEX;
 
 		lookersChildren.transform.parent=lookersForebear.transform;
 
@@ -343,7 +343,7 @@ public class LookerPreload:MonoBehaviour
 		lookersChildren=new GameObject("looker_6");
 		lookersDescript=lookersChildren.AddComponent<LookerDescript>();
 
-		lookersChildren.layer=8;
+		lookersChildren.layer=EngineProcess.GENERAL_LAYER_INDEX;
 
 		lookersChildren.transform.parent=lookersForebear.transform;
 
@@ -388,7 +388,7 @@ public class LookerPreload:MonoBehaviour
 		lookersChildren=new GameObject("looker_7");
 		lookersDescript=lookersChildren.AddComponent<LookerDescript>();
 
-		lookersChildren.layer=8;
+		lookersChildren.layer=EngineProcess.GENERAL_LAYER_INDEX;
 
 		lookersChildren.transform.parent=lookersForebear.transform;
 
@@ -433,7 +433,7 @@ public class LookerPreload:MonoBehaviour
 		lookersChildren=new GameObject("looker_8");
 		lookersDescript=lookersChildren.AddComponent<LookerDescript>();
 
-		lookersChildren.layer=8;
+		lookersChildren.layer=EngineProcess.GENERAL_LAYER_INDEX;
 
 		lookersChildren.transform.parent=lookersForebear.transform;
 
@@ -476,7 +476,7 @@ public class LookerPreload:MonoBehaviour
 			}
 		}
 
-		lookersForebear.layer=8;
+		lookersForebear.layer=EngineProcess.GENERAL_LAYER_INDEX;
 
 		lookersForebear.transform.parent=GameObject.Find("0.General").transform;
 

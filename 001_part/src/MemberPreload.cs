@@ -92,7 +92,7 @@ public class MemberPreload : MonoBehaviour
 			// Layer belongs to each GameObject and is not inherited, so every member, every effect
 			// clone and each root gets layer 9 in its own statement. An object added without this
 			// line would stay on the default layer.
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			// Assigning transform.parent keeps the object's world position, which for a fresh
 			// object is the scene origin; the next line then places it exactly on the members
 			// root.
@@ -134,7 +134,7 @@ public class MemberPreload : MonoBehaviour
 			// with the same zero center and 0.1 radius.
 			membersChildren = new GameObject("member_2");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			membersDescript.member = MemberType.SPIN_NEUTER;
@@ -154,7 +154,7 @@ public class MemberPreload : MonoBehaviour
 			// bone scan, so each weapon owns its own burst and trail instead of sharing one.
 			membersChildren = new GameObject("member_3");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			// HEAD_WEAPON follows head_b, a different head bone from the HEAD_VICTIM zone built
@@ -174,7 +174,7 @@ public class MemberPreload : MonoBehaviour
 			effectsChildren.name = "effect_1";
 			// Only the clone's top object gets layer 9; children inside the copied template keep
 			// whatever layers they had in the template.
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			// The clone hangs under the effects root, not under a bone or the member, so it does
 			// not follow the skeleton through the hierarchy. Its only link to the member is the
 			// reference stored in burst or trail.
@@ -188,7 +188,7 @@ public class MemberPreload : MonoBehaviour
 			// member's trail, completing the pair effect_1 and effect_2.
 			effectsChildren = Instantiate(effectsTrailHelper) as GameObject;
 			effectsChildren.name = "effect_2";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.trail = effectsChildren.transform;
@@ -203,7 +203,7 @@ public class MemberPreload : MonoBehaviour
 			// rest would follow the same pairing.
 			membersChildren = new GameObject("member_4");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			membersDescript.member = MemberType.HAND_R_WEAPON;
@@ -216,13 +216,13 @@ public class MemberPreload : MonoBehaviour
 			// Second weapon, so its clones are effect_3 and effect_4 under the pairing rule.
 			effectsChildren = Instantiate(effectsBurstHelper) as GameObject;
 			effectsChildren.name = "effect_3";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.burst = effectsChildren.transform;
 			effectsChildren = Instantiate(effectsTrailHelper) as GameObject;
 			effectsChildren.name = "effect_4";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.trail = effectsChildren.transform;
@@ -234,7 +234,7 @@ public class MemberPreload : MonoBehaviour
 			membersDescript.neuter = false;
 			membersChildren = new GameObject("member_5");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			membersDescript.member = MemberType.HAND_L_WEAPON;
@@ -247,13 +247,13 @@ public class MemberPreload : MonoBehaviour
 			// Third weapon, clones effect_5 and effect_6.
 			effectsChildren = Instantiate(effectsBurstHelper) as GameObject;
 			effectsChildren.name = "effect_5";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.burst = effectsChildren.transform;
 			effectsChildren = Instantiate(effectsTrailHelper) as GameObject;
 			effectsChildren.name = "effect_6";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.trail = effectsChildren.transform;
@@ -265,7 +265,7 @@ public class MemberPreload : MonoBehaviour
 			// bone, the same two bones the single hands above use one each.
 			membersChildren = new GameObject("member_6");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			// This block never clears parent to null before scanning; parent is written only by
@@ -287,13 +287,13 @@ public class MemberPreload : MonoBehaviour
 			// offset and 0.125 radius as the single hands.
 			effectsChildren = Instantiate(effectsBurstHelper) as GameObject;
 			effectsChildren.name = "effect_7";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.burst = effectsChildren.transform;
 			effectsChildren = Instantiate(effectsTrailHelper) as GameObject;
 			effectsChildren.name = "effect_8";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.trail = effectsChildren.transform;
@@ -306,7 +306,7 @@ public class MemberPreload : MonoBehaviour
 			// differ in size here.
 			membersChildren = new GameObject("member_7");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			membersDescript.member = MemberType.FOOT_R_WEAPON;
@@ -319,13 +319,13 @@ public class MemberPreload : MonoBehaviour
 			// Fifth weapon, clones effect_9 and effect_10.
 			effectsChildren = Instantiate(effectsBurstHelper) as GameObject;
 			effectsChildren.name = "effect_9";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.burst = effectsChildren.transform;
 			effectsChildren = Instantiate(effectsTrailHelper) as GameObject;
 			effectsChildren.name = "effect_10";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.trail = effectsChildren.transform;
@@ -335,7 +335,7 @@ public class MemberPreload : MonoBehaviour
 			membersDescript.neuter = false;
 			membersChildren = new GameObject("member_8");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			membersDescript.member = MemberType.FOOT_L_WEAPON;
@@ -349,13 +349,13 @@ public class MemberPreload : MonoBehaviour
 			// clones are made in UNI_PERSON.
 			effectsChildren = Instantiate(effectsBurstHelper) as GameObject;
 			effectsChildren.name = "effect_11";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.burst = effectsChildren.transform;
 			effectsChildren = Instantiate(effectsTrailHelper) as GameObject;
 			effectsChildren.name = "effect_12";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.trail = effectsChildren.transform;
@@ -368,7 +368,7 @@ public class MemberPreload : MonoBehaviour
 			// against 0.35 for the body and 0.3 for each foot zone.
 			membersChildren = new GameObject("member_9");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			membersDescript.member = MemberType.HEAD_VICTIM;
@@ -388,7 +388,7 @@ public class MemberPreload : MonoBehaviour
 			// BODY_VICTIM follows the middle spine, raised 0.225 on y, radius 0.35.
 			membersChildren = new GameObject("member_10");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			membersDescript.member = MemberType.BODY_VICTIM;
@@ -409,7 +409,7 @@ public class MemberPreload : MonoBehaviour
 			// lf_ball the weapon has radius 0.2 and the victim 0.3.
 			membersChildren = new GameObject("member_11");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			membersDescript.member = MemberType.FOOT_R_VICTIM;
@@ -429,7 +429,7 @@ public class MemberPreload : MonoBehaviour
 			membersDescript.neuter = false;
 			membersChildren = new GameObject("member_12");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			membersDescript.member = MemberType.FOOT_L_VICTIM;
@@ -449,7 +449,7 @@ public class MemberPreload : MonoBehaviour
 			// entry in this branch that is not on a ball bone.
 			membersChildren = new GameObject("member_13");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			membersDescript.member = MemberType.FOOT_M_VICTIM;
@@ -474,7 +474,7 @@ public class MemberPreload : MonoBehaviour
 		case PersonType.PIN_PERSON:
 			membersChildren = new GameObject("member_1");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			membersDescript.member = MemberType.MAIN_NEUTER;
@@ -494,7 +494,7 @@ public class MemberPreload : MonoBehaviour
 			membersDescript.neuter = true;
 			membersChildren = new GameObject("member_2");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			membersDescript.member = MemberType.SPIN_NEUTER;
@@ -512,7 +512,7 @@ public class MemberPreload : MonoBehaviour
 			membersDescript.neuter = true;
 			membersChildren = new GameObject("member_3");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			// BODY_WEAPON follows the middle spine, the same bone as the BODY_VICTIM zone
@@ -529,13 +529,13 @@ public class MemberPreload : MonoBehaviour
 			// down to effect_3 through effect_6.
 			effectsChildren = Instantiate(effectsBurstHelper) as GameObject;
 			effectsChildren.name = "effect_1";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.burst = effectsChildren.transform;
 			effectsChildren = Instantiate(effectsTrailHelper) as GameObject;
 			effectsChildren.name = "effect_2";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.trail = effectsChildren.transform;
@@ -548,7 +548,7 @@ public class MemberPreload : MonoBehaviour
 			// 0.1.
 			membersChildren = new GameObject("member_4");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			membersDescript.member = MemberType.HAND_R_WEAPON;
@@ -560,13 +560,13 @@ public class MemberPreload : MonoBehaviour
 			}
 			effectsChildren = Instantiate(effectsBurstHelper) as GameObject;
 			effectsChildren.name = "effect_3";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.burst = effectsChildren.transform;
 			effectsChildren = Instantiate(effectsTrailHelper) as GameObject;
 			effectsChildren.name = "effect_4";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.trail = effectsChildren.transform;
@@ -576,7 +576,7 @@ public class MemberPreload : MonoBehaviour
 			membersDescript.neuter = false;
 			membersChildren = new GameObject("member_5");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			membersDescript.member = MemberType.HAND_L_WEAPON;
@@ -588,13 +588,13 @@ public class MemberPreload : MonoBehaviour
 			}
 			effectsChildren = Instantiate(effectsBurstHelper) as GameObject;
 			effectsChildren.name = "effect_5";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.burst = effectsChildren.transform;
 			effectsChildren = Instantiate(effectsTrailHelper) as GameObject;
 			effectsChildren.name = "effect_6";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.trail = effectsChildren.transform;
@@ -606,7 +606,7 @@ public class MemberPreload : MonoBehaviour
 			// and (-0.05, 0.05, -0.1) on rt_ball.
 			membersChildren = new GameObject("member_6");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			membersDescript.member = MemberType.FOOT_R_WEAPON;
@@ -620,13 +620,13 @@ public class MemberPreload : MonoBehaviour
 			// effect_10, the last clones of this branch.
 			effectsChildren = Instantiate(effectsBurstHelper) as GameObject;
 			effectsChildren.name = "effect_7";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.burst = effectsChildren.transform;
 			effectsChildren = Instantiate(effectsTrailHelper) as GameObject;
 			effectsChildren.name = "effect_8";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.trail = effectsChildren.transform;
@@ -636,7 +636,7 @@ public class MemberPreload : MonoBehaviour
 			membersDescript.neuter = false;
 			membersChildren = new GameObject("member_7");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			membersDescript.member = MemberType.FOOT_L_WEAPON;
@@ -648,13 +648,13 @@ public class MemberPreload : MonoBehaviour
 			}
 			effectsChildren = Instantiate(effectsBurstHelper) as GameObject;
 			effectsChildren.name = "effect_9";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.burst = effectsChildren.transform;
 			effectsChildren = Instantiate(effectsTrailHelper) as GameObject;
 			effectsChildren.name = "effect_10";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.trail = effectsChildren.transform;
@@ -666,7 +666,7 @@ public class MemberPreload : MonoBehaviour
 			// in UNI_PERSON.
 			membersChildren = new GameObject("member_8");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			membersDescript.member = MemberType.HEAD_VICTIM;
@@ -685,7 +685,7 @@ public class MemberPreload : MonoBehaviour
 			membersDescript.neuter = false;
 			membersChildren = new GameObject("member_9");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			membersDescript.member = MemberType.BODY_VICTIM;
@@ -704,7 +704,7 @@ public class MemberPreload : MonoBehaviour
 			membersDescript.neuter = false;
 			membersChildren = new GameObject("member_10");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			membersDescript.member = MemberType.FOOT_R_VICTIM;
@@ -724,7 +724,7 @@ public class MemberPreload : MonoBehaviour
 			membersDescript.neuter = false;
 			membersChildren = new GameObject("member_11");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			membersDescript.member = MemberType.FOOT_L_VICTIM;
@@ -742,7 +742,7 @@ public class MemberPreload : MonoBehaviour
 			membersDescript.neuter = false;
 			membersChildren = new GameObject("member_12");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			membersDescript.member = MemberType.FOOT_M_VICTIM;
@@ -767,7 +767,7 @@ public class MemberPreload : MonoBehaviour
 		case PersonType.BRAVO_PERSON:
 			membersChildren = new GameObject("member_1");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			membersDescript.member = MemberType.MAIN_NEUTER;
@@ -785,7 +785,7 @@ public class MemberPreload : MonoBehaviour
 			membersDescript.neuter = true;
 			membersChildren = new GameObject("member_2");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			membersDescript.member = MemberType.SPIN_NEUTER;
@@ -803,7 +803,7 @@ public class MemberPreload : MonoBehaviour
 			membersDescript.neuter = true;
 			membersChildren = new GameObject("member_3");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			// With no head weapon, the first weapon here is the right hand, so it takes effect_1
@@ -817,13 +817,13 @@ public class MemberPreload : MonoBehaviour
 			}
 			effectsChildren = Instantiate(effectsBurstHelper) as GameObject;
 			effectsChildren.name = "effect_1";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.burst = effectsChildren.transform;
 			effectsChildren = Instantiate(effectsTrailHelper) as GameObject;
 			effectsChildren.name = "effect_2";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.trail = effectsChildren.transform;
@@ -835,7 +835,7 @@ public class MemberPreload : MonoBehaviour
 			membersDescript.neuter = false;
 			membersChildren = new GameObject("member_4");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			membersDescript.member = MemberType.HAND_L_WEAPON;
@@ -847,13 +847,13 @@ public class MemberPreload : MonoBehaviour
 			}
 			effectsChildren = Instantiate(effectsBurstHelper) as GameObject;
 			effectsChildren.name = "effect_3";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.burst = effectsChildren.transform;
 			effectsChildren = Instantiate(effectsTrailHelper) as GameObject;
 			effectsChildren.name = "effect_4";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.trail = effectsChildren.transform;
@@ -863,7 +863,7 @@ public class MemberPreload : MonoBehaviour
 			membersDescript.neuter = false;
 			membersChildren = new GameObject("member_5");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			membersDescript.member = MemberType.FOOT_R_WEAPON;
@@ -875,13 +875,13 @@ public class MemberPreload : MonoBehaviour
 			}
 			effectsChildren = Instantiate(effectsBurstHelper) as GameObject;
 			effectsChildren.name = "effect_5";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.burst = effectsChildren.transform;
 			effectsChildren = Instantiate(effectsTrailHelper) as GameObject;
 			effectsChildren.name = "effect_6";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.trail = effectsChildren.transform;
@@ -893,7 +893,7 @@ public class MemberPreload : MonoBehaviour
 			membersDescript.neuter = false;
 			membersChildren = new GameObject("member_6");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			membersDescript.member = MemberType.FOOT_L_WEAPON;
@@ -905,13 +905,13 @@ public class MemberPreload : MonoBehaviour
 			}
 			effectsChildren = Instantiate(effectsBurstHelper) as GameObject;
 			effectsChildren.name = "effect_7";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.burst = effectsChildren.transform;
 			effectsChildren = Instantiate(effectsTrailHelper) as GameObject;
 			effectsChildren.name = "effect_8";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.trail = effectsChildren.transform;
@@ -921,7 +921,7 @@ public class MemberPreload : MonoBehaviour
 			membersDescript.neuter = false;
 			membersChildren = new GameObject("member_7");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			// HEAD_VICTIM sits 0.18 forward on z from head_a with radius 0.325.
@@ -940,7 +940,7 @@ public class MemberPreload : MonoBehaviour
 			membersDescript.neuter = false;
 			membersChildren = new GameObject("member_8");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			membersDescript.member = MemberType.BODY_VICTIM;
@@ -960,7 +960,7 @@ public class MemberPreload : MonoBehaviour
 			membersDescript.neuter = false;
 			membersChildren = new GameObject("member_9");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			membersDescript.member = MemberType.FOOT_R_VICTIM;
@@ -980,7 +980,7 @@ public class MemberPreload : MonoBehaviour
 			membersDescript.neuter = false;
 			membersChildren = new GameObject("member_10");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			membersDescript.member = MemberType.FOOT_L_VICTIM;
@@ -998,7 +998,7 @@ public class MemberPreload : MonoBehaviour
 			membersDescript.neuter = false;
 			membersChildren = new GameObject("member_11");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			membersDescript.member = MemberType.FOOT_M_VICTIM;
@@ -1024,7 +1024,7 @@ public class MemberPreload : MonoBehaviour
 		case PersonType.JAAG_PERSON:
 			membersChildren = new GameObject("member_1");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			membersDescript.member = MemberType.MAIN_NEUTER;
@@ -1042,7 +1042,7 @@ public class MemberPreload : MonoBehaviour
 			membersDescript.neuter = true;
 			membersChildren = new GameObject("member_2");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			membersDescript.member = MemberType.SPIN_NEUTER;
@@ -1060,7 +1060,7 @@ public class MemberPreload : MonoBehaviour
 			membersDescript.neuter = true;
 			membersChildren = new GameObject("member_3");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			// The only hand weapon is HAND_L_WEAPON on the rt middle_b bone, offset 0.03 back on
@@ -1074,13 +1074,13 @@ public class MemberPreload : MonoBehaviour
 			}
 			effectsChildren = Instantiate(effectsBurstHelper) as GameObject;
 			effectsChildren.name = "effect_1";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.burst = effectsChildren.transform;
 			effectsChildren = Instantiate(effectsTrailHelper) as GameObject;
 			effectsChildren.name = "effect_2";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.trail = effectsChildren.transform;
@@ -1090,7 +1090,7 @@ public class MemberPreload : MonoBehaviour
 			membersDescript.neuter = false;
 			membersChildren = new GameObject("member_4");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			// Both feet here share offset (0.05, 0, -0.08) and radius 0.125, taking effect_3 to
@@ -1104,13 +1104,13 @@ public class MemberPreload : MonoBehaviour
 			}
 			effectsChildren = Instantiate(effectsBurstHelper) as GameObject;
 			effectsChildren.name = "effect_3";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.burst = effectsChildren.transform;
 			effectsChildren = Instantiate(effectsTrailHelper) as GameObject;
 			effectsChildren.name = "effect_4";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.trail = effectsChildren.transform;
@@ -1120,7 +1120,7 @@ public class MemberPreload : MonoBehaviour
 			membersDescript.neuter = false;
 			membersChildren = new GameObject("member_5");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			membersDescript.member = MemberType.FOOT_L_WEAPON;
@@ -1132,13 +1132,13 @@ public class MemberPreload : MonoBehaviour
 			}
 			effectsChildren = Instantiate(effectsBurstHelper) as GameObject;
 			effectsChildren.name = "effect_5";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.burst = effectsChildren.transform;
 			effectsChildren = Instantiate(effectsTrailHelper) as GameObject;
 			effectsChildren.name = "effect_6";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.trail = effectsChildren.transform;
@@ -1151,7 +1151,7 @@ public class MemberPreload : MonoBehaviour
 			// with exactly those names.
 			membersChildren = new GameObject("member_6");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			// As with HAND_M_WEAPON in UNI_PERSON, this block does not clear parent to null before
@@ -1169,13 +1169,13 @@ public class MemberPreload : MonoBehaviour
 			// Fourth weapon, clones effect_7 and effect_8, the last clones of this branch.
 			effectsChildren = Instantiate(effectsBurstHelper) as GameObject;
 			effectsChildren.name = "effect_7";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.burst = effectsChildren.transform;
 			effectsChildren = Instantiate(effectsTrailHelper) as GameObject;
 			effectsChildren.name = "effect_8";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.trail = effectsChildren.transform;
@@ -1186,7 +1186,7 @@ public class MemberPreload : MonoBehaviour
 			membersDescript.neuter = false;
 			membersChildren = new GameObject("member_7");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			membersDescript.member = MemberType.HEAD_VICTIM;
@@ -1205,7 +1205,7 @@ public class MemberPreload : MonoBehaviour
 			membersDescript.neuter = false;
 			membersChildren = new GameObject("member_8");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			membersDescript.member = MemberType.BODY_VICTIM;
@@ -1224,7 +1224,7 @@ public class MemberPreload : MonoBehaviour
 			membersDescript.neuter = false;
 			membersChildren = new GameObject("member_9");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			membersDescript.member = MemberType.FOOT_R_VICTIM;
@@ -1243,7 +1243,7 @@ public class MemberPreload : MonoBehaviour
 			membersDescript.neuter = false;
 			membersChildren = new GameObject("member_10");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			membersDescript.member = MemberType.FOOT_L_VICTIM;
@@ -1261,7 +1261,7 @@ public class MemberPreload : MonoBehaviour
 			membersDescript.neuter = false;
 			membersChildren = new GameObject("member_11");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			membersDescript.member = MemberType.FOOT_M_VICTIM;
@@ -1287,7 +1287,7 @@ public class MemberPreload : MonoBehaviour
 		case PersonType.KUCK_PERSON:
 			membersChildren = new GameObject("member_1");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			membersDescript.member = MemberType.MAIN_NEUTER;
@@ -1305,7 +1305,7 @@ public class MemberPreload : MonoBehaviour
 			membersDescript.neuter = true;
 			membersChildren = new GameObject("member_2");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			membersDescript.member = MemberType.SPIN_NEUTER;
@@ -1323,7 +1323,7 @@ public class MemberPreload : MonoBehaviour
 			membersDescript.neuter = true;
 			membersChildren = new GameObject("member_3");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			// Both hand weapons share offset (0, 0, -0.025) and radius 0.15 and take effect_1 to
@@ -1337,13 +1337,13 @@ public class MemberPreload : MonoBehaviour
 			}
 			effectsChildren = Instantiate(effectsBurstHelper) as GameObject;
 			effectsChildren.name = "effect_1";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.burst = effectsChildren.transform;
 			effectsChildren = Instantiate(effectsTrailHelper) as GameObject;
 			effectsChildren.name = "effect_2";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.trail = effectsChildren.transform;
@@ -1353,7 +1353,7 @@ public class MemberPreload : MonoBehaviour
 			membersDescript.neuter = false;
 			membersChildren = new GameObject("member_4");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			membersDescript.member = MemberType.HAND_L_WEAPON;
@@ -1365,13 +1365,13 @@ public class MemberPreload : MonoBehaviour
 			}
 			effectsChildren = Instantiate(effectsBurstHelper) as GameObject;
 			effectsChildren.name = "effect_3";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.burst = effectsChildren.transform;
 			effectsChildren = Instantiate(effectsTrailHelper) as GameObject;
 			effectsChildren.name = "effect_4";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.trail = effectsChildren.transform;
@@ -1381,7 +1381,7 @@ public class MemberPreload : MonoBehaviour
 			membersDescript.neuter = false;
 			membersChildren = new GameObject("member_5");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			// Foot weapons use radius 0.1 with x offsets -0.01 and 0.01, y offsets 0.02 and 0.05,
@@ -1395,13 +1395,13 @@ public class MemberPreload : MonoBehaviour
 			}
 			effectsChildren = Instantiate(effectsBurstHelper) as GameObject;
 			effectsChildren.name = "effect_5";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.burst = effectsChildren.transform;
 			effectsChildren = Instantiate(effectsTrailHelper) as GameObject;
 			effectsChildren.name = "effect_6";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.trail = effectsChildren.transform;
@@ -1411,7 +1411,7 @@ public class MemberPreload : MonoBehaviour
 			membersDescript.neuter = false;
 			membersChildren = new GameObject("member_6");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			membersDescript.member = MemberType.FOOT_L_WEAPON;
@@ -1423,13 +1423,13 @@ public class MemberPreload : MonoBehaviour
 			}
 			effectsChildren = Instantiate(effectsBurstHelper) as GameObject;
 			effectsChildren.name = "effect_7";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.burst = effectsChildren.transform;
 			effectsChildren = Instantiate(effectsTrailHelper) as GameObject;
 			effectsChildren.name = "effect_8";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.trail = effectsChildren.transform;
@@ -1441,7 +1441,7 @@ public class MemberPreload : MonoBehaviour
 			// Kuck_rig_ prefix, so any Transform under forebear with exactly that name matches.
 			membersChildren = new GameObject("member_7");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			membersDescript.member = MemberType.TAIL_WEAPON;
@@ -1457,13 +1457,13 @@ public class MemberPreload : MonoBehaviour
 			// Fifth weapon, clones effect_9 and effect_10.
 			effectsChildren = Instantiate(effectsBurstHelper) as GameObject;
 			effectsChildren.name = "effect_9";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.burst = effectsChildren.transform;
 			effectsChildren = Instantiate(effectsTrailHelper) as GameObject;
 			effectsChildren.name = "effect_10";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.trail = effectsChildren.transform;
@@ -1474,7 +1474,7 @@ public class MemberPreload : MonoBehaviour
 			membersDescript.neuter = false;
 			membersChildren = new GameObject("member_8");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			membersDescript.member = MemberType.HEAD_VICTIM;
@@ -1493,7 +1493,7 @@ public class MemberPreload : MonoBehaviour
 			membersDescript.neuter = false;
 			membersChildren = new GameObject("member_9");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			membersDescript.member = MemberType.BODY_VICTIM;
@@ -1513,7 +1513,7 @@ public class MemberPreload : MonoBehaviour
 			membersDescript.neuter = false;
 			membersChildren = new GameObject("member_10");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			membersDescript.member = MemberType.FOOT_R_VICTIM;
@@ -1532,7 +1532,7 @@ public class MemberPreload : MonoBehaviour
 			membersDescript.neuter = false;
 			membersChildren = new GameObject("member_11");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			membersDescript.member = MemberType.FOOT_L_VICTIM;
@@ -1550,7 +1550,7 @@ public class MemberPreload : MonoBehaviour
 			membersDescript.neuter = false;
 			membersChildren = new GameObject("member_12");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			membersDescript.member = MemberType.FOOT_M_VICTIM;
@@ -1575,7 +1575,7 @@ public class MemberPreload : MonoBehaviour
 		case PersonType.ARCHY_PERSON:
 			membersChildren = new GameObject("member_1");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			membersDescript.member = MemberType.MAIN_NEUTER;
@@ -1593,7 +1593,7 @@ public class MemberPreload : MonoBehaviour
 			membersDescript.neuter = true;
 			membersChildren = new GameObject("member_2");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			membersDescript.member = MemberType.SPIN_NEUTER;
@@ -1611,7 +1611,7 @@ public class MemberPreload : MonoBehaviour
 			membersDescript.neuter = true;
 			membersChildren = new GameObject("member_3");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			membersDescript.member = MemberType.HAND_R_WEAPON;
@@ -1623,13 +1623,13 @@ public class MemberPreload : MonoBehaviour
 			}
 			effectsChildren = Instantiate(effectsBurstHelper) as GameObject;
 			effectsChildren.name = "effect_1";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.burst = effectsChildren.transform;
 			effectsChildren = Instantiate(effectsTrailHelper) as GameObject;
 			effectsChildren.name = "effect_2";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.trail = effectsChildren.transform;
@@ -1641,7 +1641,7 @@ public class MemberPreload : MonoBehaviour
 			membersDescript.neuter = false;
 			membersChildren = new GameObject("member_4");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			membersDescript.member = MemberType.HAND_L_WEAPON;
@@ -1653,13 +1653,13 @@ public class MemberPreload : MonoBehaviour
 			}
 			effectsChildren = Instantiate(effectsBurstHelper) as GameObject;
 			effectsChildren.name = "effect_3";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.burst = effectsChildren.transform;
 			effectsChildren = Instantiate(effectsTrailHelper) as GameObject;
 			effectsChildren.name = "effect_4";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.trail = effectsChildren.transform;
@@ -1669,7 +1669,7 @@ public class MemberPreload : MonoBehaviour
 			membersDescript.neuter = false;
 			membersChildren = new GameObject("member_5");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			membersDescript.member = MemberType.FOOT_R_WEAPON;
@@ -1681,13 +1681,13 @@ public class MemberPreload : MonoBehaviour
 			}
 			effectsChildren = Instantiate(effectsBurstHelper) as GameObject;
 			effectsChildren.name = "effect_5";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.burst = effectsChildren.transform;
 			effectsChildren = Instantiate(effectsTrailHelper) as GameObject;
 			effectsChildren.name = "effect_6";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.trail = effectsChildren.transform;
@@ -1698,7 +1698,7 @@ public class MemberPreload : MonoBehaviour
 			membersDescript.neuter = false;
 			membersChildren = new GameObject("member_6");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			membersDescript.member = MemberType.FOOT_L_WEAPON;
@@ -1710,13 +1710,13 @@ public class MemberPreload : MonoBehaviour
 			}
 			effectsChildren = Instantiate(effectsBurstHelper) as GameObject;
 			effectsChildren.name = "effect_7";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.burst = effectsChildren.transform;
 			effectsChildren = Instantiate(effectsTrailHelper) as GameObject;
 			effectsChildren.name = "effect_8";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.trail = effectsChildren.transform;
@@ -1726,7 +1726,7 @@ public class MemberPreload : MonoBehaviour
 			membersDescript.neuter = false;
 			membersChildren = new GameObject("member_7");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			membersDescript.member = MemberType.HEAD_VICTIM;
@@ -1745,7 +1745,7 @@ public class MemberPreload : MonoBehaviour
 			membersDescript.neuter = false;
 			membersChildren = new GameObject("member_8");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			membersDescript.member = MemberType.BODY_VICTIM;
@@ -1765,7 +1765,7 @@ public class MemberPreload : MonoBehaviour
 			membersDescript.neuter = false;
 			membersChildren = new GameObject("member_9");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			membersDescript.member = MemberType.FOOT_R_VICTIM;
@@ -1785,7 +1785,7 @@ public class MemberPreload : MonoBehaviour
 			membersDescript.neuter = false;
 			membersChildren = new GameObject("member_10");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			membersDescript.member = MemberType.FOOT_L_VICTIM;
@@ -1803,7 +1803,7 @@ public class MemberPreload : MonoBehaviour
 			membersDescript.neuter = false;
 			membersChildren = new GameObject("member_11");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			membersDescript.member = MemberType.FOOT_M_VICTIM;
@@ -1827,7 +1827,7 @@ public class MemberPreload : MonoBehaviour
 		case PersonType.ANTIUNI_PERSON:
 			membersChildren = new GameObject("member_1");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			membersDescript.member = MemberType.MAIN_NEUTER;
@@ -1845,7 +1845,7 @@ public class MemberPreload : MonoBehaviour
 			membersDescript.neuter = true;
 			membersChildren = new GameObject("member_2");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			membersDescript.member = MemberType.SPIN_NEUTER;
@@ -1863,7 +1863,7 @@ public class MemberPreload : MonoBehaviour
 			membersDescript.neuter = true;
 			membersChildren = new GameObject("member_3");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			// HEAD_WEAPON follows head_b with center zero and radius 0.1, as in UNI_PERSON.
@@ -1876,25 +1876,25 @@ public class MemberPreload : MonoBehaviour
 			}
 			effectsChildren = Instantiate(effectsBurstHelper) as GameObject;
 			effectsChildren.name = "effect_1";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.burst = effectsChildren.transform;
 			effectsChildren = Instantiate(effectsTrailHelper) as GameObject;
 			effectsChildren.name = "effect_2";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.trail = effectsChildren.transform;
 			effectsChildren = Instantiate(effectsBurstHelper) as GameObject;
 			effectsChildren.name = "effect_1";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.burst = effectsChildren.transform;
 			effectsChildren = Instantiate(effectsTrailHelper) as GameObject;
 			effectsChildren.name = "effect_2";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.trail = effectsChildren.transform;
@@ -1906,7 +1906,7 @@ public class MemberPreload : MonoBehaviour
 			// 0.06, -0.05), with the same radius 0.125.
 			membersChildren = new GameObject("member_4");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			membersDescript.member = MemberType.HAND_R_WEAPON;
@@ -1918,13 +1918,13 @@ public class MemberPreload : MonoBehaviour
 			}
 			effectsChildren = Instantiate(effectsBurstHelper) as GameObject;
 			effectsChildren.name = "effect_3";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.burst = effectsChildren.transform;
 			effectsChildren = Instantiate(effectsTrailHelper) as GameObject;
 			effectsChildren.name = "effect_4";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.trail = effectsChildren.transform;
@@ -1934,7 +1934,7 @@ public class MemberPreload : MonoBehaviour
 			membersDescript.neuter = false;
 			membersChildren = new GameObject("member_5");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			membersDescript.member = MemberType.HAND_L_WEAPON;
@@ -1946,13 +1946,13 @@ public class MemberPreload : MonoBehaviour
 			}
 			effectsChildren = Instantiate(effectsBurstHelper) as GameObject;
 			effectsChildren.name = "effect_5";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.burst = effectsChildren.transform;
 			effectsChildren = Instantiate(effectsTrailHelper) as GameObject;
 			effectsChildren.name = "effect_6";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.trail = effectsChildren.transform;
@@ -1964,7 +1964,7 @@ public class MemberPreload : MonoBehaviour
 			// scanning, so if the rt index bone is absent parent ends up null.
 			membersChildren = new GameObject("member_6");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			membersDescript.member = MemberType.HAND_M_WEAPON;
@@ -1982,13 +1982,13 @@ public class MemberPreload : MonoBehaviour
 			// the single hands.
 			effectsChildren = Instantiate(effectsBurstHelper) as GameObject;
 			effectsChildren.name = "effect_7";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.burst = effectsChildren.transform;
 			effectsChildren = Instantiate(effectsTrailHelper) as GameObject;
 			effectsChildren.name = "effect_8";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.trail = effectsChildren.transform;
@@ -1998,7 +1998,7 @@ public class MemberPreload : MonoBehaviour
 			membersDescript.neuter = false;
 			membersChildren = new GameObject("member_7");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			// Foot weapons both sit 0.06 up on y, with radius 0.2 on lf_ball and 0.15 on rt_ball,
@@ -2012,13 +2012,13 @@ public class MemberPreload : MonoBehaviour
 			}
 			effectsChildren = Instantiate(effectsBurstHelper) as GameObject;
 			effectsChildren.name = "effect_9";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.burst = effectsChildren.transform;
 			effectsChildren = Instantiate(effectsTrailHelper) as GameObject;
 			effectsChildren.name = "effect_10";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.trail = effectsChildren.transform;
@@ -2028,7 +2028,7 @@ public class MemberPreload : MonoBehaviour
 			membersDescript.neuter = false;
 			membersChildren = new GameObject("member_8");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			membersDescript.member = MemberType.FOOT_L_WEAPON;
@@ -2040,13 +2040,13 @@ public class MemberPreload : MonoBehaviour
 			}
 			effectsChildren = Instantiate(effectsBurstHelper) as GameObject;
 			effectsChildren.name = "effect_11";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.burst = effectsChildren.transform;
 			effectsChildren = Instantiate(effectsTrailHelper) as GameObject;
 			effectsChildren.name = "effect_12";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.trail = effectsChildren.transform;
@@ -2056,7 +2056,7 @@ public class MemberPreload : MonoBehaviour
 			membersDescript.neuter = false;
 			membersChildren = new GameObject("member_9");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			// Wing weapons follow left_wing_d_jnt and right_wing_d_jnt, which carry no AntiUnik_
@@ -2072,13 +2072,13 @@ public class MemberPreload : MonoBehaviour
 			}
 			effectsChildren = Instantiate(effectsBurstHelper) as GameObject;
 			effectsChildren.name = "effect_13";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.burst = effectsChildren.transform;
 			effectsChildren = Instantiate(effectsTrailHelper) as GameObject;
 			effectsChildren.name = "effect_14";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.trail = effectsChildren.transform;
@@ -2088,7 +2088,7 @@ public class MemberPreload : MonoBehaviour
 			membersDescript.neuter = false;
 			membersChildren = new GameObject("member_10");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			membersDescript.member = MemberType.WING_L_WEAPON;
@@ -2100,13 +2100,13 @@ public class MemberPreload : MonoBehaviour
 			}
 			effectsChildren = Instantiate(effectsBurstHelper) as GameObject;
 			effectsChildren.name = "effect_15";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.burst = effectsChildren.transform;
 			effectsChildren = Instantiate(effectsTrailHelper) as GameObject;
 			effectsChildren.name = "effect_16";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.trail = effectsChildren.transform;
@@ -2116,7 +2116,7 @@ public class MemberPreload : MonoBehaviour
 			membersDescript.neuter = false;
 			membersChildren = new GameObject("member_11");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			// This TAIL_WEAPON is single-bone, following spline_h_jnt with parent null, unlike
@@ -2131,13 +2131,13 @@ public class MemberPreload : MonoBehaviour
 			}
 			effectsChildren = Instantiate(effectsBurstHelper) as GameObject;
 			effectsChildren.name = "effect_17";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.burst = effectsChildren.transform;
 			effectsChildren = Instantiate(effectsTrailHelper) as GameObject;
 			effectsChildren.name = "effect_18";
-			effectsChildren.layer = 9;
+			effectsChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			effectsChildren.transform.parent = effectsForebear.transform;
 			effectsChildren.transform.localPosition = Vector3.zero;
 			membersDescript.trail = effectsChildren.transform;
@@ -2147,7 +2147,7 @@ public class MemberPreload : MonoBehaviour
 			membersDescript.neuter = false;
 			membersChildren = new GameObject("member_12");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			// Victims start at member_12 after eleven anchor and weapon members. The head zone
@@ -2167,7 +2167,7 @@ public class MemberPreload : MonoBehaviour
 			membersDescript.neuter = false;
 			membersChildren = new GameObject("member_13");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			membersDescript.member = MemberType.BODY_VICTIM;
@@ -2186,7 +2186,7 @@ public class MemberPreload : MonoBehaviour
 			membersDescript.neuter = false;
 			membersChildren = new GameObject("member_14");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			membersDescript.member = MemberType.FOOT_R_VICTIM;
@@ -2206,7 +2206,7 @@ public class MemberPreload : MonoBehaviour
 			membersDescript.neuter = false;
 			membersChildren = new GameObject("member_15");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			membersDescript.member = MemberType.FOOT_L_VICTIM;
@@ -2224,7 +2224,7 @@ public class MemberPreload : MonoBehaviour
 			membersDescript.neuter = false;
 			membersChildren = new GameObject("member_16");
 			membersDescript = membersChildren.AddComponent<MemberDescript>();
-			membersChildren.layer = 9;
+			membersChildren.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 			membersChildren.transform.parent = membersForebear.transform;
 			membersChildren.transform.localPosition = Vector3.zero;
 			membersDescript.member = MemberType.FOOT_M_VICTIM;
@@ -2246,8 +2246,8 @@ public class MemberPreload : MonoBehaviour
 		}
 		// The roots get layer 9 as well; setting it here does not touch their children, which were
 		// given the same layer one by one above.
-		membersForebear.layer = 9;
-		effectsForebear.layer = 9;
+		membersForebear.layer = EngineProcess.PLAYERS_LAYER_INDEX;
+		effectsForebear.layer = EngineProcess.PLAYERS_LAYER_INDEX;
         // Assigning parent keeps each root's world position, which is still the scene origin where
         // it was created. The localPosition lines below then snap both roots onto the character
         // root, and every member and clone moves with them because their own local positions are

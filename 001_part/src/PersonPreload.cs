@@ -12,7 +12,7 @@ public class PersonPreload : MonoBehaviour
         personsForebear = new GameObject("persons");
         personsChildren = new GameObject("person_1");
         personsDescript = personsChildren.AddComponent <PersonDescript>();
-        personsChildren.layer               = 8;
+        personsChildren.layer               = EngineProcess.GENERAL_LAYER_INDEX;
         personsChildren.transform.parent    = personsForebear.transform;
         personsChildren.transform.localPosition = Vector3.zero;
 
@@ -29,7 +29,7 @@ public class PersonPreload : MonoBehaviour
         
         personsChildren = new GameObject("person_2");
         personsDescript = personsChildren.AddComponent <PersonDescript>();
-        personsChildren.layer               = 8;
+        personsChildren.layer               = EngineProcess.GENERAL_LAYER_INDEX;
         personsChildren.transform.parent    = personsForebear.transform;
         personsChildren.transform.localPosition = Vector3.zero;
 
@@ -46,7 +46,7 @@ public class PersonPreload : MonoBehaviour
 
         personsChildren = new GameObject("person_3");
         personsDescript = personsChildren.AddComponent <PersonDescript>();
-        personsChildren.layer               = 8;
+        personsChildren.layer               = EngineProcess.GENERAL_LAYER_INDEX;
         personsChildren.transform.parent    = personsForebear.transform;
         personsChildren.transform.localPosition = Vector3.zero;
 
@@ -63,7 +63,7 @@ public class PersonPreload : MonoBehaviour
 
         personsChildren = new GameObject("person_4");
         personsDescript = personsChildren.AddComponent <PersonDescript>();
-        personsChildren.layer               = 8;
+        personsChildren.layer               = EngineProcess.GENERAL_LAYER_INDEX;
         personsChildren.transform.parent    = personsForebear.transform;
         personsChildren.transform.localPosition = Vector3.zero;
 
@@ -80,7 +80,7 @@ public class PersonPreload : MonoBehaviour
 
         personsChildren = new GameObject("person_5");
         personsDescript = personsChildren.AddComponent <PersonDescript>();
-        personsChildren.layer               = 8;
+        personsChildren.layer               = EngineProcess.GENERAL_LAYER_INDEX;
         personsChildren.transform.parent    = personsForebear.transform;
         personsChildren.transform.localPosition = Vector3.zero;
 
@@ -97,7 +97,7 @@ public class PersonPreload : MonoBehaviour
 
         personsChildren = new GameObject("person_6");
         personsDescript = personsChildren.AddComponent <PersonDescript>();
-        personsChildren.layer               = 8;
+        personsChildren.layer               = EngineProcess.GENERAL_LAYER_INDEX;
         personsChildren.transform.parent    = personsForebear.transform;
         personsChildren.transform.localPosition = Vector3.zero;
 
@@ -114,7 +114,7 @@ public class PersonPreload : MonoBehaviour
 
         personsChildren = new GameObject("person_7");
         personsDescript = personsChildren.AddComponent <PersonDescript>();
-        personsChildren.layer               = 8;
+        personsChildren.layer               = EngineProcess.GENERAL_LAYER_INDEX;
         personsChildren.transform.parent    = personsForebear.transform;
         personsChildren.transform.localPosition = Vector3.zero;
 
@@ -129,7 +129,7 @@ public class PersonPreload : MonoBehaviour
         personsDescript.speed   =     0.40f;
         personsDescript.source  =    "prefabs/persons/antiuni";
 
-        personsForebear.layer               = 8;
+        personsForebear.layer               = EngineProcess.GENERAL_LAYER_INDEX;
         personsForebear.transform.parent    = GameObject.Find("0.General").transform;
         personsForebear.transform.localPosition = Vector3.zero;
 

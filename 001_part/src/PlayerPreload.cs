@@ -47,8 +47,8 @@ public void Preload()
 			preloadForebear       = new GameObject("preload");
 			processForebear       = new GameObject("process");
 
-			preloadForebear.layer = 8;
-			processForebear.layer = 8;
+			preloadForebear.layer = EngineProcess.GENERAL_LAYER_INDEX;
+			processForebear.layer = EngineProcess.GENERAL_LAYER_INDEX;
 
 			preloadForebear.transform.parent         = GameObject.Find("0.General").transform;
 			processForebear.transform.parent         = GameObject.Find("0.General").transform;
@@ -82,7 +82,7 @@ public void Preload()
 			if (playersDescript.person == personDescripts[i].person)
 			{
 				playersDescript.model         = Instantiate(Resources.Load(personDescripts[i].source, typeof(GameObject))) as GameObject;
-				playersDescript.model.layer   = 9;
+				playersDescript.model.layer   = EngineProcess.PLAYERS_LAYER_INDEX;
 				playersDescript.model.transform.parent         = playersChildren.transform;
 				playersDescript.model.transform.localRotation  = Quaternion.identity;
 				playersDescript.model.transform.localPosition  = Vector3.zero;
@@ -392,8 +392,8 @@ public void Preload()
 
 	preloadForebear       = new GameObject("preload");
 	processForebear       = new GameObject("process");
-	preloadForebear.layer = 9;
-	processForebear.layer = 9;
+	preloadForebear.layer = EngineProcess.PLAYERS_LAYER_INDEX;
+	processForebear.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 
 	preloadForebear.transform.parent          = playersChildren.transform;
 	processForebear.transform.parent          = playersChildren.transform;
@@ -438,7 +438,7 @@ public void Preload()
 			if (playersDescript.person == personDescripts[i].person)
 			{
 				playersDescript.model            = Instantiate(Resources.Load(personDescripts[i].source, typeof(GameObject))) as GameObject;
-				playersDescript.model.layer      = 9;
+				playersDescript.model.layer      = EngineProcess.PLAYERS_LAYER_INDEX;
 				playersDescript.model.transform.parent         = playersChildren.transform;
 				playersDescript.model.transform.localRotation  = Quaternion.identity;
 				playersDescript.model.transform.localPosition  = Vector3.zero;
@@ -748,8 +748,8 @@ public void Preload()
 
 	preloadForebear       = new GameObject("preload");
 	processForebear       = new GameObject("process");
-	preloadForebear.layer = 9;
-	processForebear.layer = 9;
+	preloadForebear.layer = EngineProcess.PLAYERS_LAYER_INDEX;
+	processForebear.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 
 	preloadForebear.transform.parent         = playersChildren.transform;
 	processForebear.transform.parent         = playersChildren.transform;
@@ -837,7 +837,7 @@ public void Preload()
 							material_GameObject.transform.localRotation          = Quaternion.identity;
 							material_GameObject.transform.localPosition          = Vector3.zero;
 							material_GameObject.transform.localScale = Vector3.one;
-							material_GameObject.layer = 9;
+							material_GameObject.layer = EngineProcess.PLAYERS_LAYER_INDEX;
 
 								for (int i = 0 ; i < meshes.Count ; i++)
 								{

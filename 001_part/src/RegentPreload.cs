@@ -8,7 +8,7 @@ public class RegentPreload : MonoBehaviour {
         regentsForebear = new GameObject("regents");
         regentsChildren = new GameObject("regent_1");
         regentsDescript = regentsChildren.AddComponent<RegentDescript>();
-        regentsChildren.layer = 8;
+        regentsChildren.layer = EngineProcess.GENERAL_LAYER_INDEX;
         regentsChildren.transform.parent = regentsForebear.transform;
         regentsChildren.transform.localPosition = Vector3.zero;
         regentsDescript.regent = RegentType.HOMINID_REGENT;
@@ -17,7 +17,7 @@ public class RegentPreload : MonoBehaviour {
         regentsDescript.multi = 1.00f;
         regentsChildren = new GameObject("regent_2");
         regentsDescript = regentsChildren.AddComponent<RegentDescript>();
-        regentsChildren.layer = 8;
+        regentsChildren.layer = EngineProcess.GENERAL_LAYER_INDEX;
         regentsChildren.transform.parent = regentsForebear.transform;
         regentsChildren.transform.localPosition = Vector3.zero;
         regentsDescript.regent = RegentType.AI_EASY_REGENT;
@@ -26,7 +26,7 @@ public class RegentPreload : MonoBehaviour {
         regentsDescript.multi = 1.00f;
         regentsChildren = new GameObject("regent_3");
         regentsDescript = regentsChildren.AddComponent<RegentDescript>();
-        regentsChildren.layer = 8;
+        regentsChildren.layer = EngineProcess.GENERAL_LAYER_INDEX;
         regentsChildren.transform.parent = regentsForebear.transform;
         regentsChildren.transform.localPosition = Vector3.zero;
         regentsDescript.regent = RegentType.AI_MEAN_REGENT;
@@ -35,7 +35,7 @@ public class RegentPreload : MonoBehaviour {
         regentsDescript.multi = 1.25f;
         regentsChildren = new GameObject("regent_4");
         regentsDescript = regentsChildren.AddComponent<RegentDescript>();
-        regentsChildren.layer = 8;
+        regentsChildren.layer = EngineProcess.GENERAL_LAYER_INDEX;
         regentsChildren.transform.parent = regentsForebear.transform;
         regentsChildren.transform.localPosition = Vector3.zero;
         regentsDescript.regent = RegentType.AI_HARD_REGENT;
@@ -44,14 +44,14 @@ public class RegentPreload : MonoBehaviour {
         regentsDescript.multi = 1.50f;
         regentsChildren = new GameObject("regent_5");
         regentsDescript = regentsChildren.AddComponent<RegentDescript>();
-        regentsChildren.layer = 8;
+        regentsChildren.layer = EngineProcess.GENERAL_LAYER_INDEX;
         regentsChildren.transform.parent = regentsForebear.transform;
         regentsChildren.transform.localPosition = Vector3.zero;
         regentsDescript.regent = RegentType.TRAINER_REGENT;
         regentsDescript.timer = 0.040f;
         regentsDescript.skill = 0.40f;
         regentsDescript.multi = 1.00f;
-        regentsForebear.layer = 8;
+        regentsForebear.layer = EngineProcess.GENERAL_LAYER_INDEX;
         regentsForebear.transform.parent = GameObject.Find("0.General").transform;
         regentsForebear.transform.localPosition = Vector3.zero;
 		useGUILayout = false;

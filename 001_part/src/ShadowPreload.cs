@@ -8,13 +8,13 @@ public class ShadowPreload : MonoBehaviour {
         shadowsForebear = new GameObject("shadows");
         shadowsChildren = new GameObject("shadow_1");
         shadowsDescript = shadowsChildren.AddComponent<ShadowDescript>();
-        shadowsChildren.layer = 8;
+        shadowsChildren.layer = EngineProcess.GENERAL_LAYER_INDEX;
         shadowsChildren.transform.parent = shadowsForebear.transform;
         shadowsChildren.transform.localPosition = Vector3.zero;
         shadowsDescript.shadow = ShadowType.TRUE_FAKED_SHADOW;
         shadowsDescript.extent = new Vector3(0.00f, 0.00f, 0.00f);
         shadowsDescript.colors = new Vector4(0.00f, 0.00f, 0.00f, -0.30f);
-        shadowsForebear.layer = 8;
+        shadowsForebear.layer = EngineProcess.GENERAL_LAYER_INDEX;
         shadowsForebear.transform.parent = GameObject.Find("0.General").transform;
         shadowsForebear.transform.localPosition = Vector3.zero;
 		useGUILayout = false;

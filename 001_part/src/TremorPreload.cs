@@ -8,7 +8,7 @@ public class TremorPreload : MonoBehaviour {
         tremorsForebear = new GameObject("tremors");
         tremorsChildren = new GameObject("tremor_1");
         tremorsDescript = tremorsChildren.AddComponent<TremorDescript>();
-        tremorsChildren.layer = 8;
+        tremorsChildren.layer = EngineProcess.GENERAL_LAYER_INDEX;
         tremorsChildren.transform.parent = tremorsForebear.transform;
         tremorsChildren.transform.localPosition = Vector3.zero;
         tremorsDescript.tremor = TremorType.REPOSE_TREMOR;
@@ -20,7 +20,7 @@ public class TremorPreload : MonoBehaviour {
         tremorsDescript.tense = 0.0f;
         tremorsChildren = new GameObject("tremor_2");
         tremorsDescript = tremorsChildren.AddComponent<TremorDescript>();
-        tremorsChildren.layer = 8;
+        tremorsChildren.layer = EngineProcess.GENERAL_LAYER_INDEX;
         tremorsChildren.transform.parent = tremorsForebear.transform;
         tremorsChildren.transform.localPosition = Vector3.zero;
         tremorsDescript.tremor = TremorType.FEEBLE_TREMOR;
@@ -32,7 +32,7 @@ public class TremorPreload : MonoBehaviour {
         tremorsDescript.tense = 0.05f;
         tremorsChildren = new GameObject("tremor_3");
         tremorsDescript = tremorsChildren.AddComponent<TremorDescript>();
-        tremorsChildren.layer = 8;
+        tremorsChildren.layer = EngineProcess.GENERAL_LAYER_INDEX;
         tremorsChildren.transform.parent = tremorsForebear.transform;
         tremorsChildren.transform.localPosition = Vector3.zero;
         tremorsDescript.tremor = TremorType.STRONG_TREMOR;
@@ -42,7 +42,7 @@ public class TremorPreload : MonoBehaviour {
         tremorsDescript.under = 0.0f;
         tremorsDescript.speed = 2.0f;
         tremorsDescript.tense = 0.05f;
-        tremorsForebear.layer = 8;
+        tremorsForebear.layer = EngineProcess.GENERAL_LAYER_INDEX;
         tremorsForebear.transform.parent = GameObject.Find("0.General").transform;
         tremorsForebear.transform.localPosition = Vector3.zero;
 		useGUILayout = false;

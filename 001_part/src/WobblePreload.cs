@@ -29,7 +29,7 @@ public class WobblePreload : MonoBehaviour {
 		wobblesChildren = new GameObject("wooble_1");
 		wobblesDescript = wobblesChildren.AddComponent<WobbleDescript>();
 		
-		wobblesChildren.layer = 8;
+		wobblesChildren.layer = EngineProcess.GENERAL_LAYER_INDEX;
 		wobblesChildren.transform.parent = wobblesForebear.transform;
 		wobblesChildren.transform.localPosition = Vector3.zero;
 		
@@ -43,7 +43,7 @@ public class WobblePreload : MonoBehaviour {
 		wobblesChildren = new GameObject("wooble_2");
 		wobblesDescript = wobblesChildren.AddComponent<WobbleDescript>();
 		
-		wobblesChildren.layer = 8;
+		wobblesChildren.layer = EngineProcess.GENERAL_LAYER_INDEX;
 		wobblesChildren.transform.parent = wobblesForebear.transform;
 		wobblesChildren.transform.localPosition = Vector3.zero;
 		
@@ -57,7 +57,7 @@ public class WobblePreload : MonoBehaviour {
 		wobblesChildren = new GameObject("wooble_3");
 		wobblesDescript = wobblesChildren.AddComponent<WobbleDescript>();
 		
-		wobblesChildren.layer = 8;
+		wobblesChildren.layer = EngineProcess.GENERAL_LAYER_INDEX;
 		wobblesChildren.transform.parent = wobblesForebear.transform;
 		wobblesChildren.transform.localPosition = Vector3.zero;
 		
@@ -68,7 +68,7 @@ public class WobblePreload : MonoBehaviour {
 		wobblesDescript.speed = 2.5f;
 		wobblesDescript.tense = 0.08f;
 		
-		wobblesForebear.layer = 8;
+		wobblesForebear.layer = EngineProcess.GENERAL_LAYER_INDEX;
 		wobblesForebear.transform.parent = GameObject.Find("0.General").transform;
 		wobblesForebear.transform.localPosition = Vector3.zero;
 		
