@@ -130,7 +130,7 @@ public class FightTests
 			float open = 60f - Player(2).health;
 			Assert.True(open > 0f);
 			Assert.True(Player(1).scorer >= EngineBalance.HUCK_SINGLE_SCORE);
-			Assert.Equal(ActionType.REACTION_ACTION, Enemy().actionBuffer[2].action.action);
+			Assert.Equal(ActionType.REACTION_ACTION, Enemy().actionBuffer[ActionProcess.ACTIONS_LATEST].action.action);
 			g.Wait(40);
 
 			Enemy().Produce(ActionType.BLOCK_ENACT_ACTION, false, 0);
@@ -138,7 +138,7 @@ public class FightTests
 			Press(g, ButtonType.HUCK_BUTTON);
 			g.Wait(20);
 			Assert.InRange(before - Player(2).health, 0f, open * 0.5f);
-			Assert.Equal(ActionType.BLOCK_JUMP_ACTION, Enemy().actionBuffer[2].action.action);
+			Assert.Equal(ActionType.BLOCK_JUMP_ACTION, Enemy().actionBuffer[ActionProcess.ACTIONS_LATEST].action.action);
 		}
 	}
 
@@ -170,8 +170,8 @@ public class FightTests
 			float before = Player(2).scorer;
 			float health = Player(2).health;
 			g.Wait(150);
-			Assert.Equal(ActionType.FINAL_DIE_ACTION, GameObject.Find("player_1").GetComponentInChildren<ActionProcess>().actionBuffer[2].action.action);
-			Assert.Equal(ActionType.FINAL_WIN_ACTION, Enemy().actionBuffer[2].action.action);
+			Assert.Equal(ActionType.FINAL_DIE_ACTION, GameObject.Find("player_1").GetComponentInChildren<ActionProcess>().actionBuffer[ActionProcess.ACTIONS_LATEST].action.action);
+			Assert.Equal(ActionType.FINAL_WIN_ACTION, Enemy().actionBuffer[ActionProcess.ACTIONS_LATEST].action.action);
 			Assert.True(Player(2).winner);
 			Assert.False(Player(1).winner);
 			// The human's regent multiplies by 1, the hard AI's own would by 1.5.

@@ -150,7 +150,7 @@ public class IntentProcess:MonoBehaviour
 		{
 			if(intentBuffer[INTENTS_LATEST].intent.action==ActionType.IDLE_STAND_ACTION)
 			{
-				if(actionBuffer[2].action.action==ActionType.IDLE_STAND_ACTION)
+				if(actionBuffer[ActionProcess.ACTIONS_LATEST].action.action==ActionType.IDLE_STAND_ACTION)
 				{
 					intentBuffer[INTENTS_LATEST].start=Time.time;
 					intentBuffer[INTENTS_LATEST].apply=true;
@@ -158,7 +158,7 @@ public class IntentProcess:MonoBehaviour
 				}
 				else
 				{
-					actionProcess.Produce(actionBuffer[2].action.sequel,false,0);
+					actionProcess.Produce(actionBuffer[ActionProcess.ACTIONS_LATEST].action.sequel,false,0);
 
 					memberProcess.Discard(true);
 					buttonProcess.Discard(true);
@@ -177,7 +177,7 @@ public class IntentProcess:MonoBehaviour
 				{
 					if(intentBuffer[INTENTS_LATEST].intent.action==actionDescripts[order].action)
 					{
-						if(actionBuffer[2].action.holder>actionDescripts[order].holder)
+						if(actionBuffer[ActionProcess.ACTIONS_LATEST].action.holder>actionDescripts[order].holder)
 						{
 							intentBuffer[INTENTS_LATEST].start=Time.time;
 							intentBuffer[INTENTS_LATEST].apply=true;
@@ -185,7 +185,7 @@ public class IntentProcess:MonoBehaviour
 
 							break;
 						}
-						else if(actionBuffer[2].action==actionDescripts[order])
+						else if(actionBuffer[ActionProcess.ACTIONS_LATEST].action==actionDescripts[order])
 						{
 							intentBuffer[INTENTS_LATEST].start=Time.time;
 							intentBuffer[INTENTS_LATEST].apply=true;
@@ -193,7 +193,7 @@ public class IntentProcess:MonoBehaviour
 
 							break;
 						}
-						else if(actionBuffer[2].action.holder==actionDescripts[order].holder
+						else if(actionBuffer[ActionProcess.ACTIONS_LATEST].action.holder==actionDescripts[order].holder
 							&&!actionDescripts[order].punchy)
 						{
 							intentBuffer[INTENTS_LATEST].start=Time.time;
@@ -228,9 +228,9 @@ public class IntentProcess:MonoBehaviour
 
 		if(intentBuffer[INTENTS_LATEST].state)
 		{
-			if(actionBuffer[2].action.steady)
+			if(actionBuffer[ActionProcess.ACTIONS_LATEST].action.steady)
 			{
-				actionProcess.Produce(actionBuffer[2].action.sequel,false,0);
+				actionProcess.Produce(actionBuffer[ActionProcess.ACTIONS_LATEST].action.sequel,false,0);
 
 				memberProcess.Discard(true);
 				buttonProcess.Discard(true);
@@ -238,11 +238,11 @@ public class IntentProcess:MonoBehaviour
 			intentBuffer[INTENTS_LATEST].apply=true;
 			intentBuffer[INTENTS_LATEST].state=true;
 		}
-		if(actionBuffer[2].action.steady
-			&&actionBuffer[2].speed>0.0f
-			&&actionBuffer[2].range<MINIMAL_RATIO)
+		if(actionBuffer[ActionProcess.ACTIONS_LATEST].action.steady
+			&&actionBuffer[ActionProcess.ACTIONS_LATEST].speed>0.0f
+			&&actionBuffer[ActionProcess.ACTIONS_LATEST].range<MINIMAL_RATIO)
 		{
-			actionProcess.Produce(actionBuffer[2].action.sequel,false,0);
+			actionProcess.Produce(actionBuffer[ActionProcess.ACTIONS_LATEST].action.sequel,false,0);
 
 			memberProcess.Discard(true);
 			buttonProcess.Discard(true);

@@ -156,9 +156,9 @@ public class LookerProcess : MonoBehaviour
 					continue;
 				for(int j = 0; !this.lookerDescripts[i].state && j < this.lookerDescripts[i].actions.Length; j++)
 					for(int k = 0; !this.lookerDescripts[i].state && k < this.actionBuffer.Length; k++)
-						if(this.lookerDescripts[i].actions[j] == this.actionBuffer[k][2].action.action && !this.actionBuffer[k][2].adapt)
+						if(this.lookerDescripts[i].actions[j] == this.actionBuffer[k][ActionProcess.ACTIONS_LATEST].action.action && !this.actionBuffer[k][ActionProcess.ACTIONS_LATEST].adapt)
 						{
-							this.actionBuffer[k][2].adapt = true;
+							this.actionBuffer[k][ActionProcess.ACTIONS_LATEST].adapt = true;
 							this.lookerDescripts[i].state = true;
 							break;
 						}
@@ -188,7 +188,7 @@ public class LookerProcess : MonoBehaviour
 				}
 		}
 		if(this.lookerBuffer[LOOKERS_LATEST].start+this.lookerBuffer[LOOKERS_LATEST].looker.timer <= Time.realtimeSinceStartup &&
-			this.tremorBuffer[1].state && this.wobbleBuffer[1].state)
+			this.tremorBuffer[TremorProcess.TREMORS_LATEST].state && this.wobbleBuffer[WobbleProcess.WOBBLES_LATEST].state)
 		{
 			this.lookerBuffer[LOOKERS_LATEST].state = true;
 			if(this.lookerBuffer[LOOKERS_LATEST].looker.looped)
@@ -204,7 +204,7 @@ public class LookerProcess : MonoBehaviour
 		this.parentMovement.z = this.targetMovement.z = 0.0f;
 		this.rangeVariance = 0.0f;
 		this.courseRotation = this.courseTransform.rotation;
-		this.centerRotation = Quaternion.Euler(this.wobbleBuffer[1].rotate);
+		this.centerRotation = Quaternion.Euler(this.wobbleBuffer[WobbleProcess.WOBBLES_LATEST].rotate);
 		this.courseTurnment = this.courseRotation*this.lookerBuffer[LOOKERS_LATEST].looker.course;
 		this.centerTurnment = this.centerRotation*this.lookerBuffer[LOOKERS_LATEST].looker.center;
 		this.courseRotation = Quaternion.FromToRotation(this.lookerBuffer[LOOKERS_LATEST].course, this.courseTurnment.normalized);
@@ -229,8 +229,8 @@ public class LookerProcess : MonoBehaviour
 		for(int i = 0; i < this.lookerBuffer[LOOKERS_LATEST].looker.binders.Length; i++)
 			this.targetMovement += this.lookerBuffer[LOOKERS_LATEST].looker.binders[i].position/this.lookerBuffer[LOOKERS_LATEST].count;
 		this.targetMovement += this.lookerBuffer[LOOKERS_LATEST].looker.target;
-		this.parentMovement += this.tremorBuffer[1].parent;
-		this.targetMovement += this.tremorBuffer[1].target;
+		this.parentMovement += this.tremorBuffer[TremorProcess.TREMORS_LATEST].parent;
+		this.targetMovement += this.tremorBuffer[TremorProcess.TREMORS_LATEST].target;
 		for(int i = 0; i < this.lookerBuffer[LOOKERS_LATEST].looker.binders.Length; i++)
 			if(this.rangeVariance < (this.targetMovement-this.lookerBuffer[LOOKERS_LATEST].looker.binders[i].position).magnitude)
 				this.rangeVariance = (this.targetMovement-this.lookerBuffer[LOOKERS_LATEST].looker.binders[i].position).magnitude;

@@ -153,12 +153,12 @@ public class PlayerProcess : MonoBehaviour
 			int eigen = playerBuffer[+compute].eigen;
 			int enemy = playerBuffer[+compute].enemy;
 
-			actionPower = actionBuffer[eigen][2].action.power;
-			actionScore = actionBuffer[eigen][2].action.score;
+			actionPower = actionBuffer[eigen][ActionProcess.ACTIONS_LATEST].action.power;
+			actionScore = actionBuffer[eigen][ActionProcess.ACTIONS_LATEST].action.score;
 
 			actionPower *= personBuffer[eigen][0].person.force;
 
-			if (!actionBuffer[eigen][2].spent)
+			if (!actionBuffer[eigen][ActionProcess.ACTIONS_LATEST].spent)
 			{
 				playerBuffer[eigen].player.energy -= actionPower;
 
@@ -167,8 +167,8 @@ public class PlayerProcess : MonoBehaviour
 					playerBuffer[eigen].player.energy = 0.0f;
 				}
 
-				MemberType[] weapons = actionBuffer[eigen][2].action.weapons;
-				MemberType[] victims = actionBuffer[eigen][2].action.victims;
+				MemberType[] weapons = actionBuffer[eigen][ActionProcess.ACTIONS_LATEST].action.weapons;
+				MemberType[] victims = actionBuffer[eigen][ActionProcess.ACTIONS_LATEST].action.victims;
 
 				for (int index = 0; index < memberDescripts[eigen].Length; index++)
 				{
@@ -193,20 +193,20 @@ public class PlayerProcess : MonoBehaviour
 					}
 				}
 
-				actionBuffer[eigen][2].spent = true;
+				actionBuffer[eigen][ActionProcess.ACTIONS_LATEST].spent = true;
 			}
 
 			if (playerBuffer[enemy].player.health <= 0.0f)
 			{
-				if (actionBuffer[eigen][2].action.action == ActionType.IDLE_STAND_ACTION)
+				if (actionBuffer[eigen][ActionProcess.ACTIONS_LATEST].action.action == ActionType.IDLE_STAND_ACTION)
 				{
 					actionProcesses[eigen].Produce (ActionType.FINAL_WIN_ACTION, false, 0);
 				}
-				else if (actionBuffer[eigen][2].action.action == ActionType.FINAL_WIN_ACTION)
+				else if (actionBuffer[eigen][ActionProcess.ACTIONS_LATEST].action.action == ActionType.FINAL_WIN_ACTION)
 				{
-					if (actionBuffer[eigen][2].state && actionBuffer[enemy][2].state)
+					if (actionBuffer[eigen][ActionProcess.ACTIONS_LATEST].state && actionBuffer[enemy][ActionProcess.ACTIONS_LATEST].state)
 					{
-						if (actionBuffer[eigen][2].final <= -1.0f && !playerBuffer[eigen].player.winner)
+						if (actionBuffer[eigen][ActionProcess.ACTIONS_LATEST].final <= -1.0f && !playerBuffer[eigen].player.winner)
 						{
 							float healthScore = playerBuffer[eigen].player.health * personBuffer[eigen][0].person.multi;
 							float extraScore = 0.0f;
@@ -231,30 +231,30 @@ public class PlayerProcess : MonoBehaviour
 				playerBuffer[eigen].player.length += Time.deltaTime;
 			}
 
-			actionProcesses[eigen].Process (actionBuffer[enemy][2].action.power > 0.0f);
+			actionProcesses[eigen].Process (actionBuffer[enemy][ActionProcess.ACTIONS_LATEST].action.power > 0.0f);
 
-			bool evadeStart = actionBuffer[eigen][2].start > actionBuffer[eigen][2].action.start;
-			bool evadeFinal = actionBuffer[eigen][2].final > actionBuffer[eigen][2].action.final;
+			bool evadeStart = actionBuffer[eigen][ActionProcess.ACTIONS_LATEST].start > actionBuffer[eigen][ActionProcess.ACTIONS_LATEST].action.start;
+			bool evadeFinal = actionBuffer[eigen][ActionProcess.ACTIONS_LATEST].final > actionBuffer[eigen][ActionProcess.ACTIONS_LATEST].action.final;
 
-			if (actionBuffer[eigen][2].action.power <= 0.0f || !evadeStart || !evadeFinal)
+			if (actionBuffer[eigen][ActionProcess.ACTIONS_LATEST].action.power <= 0.0f || !evadeStart || !evadeFinal)
 			{
 				memberProcesses[eigen].Discard (true);
 				evadeStart = false;
 				evadeFinal = false;
 			}
 
-			bool soul = actionBuffer[eigen][2].action.burst;
-			bool trail = actionBuffer[eigen][2].action.trail;
+			bool soul = actionBuffer[eigen][ActionProcess.ACTIONS_LATEST].action.burst;
+			bool trail = actionBuffer[eigen][ActionProcess.ACTIONS_LATEST].action.trail;
 
-			actionScale = actionBuffer[enemy][2].action.scale;
+			actionScale = actionBuffer[enemy][ActionProcess.ACTIONS_LATEST].action.scale;
 
-			if (actionBuffer[enemy][2].action.favor > 0.0f)
+			if (actionBuffer[enemy][ActionProcess.ACTIONS_LATEST].action.favor > 0.0f)
 			{
 				if (soul)
 				{
 					for (int index = 0; index < actionDescripts[enemy].Length; index++)
 					{
-						if (actionDescripts[enemy][index].action == actionBuffer[eigen][2].action.keeper)
+						if (actionDescripts[enemy][index].action == actionBuffer[eigen][ActionProcess.ACTIONS_LATEST].action.keeper)
 						{
 							soul = actionDescripts[enemy][index].favor < 1.0f;
 							break;
@@ -263,7 +263,7 @@ public class PlayerProcess : MonoBehaviour
 				}
 			}
 
-			if (actionBuffer[enemy][2].action.immune)
+			if (actionBuffer[enemy][ActionProcess.ACTIONS_LATEST].action.immune)
 			{
 				if (soul)
 				{
@@ -302,27 +302,27 @@ public class PlayerProcess : MonoBehaviour
 					break;
 			}
 
-			if (actionBuffer[enemy][2].action.immune || !evadeStart || !evadeFinal)
+			if (actionBuffer[enemy][ActionProcess.ACTIONS_LATEST].action.immune || !evadeStart || !evadeFinal)
 			{
 				continue;
 			}
 
-			if (memberBuffer[eigen][1].state)
+			if (memberBuffer[eigen][MemberProcess.MEMBERS_LATEST].state)
 			{
 				continue;
 			}
 
-			if (memberBuffer[eigen][1].spent)
+			if (memberBuffer[eigen][MemberProcess.MEMBERS_LATEST].spent)
 			{
 				continue;
 			}
 
-			if (actionBuffer[eigen][2].action.power > 0.0f)
+			if (actionBuffer[eigen][ActionProcess.ACTIONS_LATEST].action.power > 0.0f)
 			{
-				ActionType keep = actionBuffer[eigen][2].action.keeper;
-				ActionType hate = actionBuffer[eigen][2].action.effect;
+				ActionType keep = actionBuffer[eigen][ActionProcess.ACTIONS_LATEST].action.keeper;
+				ActionType hate = actionBuffer[eigen][ActionProcess.ACTIONS_LATEST].action.effect;
 
-				if (actionBuffer[enemy][2].action.favor > 0.0f)
+				if (actionBuffer[enemy][ActionProcess.ACTIONS_LATEST].action.favor > 0.0f)
 				{
 
 					actionProcesses[enemy].Produce (keep, false, 0);
@@ -330,17 +330,17 @@ public class PlayerProcess : MonoBehaviour
 					buttonProcesses[enemy].Discard (false);
 					memberProcesses[enemy].Discard (false);
 
-					if (!actionBuffer[eigen][2].apply)
+					if (!actionBuffer[eigen][ActionProcess.ACTIONS_LATEST].apply)
 					{
-						actionPower *= 1.0f - actionBuffer[enemy][2].action.favor;
+						actionPower *= 1.0f - actionBuffer[enemy][ActionProcess.ACTIONS_LATEST].action.favor;
 						actionPower *= 1.0f - personBuffer[enemy][0].person.armor;
 
 						playerBuffer[enemy].player.health -= actionPower * playerBuffer[eigen].player.factor;
 						playerBuffer[eigen].player.scorer += actionScore * playerBuffer[eigen].player.factor;
 					}
 
-					memberBuffer[eigen][1].spent = true;
-					actionBuffer[eigen][2].apply = true;
+					memberBuffer[eigen][MemberProcess.MEMBERS_LATEST].spent = true;
+					actionBuffer[eigen][ActionProcess.ACTIONS_LATEST].apply = true;
 				}
 				else
 				{
@@ -349,24 +349,24 @@ public class PlayerProcess : MonoBehaviour
 					buttonProcesses[enemy].Discard (false);
 					memberProcesses[enemy].Discard (false);
 
-					if (!actionBuffer[eigen][2].apply)
+					if (!actionBuffer[eigen][ActionProcess.ACTIONS_LATEST].apply)
 					{
-						actionPower *= 1.0f - actionBuffer[enemy][2].action.favor;
+						actionPower *= 1.0f - actionBuffer[enemy][ActionProcess.ACTIONS_LATEST].action.favor;
 						actionPower *= 1.0f - personBuffer[enemy][0].person.armor;
 
 						playerBuffer[enemy].player.health -= actionPower * playerBuffer[eigen].player.factor;
 						playerBuffer[eigen].player.scorer += actionScore * playerBuffer[eigen].player.factor;
 					}
 
-					memberBuffer[eigen][1].spent = true;
-					actionBuffer[eigen][2].apply = true;
+					memberBuffer[eigen][MemberProcess.MEMBERS_LATEST].spent = true;
+					actionBuffer[eigen][ActionProcess.ACTIONS_LATEST].apply = true;
 				}
 
 				if (playerBuffer[enemy].player.health <= 0.0f)
 				{
 					playerBuffer[enemy].player.health = 0.0f;
 
-					if (actionBuffer[enemy][2].action.action != ActionType.FINAL_DIE_ACTION)
+					if (actionBuffer[enemy][ActionProcess.ACTIONS_LATEST].action.action != ActionType.FINAL_DIE_ACTION)
 					{
 						actionProcesses[enemy].Produce (ActionType.FINAL_DIE_ACTION, false, 0);
 						actionProcesses[enemy].Discard (false);
@@ -480,15 +480,15 @@ public class PlayerProcess : MonoBehaviour
 	{
 		// PLAYER ACTION LOGICS
 
-		playerDescripts[eigen].valid = actionBuffer[eigen][2].action.action;
+		playerDescripts[eigen].valid = actionBuffer[eigen][ActionProcess.ACTIONS_LATEST].action.action;
 
 		buttonProcesses[eigen].Process ();
 
-		if (buttonBuffer[eigen][3].state)
+		if (buttonBuffer[eigen][ButtonProcess.BUTTONS_LATEST].state)
 		{
-			if (actionBuffer[eigen][2].action.steady)
+			if (actionBuffer[eigen][ActionProcess.ACTIONS_LATEST].action.steady)
 			{
-				actionProcesses[eigen].Produce (actionBuffer[eigen][2].action.sequel, false, 0);
+				actionProcesses[eigen].Produce (actionBuffer[eigen][ActionProcess.ACTIONS_LATEST].action.sequel, false, 0);
 				memberProcesses[eigen].Discard (true);
 			}
 		}
@@ -505,15 +505,15 @@ public class PlayerProcess : MonoBehaviour
 			{
 				actionDescripts[eigen][compute].state = true;
 
-				if (actionDescripts[eigen][compute].holder < actionBuffer[eigen][2].action.holder)
+				if (actionDescripts[eigen][compute].holder < actionBuffer[eigen][ActionProcess.ACTIONS_LATEST].action.holder)
 				{
 					actionDescripts[eigen][compute].state = false;
 					continue;
 				}
 
-				if (actionDescripts[eigen][compute].holder == actionBuffer[eigen][2].action.holder)
+				if (actionDescripts[eigen][compute].holder == actionBuffer[eigen][ActionProcess.ACTIONS_LATEST].action.holder)
 				{
-					if (actionDescripts[eigen][compute] == actionBuffer[eigen][2].action) 
+					if (actionDescripts[eigen][compute] == actionBuffer[eigen][ActionProcess.ACTIONS_LATEST].action) 
 					{
 						actionDescripts[eigen][compute].state = false;
 						continue;
@@ -632,7 +632,7 @@ public class PlayerProcess : MonoBehaviour
 			}
 		}
 
-		buttonBuffer[eigen][3].state = true;
+		buttonBuffer[eigen][ButtonProcess.BUTTONS_LATEST].state = true;
 	}
 
 	private void Machine (int eigen, int enemy)
@@ -649,13 +649,13 @@ public class PlayerProcess : MonoBehaviour
 			regentSkill = regentBuffer[eigen][0].regent.skill - UnityEngine.Random.value;
 			personForce = personBuffer[eigen][0].person.force;
 
-			actionReach = actionBuffer[enemy][2].reach;
-			actionTimer = actionBuffer[enemy][2].final;
+			actionReach = actionBuffer[enemy][ActionProcess.ACTIONS_LATEST].reach;
+			actionTimer = actionBuffer[enemy][ActionProcess.ACTIONS_LATEST].final;
 
 			intentLevel = 0.0f;
 			intentRatio = 0.0f;
 
-			if (regentSkill >= 0.0f || intentBuffer[eigen][4].state)
+			if (regentSkill >= 0.0f || intentBuffer[eigen][IntentProcess.INTENTS_LATEST].state)
 			{
 				// CALCULATE CHANCE
 	
@@ -678,9 +678,9 @@ public class PlayerProcess : MonoBehaviour
 						continue;
 					}
 	
-					if (intentDescripts[eigen][intentIndex].holder <= intentBuffer[eigen][4].intent.holder)
+					if (intentDescripts[eigen][intentIndex].holder <= intentBuffer[eigen][IntentProcess.INTENTS_LATEST].intent.holder)
 					{
-						if (!intentBuffer[eigen][4].state)
+						if (!intentBuffer[eigen][IntentProcess.INTENTS_LATEST].state)
 						{
 							continue;
 						}
@@ -695,9 +695,9 @@ public class PlayerProcess : MonoBehaviour
 	
 						intentDescripts[eigen][intentIndex].state = true;
 	
-						if (actionDescripts[eigen][actionIndex].holder <= actionBuffer[eigen][2].action.holder)
+						if (actionDescripts[eigen][actionIndex].holder <= actionBuffer[eigen][ActionProcess.ACTIONS_LATEST].action.holder)
 						{
-							if (actionBuffer[eigen][2].action.action != ActionType.IDLE_STAND_ACTION)
+							if (actionBuffer[eigen][ActionProcess.ACTIONS_LATEST].action.action != ActionType.IDLE_STAND_ACTION)
 							{
 								intentDescripts[eigen][intentIndex].state = false;
 								break;
@@ -734,73 +734,73 @@ public class PlayerProcess : MonoBehaviour
 							break;
 						}
 
-						if (intentDescripts[eigen][intentIndex].minPower >= actionBuffer[enemy][2].action.power)
+						if (intentDescripts[eigen][intentIndex].minPower >= actionBuffer[enemy][ActionProcess.ACTIONS_LATEST].action.power)
 						{
 							intentDescripts[eigen][intentIndex].state = false;
 							break;
 						}
 
-						if (intentDescripts[eigen][intentIndex].maxPower < actionBuffer[enemy][2].action.power)
+						if (intentDescripts[eigen][intentIndex].maxPower < actionBuffer[enemy][ActionProcess.ACTIONS_LATEST].action.power)
 						{
 							intentDescripts[eigen][intentIndex].state = false;
 							break;
 						}
 
-						if (intentDescripts[eigen][intentIndex].minFavor >= actionBuffer[enemy][2].action.favor)
+						if (intentDescripts[eigen][intentIndex].minFavor >= actionBuffer[enemy][ActionProcess.ACTIONS_LATEST].action.favor)
 						{
 							intentDescripts[eigen][intentIndex].state = false;
 							break;
 						}
 
-						if (intentDescripts[eigen][intentIndex].maxFavor < actionBuffer[enemy][2].action.favor)
+						if (intentDescripts[eigen][intentIndex].maxFavor < actionBuffer[enemy][ActionProcess.ACTIONS_LATEST].action.favor)
 						{
 							intentDescripts[eigen][intentIndex].state = false;
 							break;
 						}
 
-						if (intentDescripts[eigen][intentIndex].minReach >= actionBuffer[enemy][2].reach)
+						if (intentDescripts[eigen][intentIndex].minReach >= actionBuffer[enemy][ActionProcess.ACTIONS_LATEST].reach)
 						{
 							intentDescripts[eigen][intentIndex].state = false;
 							break;
 						}
 
-						if (intentDescripts[eigen][intentIndex].maxReach < actionBuffer[enemy][2].reach)
+						if (intentDescripts[eigen][intentIndex].maxReach < actionBuffer[enemy][ActionProcess.ACTIONS_LATEST].reach)
 						{
 							intentDescripts[eigen][intentIndex].state = false;
 							break;
 						}
 
-						if (intentDescripts[eigen][intentIndex].minRange >= actionBuffer[enemy][2].range)
+						if (intentDescripts[eigen][intentIndex].minRange >= actionBuffer[enemy][ActionProcess.ACTIONS_LATEST].range)
 						{
 							intentDescripts[eigen][intentIndex].state = false;
 							break;
 						}
 
-						if (intentDescripts[eigen][intentIndex].maxRange < actionBuffer[enemy][2].range)
+						if (intentDescripts[eigen][intentIndex].maxRange < actionBuffer[enemy][ActionProcess.ACTIONS_LATEST].range)
 						{
 							intentDescripts[eigen][intentIndex].state = false;
 							break;
 						}
 
-						if (intentDescripts[eigen][intentIndex].slower && (actionBuffer[enemy][2].speed < -actionDescripts[eigen][actionIndex].speed.x))
+						if (intentDescripts[eigen][intentIndex].slower && (actionBuffer[enemy][ActionProcess.ACTIONS_LATEST].speed < -actionDescripts[eigen][actionIndex].speed.x))
 						{
 							intentDescripts[eigen][intentIndex].state = false;
 							break;
 						}
 
-						if (intentDescripts[eigen][intentIndex].faster && (actionBuffer[enemy][2].speed > -actionDescripts[eigen][actionIndex].speed.x))
+						if (intentDescripts[eigen][intentIndex].faster && (actionBuffer[enemy][ActionProcess.ACTIONS_LATEST].speed > -actionDescripts[eigen][actionIndex].speed.x))
 						{
 							intentDescripts[eigen][intentIndex].state = false;
 							break;
 						}
 
-						if (intentDescripts[eigen][intentIndex].lubber && actionBuffer[eigen][2].sides)
+						if (intentDescripts[eigen][intentIndex].lubber && actionBuffer[eigen][ActionProcess.ACTIONS_LATEST].sides)
 						{
 							intentDescripts[eigen][intentIndex].state = false;
 							break;
 						}
 
-						if (intentDescripts[eigen][intentIndex].honest && actionBuffer[enemy][2].action.immune)
+						if (intentDescripts[eigen][intentIndex].honest && actionBuffer[enemy][ActionProcess.ACTIONS_LATEST].action.immune)
 						{
 							intentDescripts[eigen][intentIndex].state = false;
 							break;
@@ -898,13 +898,13 @@ public class PlayerProcess : MonoBehaviour
 				regentSkill = regentBuffer[eigen][0].regent.skill - UnityEngine.Random.value;
 				personForce = personBuffer[eigen][0].person.force;
 
-				actionReach = actionBuffer[enemy][2].reach;
-				actionTimer = actionBuffer[enemy][2].final;
+				actionReach = actionBuffer[enemy][ActionProcess.ACTIONS_LATEST].reach;
+				actionTimer = actionBuffer[enemy][ActionProcess.ACTIONS_LATEST].final;
 
 				intentLevel = 0.0f;
 				intentRatio = 0.0f;
 
-				if (regentSkill >= 0.0f || intentBuffer[eigen][4].state)
+				if (regentSkill >= 0.0f || intentBuffer[eigen][IntentProcess.INTENTS_LATEST].state)
 				{
 					// CALCULATE CHANCE
 
@@ -927,9 +927,9 @@ public class PlayerProcess : MonoBehaviour
 							continue;
 						}
 
-						if (intentDescripts[eigen][intentIndex].holder <= intentBuffer[eigen][4].intent.holder)
+						if (intentDescripts[eigen][intentIndex].holder <= intentBuffer[eigen][IntentProcess.INTENTS_LATEST].intent.holder)
 						{
-							if (!intentBuffer[eigen][4].state)
+							if (!intentBuffer[eigen][IntentProcess.INTENTS_LATEST].state)
 							{
 								continue;
 							}
@@ -944,9 +944,9 @@ public class PlayerProcess : MonoBehaviour
 
 							intentDescripts[eigen][intentIndex].state = true;
 
-							if (actionDescripts[eigen][actionIndex].holder <= actionBuffer[eigen][2].action.holder)
+							if (actionDescripts[eigen][actionIndex].holder <= actionBuffer[eigen][ActionProcess.ACTIONS_LATEST].action.holder)
 							{
-								if (actionBuffer[eigen][2].action.action != ActionType.IDLE_STAND_ACTION)
+								if (actionBuffer[eigen][ActionProcess.ACTIONS_LATEST].action.action != ActionType.IDLE_STAND_ACTION)
 								{
 									intentDescripts[eigen][intentIndex].state = false;
 									break;
@@ -983,73 +983,73 @@ public class PlayerProcess : MonoBehaviour
 								break;
 							}
 
-							if (intentDescripts[eigen][intentIndex].minPower >= actionBuffer[enemy][2].action.power)
+							if (intentDescripts[eigen][intentIndex].minPower >= actionBuffer[enemy][ActionProcess.ACTIONS_LATEST].action.power)
 							{
 								intentDescripts[eigen][intentIndex].state = false;
 								break;
 							}
 
-							if (intentDescripts[eigen][intentIndex].maxPower < actionBuffer[enemy][2].action.power)
+							if (intentDescripts[eigen][intentIndex].maxPower < actionBuffer[enemy][ActionProcess.ACTIONS_LATEST].action.power)
 							{
 								intentDescripts[eigen][intentIndex].state = false;
 								break;
 							}
 
-							if (intentDescripts[eigen][intentIndex].minFavor >= actionBuffer[enemy][2].action.favor)
+							if (intentDescripts[eigen][intentIndex].minFavor >= actionBuffer[enemy][ActionProcess.ACTIONS_LATEST].action.favor)
 							{
 								intentDescripts[eigen][intentIndex].state = false;
 								break;
 							}
 
-							if (intentDescripts[eigen][intentIndex].maxFavor < actionBuffer[enemy][2].action.favor)
+							if (intentDescripts[eigen][intentIndex].maxFavor < actionBuffer[enemy][ActionProcess.ACTIONS_LATEST].action.favor)
 							{
 								intentDescripts[eigen][intentIndex].state = false;
 								break;
 							}
 
-							if (intentDescripts[eigen][intentIndex].minReach >= actionBuffer[enemy][2].reach)
+							if (intentDescripts[eigen][intentIndex].minReach >= actionBuffer[enemy][ActionProcess.ACTIONS_LATEST].reach)
 							{
 								intentDescripts[eigen][intentIndex].state = false;
 								break;
 							}
 
-							if (intentDescripts[eigen][intentIndex].maxReach < actionBuffer[enemy][2].reach)
+							if (intentDescripts[eigen][intentIndex].maxReach < actionBuffer[enemy][ActionProcess.ACTIONS_LATEST].reach)
 							{
 								intentDescripts[eigen][intentIndex].state = false;
 								break;
 							}
 
-							if (intentDescripts[eigen][intentIndex].minRange >= actionBuffer[enemy][2].range)
+							if (intentDescripts[eigen][intentIndex].minRange >= actionBuffer[enemy][ActionProcess.ACTIONS_LATEST].range)
 							{
 								intentDescripts[eigen][intentIndex].state = false;
 								break;
 							}
 
-							if (intentDescripts[eigen][intentIndex].maxRange < actionBuffer[enemy][2].range)
+							if (intentDescripts[eigen][intentIndex].maxRange < actionBuffer[enemy][ActionProcess.ACTIONS_LATEST].range)
 							{
 								intentDescripts[eigen][intentIndex].state = false;
 								break;
 							}
 
-							if (intentDescripts[eigen][intentIndex].slower && (actionBuffer[enemy][2].speed < -actionDescripts[eigen][actionIndex].speed.x))
+							if (intentDescripts[eigen][intentIndex].slower && (actionBuffer[enemy][ActionProcess.ACTIONS_LATEST].speed < -actionDescripts[eigen][actionIndex].speed.x))
 							{
 								intentDescripts[eigen][intentIndex].state = false;
 								break;
 							}
 
-							if (intentDescripts[eigen][intentIndex].faster && (actionBuffer[enemy][2].speed > -actionDescripts[eigen][actionIndex].speed.x))
+							if (intentDescripts[eigen][intentIndex].faster && (actionBuffer[enemy][ActionProcess.ACTIONS_LATEST].speed > -actionDescripts[eigen][actionIndex].speed.x))
 							{
 								intentDescripts[eigen][intentIndex].state = false;
 								break;
 							}
 
-							if (intentDescripts[eigen][intentIndex].lubber && actionBuffer[eigen][2].sides)
+							if (intentDescripts[eigen][intentIndex].lubber && actionBuffer[eigen][ActionProcess.ACTIONS_LATEST].sides)
 							{
 								intentDescripts[eigen][intentIndex].state = false;
 								break;
 							}
 
-							if (intentDescripts[eigen][intentIndex].honest && actionBuffer[enemy][2].action.immune)
+							if (intentDescripts[eigen][intentIndex].honest && actionBuffer[enemy][ActionProcess.ACTIONS_LATEST].action.immune)
 							{
 								intentDescripts[eigen][intentIndex].state = false;
 								break;
