@@ -1,9 +1,9 @@
 using UnityEngine;
 
 public class RegentProcess : MonoBehaviour {
-    public const int @REGENTS_STARTS = 0;
-    public const int @REGENTS_LATEST = 0;
-    public const int @REGENTS_LENGTH = 1;
+    public const int REGENTS_STARTS = 0;
+    public const int REGENTS_LATEST = 0;
+    public const int REGENTS_LENGTH = 1;
     public RegentUnit[] regentBuffer = null;
     public RegentDescript[] regentDescripts = null;
     public const float MAXIMAL_RATIO = 1.000f;

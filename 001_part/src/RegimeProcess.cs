@@ -1,9 +1,9 @@
 using UnityEngine;
 
 public class RegimeProcess : MonoBehaviour {
-    public const int @REGIMES_STARTS = 0;
-    public const int @REGIMES_LATEST = 0;
-    public const int @REGIMES_LENGTH = 1;
+    public const int REGIMES_STARTS = 0;
+    public const int REGIMES_LATEST = 0;
+    public const int REGIMES_LENGTH = 1;
     public RegimeUnit[] regimeBuffer = null;
     public RegimeDescript[] regimeDescripts = null;
     public const float MAXIMAL_RATIO = 1.000f;

@@ -1,9 +1,9 @@
 using UnityEngine;
 
 public class ShadowProcess : MonoBehaviour {
-    public const int @SHADOWS_STARTS = 0;
-    public const int @SHADOWS_LATEST = 0;
-    public const int @SHADOWS_LENGTH = 1;
+    public const int SHADOWS_STARTS = 0;
+    public const int SHADOWS_LATEST = 0;
+    public const int SHADOWS_LENGTH = 1;
     public ShadowUnit[] shadowBuffer = null;
     public ShadowLandmark[] shadowLandmarks = null;
     public ShadowDescript[] shadowDescripts = null;

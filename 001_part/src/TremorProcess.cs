@@ -1,9 +1,9 @@
 using UnityEngine;
 
 public class TremorProcess : MonoBehaviour {
-    public const int @TREMORS_STARTS = 0;
-    public const int @TREMORS_LATEST = 1;
-    public const int @TREMORS_LENGTH = 2;
+    public const int TREMORS_STARTS = 0;
+    public const int TREMORS_LATEST = 1;
+    public const int TREMORS_LENGTH = 2;
     public const float MINIMAL_SPEED = 0.0001f;
     public TremorUnit[] tremorBuffer = null;
     public TremorDescript[] tremorDescripts = null;
