@@ -38,13 +38,13 @@ public class HinderProcess : MonoBehaviour {
 		for(int H=0; H<hinderDescripts.Length; H++)
 			hinderDescripts[H].Prepare();
 		hinderBuffer = new HinderUnit[HINDERS_LENGTH];
-		for(int HINDER=0; HINDER<HINDERS_LENGTH; HINDER++) hinderBuffer[HINDER] = new HinderUnit();
+		for(int slot=0; slot<HINDERS_LENGTH; slot++) hinderBuffer[slot] = new HinderUnit();
 		for(int L=hinderDescripts.Length-1; L>0; L--) {
 			for(int R=0; R<L; R++) {
 				if(hinderDescripts[R].hinder > hinderDescripts[R+1].hinder){
-					HinderDescript scr = hinderDescripts[R];
+					HinderDescript temp = hinderDescripts[R];
 					hinderDescripts[R] = hinderDescripts[R+1];
-					hinderDescripts[R+1] = scr;
+					hinderDescripts[R+1] = temp;
 				}
 			}
 		}
@@ -52,8 +52,8 @@ public class HinderProcess : MonoBehaviour {
 	}
 	
 	public void Produce(HinderDescript hinder, bool latest) {
-		for(int HINDER=0; !latest && HINDER<HINDERS_LATEST; HINDER++)
-			hinderBuffer[HINDER] = hinderBuffer[HINDER+1];
+		for(int slot=0; !latest && slot<HINDERS_LATEST; slot++)
+			hinderBuffer[slot] = hinderBuffer[slot+1];
 		hinderBuffer[HINDERS_LATEST].hinder = hinder;
 	}
 	
@@ -67,8 +67,8 @@ public class HinderProcess : MonoBehaviour {
 	}
 	
 	public void Discard(bool latest) {
-		for(int HINDER=0; HINDER<(latest?HINDERS_LENGTH:HINDERS_STARTS+0); HINDER++)
-			hinderBuffer[HINDER].hinder = null;
+		for(int slot=0; slot<(latest?HINDERS_LENGTH:HINDERS_STARTS+0); slot++)
+			hinderBuffer[slot].hinder = null;
 	}
 	
 	public void Process(bool pause) {
@@ -76,8 +76,8 @@ public class HinderProcess : MonoBehaviour {
 		properUpper = hinderBuffer[HINDERS_LATEST].hinder.upper*properDelta;
 		properUnder = hinderBuffer[HINDERS_LATEST].hinder.under*properDelta;
 		targetPosition.x = 0; targetPosition.y = 0; targetPosition.z = 0;
-		for(int BINDER=0; BINDER<hinderBuffer[HINDERS_LATEST].hinder.binders.Length; BINDER++)
-			targetPosition += hinderBuffer[HINDERS_LATEST].hinder.binders[BINDER].position;
+		for(int binder=0; binder<hinderBuffer[HINDERS_LATEST].hinder.binders.Length; binder++)
+			targetPosition += hinderBuffer[HINDERS_LATEST].hinder.binders[binder].position;
 		targetPosition /= hinderBuffer[HINDERS_LATEST].hinder.binders.Length;
 		cameraPosition = cameraTransform.position;
 		targetDirection = targetPosition-cameraPosition;
@@ -208,8 +208,8 @@ public class HinderProcess : MonoBehaviour {
 		properUnder = 0;
 		properDelta = 0;
 		properLater = Time.realtimeSinceStartup;
-		for(int HINDER=0; HINDER<HINDERS_LENGTH; HINDER++)
-			hinderBuffer[HINDER].hinder = null;
+		for(int slot=0; slot<HINDERS_LENGTH; slot++)
+			hinderBuffer[slot].hinder = null;
 	}
 
 	public void Suspend () {}
