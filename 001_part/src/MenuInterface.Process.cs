@@ -228,7 +228,7 @@ public partial class MenuInterface : MonoBehaviour
         if (Input.touchCount > 0)
         {
           touchPosition.x = Input.touches[0].position.x / currScaleFactor.x;
-          touchPosition.y = ((float)Screen.height - Input.touches[0].position.y) / currScaleFactor.y;
+          touchPosition.y = (Screen.height - Input.touches[0].position.y) / currScaleFactor.y;
 
           if (Input.touches[0].phase == TouchPhase.Began)
           {
@@ -291,7 +291,7 @@ public partial class MenuInterface : MonoBehaviour
           if (Input.touchCount > 0)
           {
             touchPosition.x = Input.touches[0].position.x / currScaleFactor.x;
-            touchPosition.y = ((float)Screen.height - Input.touches[0].position.y) / currScaleFactor.y;
+            touchPosition.y = (Screen.height - Input.touches[0].position.y) / currScaleFactor.y;
 
             if (Input.touches[0].phase == TouchPhase.Began)
             {
@@ -372,13 +372,13 @@ public partial class MenuInterface : MonoBehaviour
                   if (startSwipePosition != -1f)
                   {
                     deltaSwipePosition -= Input.touches[0].position.x - startSwipePosition;
-                    if (Mathf.Abs(deltaSwipePosition) >= 0.02f * (float)Screen.width)
+                    if (Mathf.Abs(deltaSwipePosition) >= 0.02f * Screen.width)
                     {
                       if (Mathf.Abs(deltaSwipePosition) > 10f)
                       {
                         buttonShow = false;
                       }
-                      currScrollPosition.x = Mathf.Floor(((float)currMainMenuIndex * 1024f) + deltaSwipePosition / currScaleFactor.x);
+                      currScrollPosition.x = Mathf.Floor((currMainMenuIndex * 1024f) + deltaSwipePosition / currScaleFactor.x);
 
                       if (currScrollPosition.x < 0f)
                       {
@@ -398,16 +398,16 @@ public partial class MenuInterface : MonoBehaviour
             {
               if (startSwipePosition != -1f)
               {
-                if (Mathf.Abs(deltaSwipePosition) >= 0.1f * (float)Screen.width)
+                if (Mathf.Abs(deltaSwipePosition) >= 0.1f * Screen.width)
                 {
                   if ((deltaSwipePosition >= 0f) && (currMainMenuIndex < 3))
                   {
-                    nextScrollPosition = (float)(currMainMenuIndex + 1);
+                    nextScrollPosition = currMainMenuIndex + 1;
                     currMainMenuPage = (MainMenu)(currMainMenuIndex + 1);
                   }
                   if ((deltaSwipePosition < 0f) && (currMainMenuIndex > 0))
                   {
-                    nextScrollPosition = (float)(currMainMenuIndex - 1);
+                    nextScrollPosition = currMainMenuIndex - 1;
                     currMainMenuPage = (MainMenu)(currMainMenuIndex - 1);
                   }
                 }
@@ -419,16 +419,16 @@ public partial class MenuInterface : MonoBehaviour
           {
             if (startSwipePosition != -1f)
             {
-              if (Mathf.Abs(deltaSwipePosition) >= 0.1f * (float)Screen.width)
+              if (Mathf.Abs(deltaSwipePosition) >= 0.1f * Screen.width)
               {
                 if ((deltaSwipePosition >= 0f) && (currMainMenuIndex < 3))
                 {
-                  nextScrollPosition = (float)(currMainMenuIndex + 1);
+                  nextScrollPosition = currMainMenuIndex + 1;
                   currMainMenuPage = (MainMenu)(currMainMenuIndex + 1);
                 }
                 if ((deltaSwipePosition < 0f) && (currMainMenuIndex > 0))
                 {
-                  nextScrollPosition = (float)(currMainMenuIndex - 1);
+                  nextScrollPosition = currMainMenuIndex - 1;
                   currMainMenuPage = (MainMenu)(currMainMenuIndex - 1);
                 }
               }
@@ -476,13 +476,13 @@ public partial class MenuInterface : MonoBehaviour
                   if (startSwipePosition != -1f)
                   {
                     deltaSwipePosition -= Input.touches[0].position.x - startSwipePosition;
-                    if (Mathf.Abs(deltaSwipePosition) >= 0.02f * (float)Screen.width)
+                    if (Mathf.Abs(deltaSwipePosition) >= 0.02f * Screen.width)
                     {
                       if (Mathf.Abs(deltaSwipePosition) > 10f)
                       {
                         buttonShow = false;
                       }
-                      currScrollPlayerPosition.x = Mathf.Floor(((float)currPlayerMenuIndex * 1024f) + deltaSwipePosition / currScaleFactor.x);
+                      currScrollPlayerPosition.x = Mathf.Floor((currPlayerMenuIndex * 1024f) + deltaSwipePosition / currScaleFactor.x);
 
                       if (currScrollPlayerPosition.x < 0f)
                       {
@@ -503,16 +503,16 @@ public partial class MenuInterface : MonoBehaviour
             {
               if (startSwipePosition != -1f)
               {
-                if (Mathf.Abs(deltaSwipePosition) >= 0.1f * (float)Screen.width)
+                if (Mathf.Abs(deltaSwipePosition) >= 0.1f * Screen.width)
                 {
                   if ((deltaSwipePosition >= 0f) && (currPlayerMenuIndex < 2))
                   {
-                    nextScrollPlayerPosition = (float)(currPlayerMenuIndex + 1);
+                    nextScrollPlayerPosition = currPlayerMenuIndex + 1;
                     currPlayerMenuPage = (PlayerMenu)(currPlayerMenuIndex + 1);
                   }
                   if ((deltaSwipePosition < 0f) && (currPlayerMenuIndex > 0))
                   {
-                    nextScrollPlayerPosition = (float)(currPlayerMenuIndex - 1);
+                    nextScrollPlayerPosition = currPlayerMenuIndex - 1;
                     currPlayerMenuPage = (PlayerMenu)(currPlayerMenuIndex - 1);
                   }
                 }
@@ -524,16 +524,16 @@ public partial class MenuInterface : MonoBehaviour
           {
             if (startSwipePosition != -1f)
             {
-              if (Mathf.Abs(deltaSwipePosition) >= 0.1f * (float)Screen.width)
+              if (Mathf.Abs(deltaSwipePosition) >= 0.1f * Screen.width)
               {
                 if ((deltaSwipePosition >= 0f) && (currPlayerMenuIndex < 2))
                 {
-                  nextScrollPlayerPosition = (float)(currPlayerMenuIndex + 1);
+                  nextScrollPlayerPosition = currPlayerMenuIndex + 1;
                   currPlayerMenuPage = (PlayerMenu)(currPlayerMenuIndex + 1);
                 }
                 if ((deltaSwipePosition < 0f) && (currPlayerMenuIndex > 0))
                 {
-                  nextScrollPlayerPosition = (float)(currPlayerMenuIndex - 1);
+                  nextScrollPlayerPosition = currPlayerMenuIndex - 1;
                   currPlayerMenuPage = (PlayerMenu)(currPlayerMenuIndex - 1);
                 }
               }
