@@ -66,6 +66,12 @@ public class FightTests
 				Assert.Equal("kuck(Clone)", Player(2).model.name);
 			}
 		}
+		using (Game g = Arena(1, RegentType.AI_HARD_REGENT, PersonType.ARCHY_PERSON))
+		{
+			// The middle foot victim sits on the hip, not on a hand.
+			MemberDescript foot = GameObject.Find("player_2").GetComponentsInChildren<MemberDescript>().First(d => d.member == MemberType.FOOT_M_VICTIM);
+			Assert.Equal("Archi_rig_hip_jnt", foot.target.name);
+		}
 	}
 
 	[Fact]
